@@ -13,7 +13,9 @@ namespace CalvaTix
             ORARIO,
             GIORNALIERO,
             MENSILE,
-            ANNUALE
+            ANNUALE,
+            SETTIMANALE,
+            NESSUNO = NONE
         }
 
         LOG_ROTATE tipo_log;
@@ -152,6 +154,8 @@ namespace CalvaTix
                     return DateTime.Now.ToString("yyyyMM") + LOG_EXTENSION;
                 case LOG_ROTATE.ANNUALE:
                     return DateTime.Now.ToString("yyyy") + LOG_EXTENSION;
+                case LOG_ROTATE.SETTIMANALE:
+                    return DateTime.Now.ToString("yyyy") + "W" + System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(DateTime.Now, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday).ToString("00") + LOG_EXTENSION;
                 default:
                     return LOG_EXTENSION.Length > 0 ? LOG_EXTENSION.Substring(1) : LOG_EXTENSION;
             }
