@@ -58,5 +58,28 @@ namespace Tests
             Assert.Equal(QDB.DRIVERS.SQLITE3, GlobalQDB.Driver);
             LavoroDatabase(new QDB());
         }
+
+        const string MariaDB = "<driver>MYSQL5</driver><host>127.0.0.1</host><dbname>jalranex</dbname><username>jalranex</username><password>";
+
+        /// <summary>The same job on the servers .ci/services starts: only the init.xml section changes.</summary>
+        [Theory]
+        [InlineData("MySQL", MariaDB + "jalranex</password>")]
+        [InlineData("ODBC", "<driver>ODBC</driver><c_string>Driver=SQLite3;Database=odbc.sqlite</c_string>")]
+        public void QDB_su_server_dalla_sezione_di_init_xml(string sezione, string corpo)
+        {
+            Assert.True(GlobalQDB.ReadXML(InitXml(sezione, corpo), sezione));
+            LavoroDatabase(new QDB());
+        }
+
+        [Theory]
+        [InlineData("MySQL", MariaDB + "sbagliata</password>")]
+        [InlineData("ODBC", "<driver>ODBC</driver><c_string>DSN=inesistente</c_string>")]
+        public void QDB_non_connesso_con_errore(string sezione, string corpo)
+        {
+            Assert.True(GlobalQDB.ReadXML(InitXml(sezione, corpo), sezione));
+            QDB db = new QDB();
+            Assert.False(db.Connesso);
+            Assert.NotNull(db.GetLastError());
+        }
     }
 }
