@@ -306,7 +306,7 @@ namespace Bik3.EEprom
         public CustomBitmaps.Stringhe stringhe = new CustomBitmaps.Stringhe(false);
 
         public readonly CustomBitmaps.Stringhe stringhe_new = new CustomBitmaps.Stringhe(true);
-        public readonly CoreLib.EEProm.BITMAP8[][] filler_2k_2800 = CoreLib.EEProm.BITMAP8.GetBitmap8Matrix("filler_2k_2800", 64, 16);
+        public CoreLib.EEProm.BITMAP8[][] filler_2k_2800 = CoreLib.EEProm.BITMAP8.GetBitmap8Matrix("filler_2k_2800", 64, 16);
         public readonly CoreLib.EEProm.BITMAP8[] filler_2k_2800_1 = CoreLib.EEProm.BITMAP8.GetBitmap8Array("filler_2k_2800_1", 56);
         public readonly CustomBitmaps.Codici_servizio codici_servizio = new CustomBitmaps.Codici_servizio();
         public readonly CustomBitmaps.Codice_utente codice_utente = new CustomBitmaps.Codice_utente();
