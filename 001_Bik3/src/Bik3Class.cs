@@ -656,10 +656,10 @@ namespace Bik3
             eeprom1.versione_eep.minor.IntValue = (byte)0;
             for (int i = 0; i < EEprom.Bik3EEprom.MAX_OC; i++) {
                 if (eeprom2.oc[i].oc_fisico.IntValue >= 96 && eeprom2.oc[i].oc_fisico.IntValue != 0xff) {
-                    eeprom2.oc[i].oc_fisico.IntValue = 0xff;
-                    eeprom2.oc[i].settori.IntValue = 0xff;
-                    eeprom2.oc[i].param[2].IntValue = 0;
-                    eeprom2.oc[i].tempo.IntValue = 0;
+                    eeprom1.oc[i].oc_fisico.IntValue = 0xff;
+                    eeprom1.oc[i].settori.IntValue = 0xff;
+                    eeprom1.oc[i].param[2].IntValue = 0;
+                    eeprom1.oc[i].tempo.IntValue = 0;
                 }
             }
             eeprom1.__TIPO_CONTRALE = eeprom2.__TIPO_CONTRALE;
@@ -692,10 +692,10 @@ namespace Bik3
             eeprom1.versione_eep.minor.IntValue = (byte)0;
             for (int i = 0; i < EEprom.Bik3EEprom.MAX_OC; i++) {
                 if (eeprom2.oc[i].oc_fisico.IntValue >= 96 && eeprom2.oc[i].oc_fisico.IntValue != 0xff) {
-                    eeprom2.oc[i].oc_fisico.IntValue = 0xff;
-                    eeprom2.oc[i].settori.IntValue = 0xff;
-                    eeprom2.oc[i].param[2].IntValue = 0;
-                    eeprom2.oc[i].tempo.IntValue = 0;
+                    eeprom1.oc[i].oc_fisico.IntValue = 0xff;
+                    eeprom1.oc[i].settori.IntValue = 0xff;
+                    eeprom1.oc[i].param[2].IntValue = 0;
+                    eeprom1.oc[i].tempo.IntValue = 0;
                 }
             }
             eeprom1.__TIPO_CONTRALE = eeprom2.__TIPO_CONTRALE;
