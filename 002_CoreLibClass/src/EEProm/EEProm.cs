@@ -329,14 +329,14 @@ namespace CoreLib.EEProm
                     return false;
                 SetDatiSensori(CoreLib.Class.Utils.DictIntByteArrayFromString(db.GetRecordString(0, "SensoriList")));
                 SetDatiSensoriRaptor(CoreLib.Class.Utils.DictIntByteArrayFromString(db.GetRecordString(0, "SensoriListRaptor")));
-                __TIPO_CONTRALE = idCentrale;
-                __VERSIONE_EEPROM = versione;
                 __DESCRIZIONE = db.GetRecordString(0, "Descrizione");
                 __DATA_ULTIMA_MODIFICA = db.GetRecordString(0, "DataOra");
                 __DATA_ULTIMA_PROGRAMMAZIONE = db.GetRecordString(0, "TimestampSincronizzazione");
-                __DESCRIZIONE_CENTRALE = DescrizioneCentrale(db, idCentrale, versione);
-                return true;
             }
+            __TIPO_CONTRALE = idCentrale;
+            __VERSIONE_EEPROM = versione;
+            LeggiCentrale(idCentrale, versione, out string eepromDefault, out __DESCRIZIONE_CENTRALE);
+            return true;
         }
 
         /// <summary>
@@ -344,31 +344,32 @@ namespace CoreLib.EEProm
         /// </summary>
         public bool LoadDefault(int idCentrale, int versione, string descrizione)
         {
+            LeggiCentrale(idCentrale, versione, out string eepromDefault, out string descrizioneCentrale);
+            if (!FromBase64String(eepromDefault))
+                return false;
+            __TIPO_CONTRALE = idCentrale;
+            __VERSIONE_EEPROM = versione;
+            __DESCRIZIONE = descrizione;
+            __DESCRIZIONE_CENTRALE = descrizioneCentrale;
+            __DATA_ULTIMA_MODIFICA = "";
+            __DATA_ULTIMA_PROGRAMMAZIONE = "";
+            return true;
+        }
+
+        /// <summary>
+        /// The panel's row in centrali; empty texts when there is none.
+        /// </summary>
+        private static void LeggiCentrale(int idCentrale, int versione, out string eepromDefault, out string descrizione)
+        {
             using (QDB db = new QDB())
             {
                 QParam p = new QParam();
                 p.Add("Codice", idCentrale);
                 p.Add("Versione", versione);
-                db.SetQuery("select EEpromDefault from centrali where codice=@codice and versione=@versione", p);
-                if (!FromBase64String(db.GetRecordString(0, "EEpromDefault")))
-                    return false;
-                __TIPO_CONTRALE = idCentrale;
-                __VERSIONE_EEPROM = versione;
-                __DESCRIZIONE = descrizione;
-                __DATA_ULTIMA_MODIFICA = "";
-                __DATA_ULTIMA_PROGRAMMAZIONE = "";
-                __DESCRIZIONE_CENTRALE = DescrizioneCentrale(db, idCentrale, versione);
-                return true;
+                db.SetQuery("select EEpromDefault, descrizione from centrali where codice=@codice and versione=@versione", p);
+                eepromDefault = db.GetRecordString(0, "EEpromDefault");
+                descrizione = db.GetRecordString(0, "descrizione");
             }
-        }
-
-        private static string DescrizioneCentrale(QDB db, int idCentrale, int versione)
-        {
-            QParam p = new QParam();
-            p.Add("Codice", idCentrale);
-            p.Add("Versione", versione);
-            db.SetQuery("select descrizione from centrali where codice=@codice and versione=@versione", p);
-            return db.GetRecordString(0, "descrizione");
         }
 
         /// <summary>
