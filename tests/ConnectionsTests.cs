@@ -4,7 +4,12 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using CalvaTix;
+using CoreLib.CentraleLIB;
+using CoreLib.Class;
 using CoreLib.Connections;
+using CoreLib.Forms;
 using CoreLib.EEProm;
 using Xunit;
 
@@ -78,7 +83,10 @@ namespace Tests
             int esito = 2;
             new ProtocolloA4.StabilisciConnessione_Async(cliente, centrale, versione, accesso, programmazione, pa4, 3000, () => esito = 1, e => esito = e);
             for (int i = 0; i < 100 && esito == 2; i++)
+            {
                 Thread.Sleep(50);
+                Application.DoEvents();
+            }
             return esito;
         }
 
@@ -191,6 +199,34 @@ namespace Tests
                     new object[] { (int)copia.evCod1, (int)copia.evCod2, (int)copia.giorno, (int)copia.mese, (int)copia.anno, (int)copia.ora, (int)copia.minuti, (int)copia.tel });
                 Assert.False(copia.DeserializeFromString("1;2;3"));
             }
+        }
+
+        [Fact]
+        public void FrmChooseConnection_ricorda_la_porta_e_GetUsbConnection_la_trova_finche_c_e()
+        {
+            string xml = Path.GetTempFileName();
+            File.WriteAllText(xml, "<config/>");
+            MainParameters mainP = new MainParameters(0, 0, 0, null, new GestoreLingua(false), null, new QXml(xml), null, ".\\Config\\");
+            string porta;
+            using (CentraleSuPty c = new CentraleSuPty(CENTRALE))
+            {
+                porta = c.Porta;
+                using (FrmChooseConnection frm = new FrmChooseConnection(mainP))
+                {
+                    frm.Show();
+                    frm.Controls.Find("cmbPorta", true)[0].Text = porta;
+                    ((ComboBox)frm.Controls.Find("cmbBaud", true)[0]).SelectedItem = 19200;
+                    ((Button)frm.Controls.Find("btnOk", true)[0]).PerformClick();
+                    Assert.True(frm.premuto_ok);
+                    Assert.Equal(1, Connetti(new ProtocolloA4(frm.Connection), 123, 160, 256, 1111, 2222));
+                    ((SerialConnection)frm.Connection).Dispose();
+                }
+                IConnectable usb = new FrmChooseConnection(mainP).GetUsbConnection();
+                Assert.Equal(1, Connetti(new ProtocolloA4(usb), 123, 160, 256, 1111, 2222));
+                usb.Disconnect();
+            }
+            Assert.Null(new FrmChooseConnection(mainP).GetUsbConnection());
+            Assert.Equal("19200", new QXml(xml).GetXmlValue("Connessione.Baud"));
         }
     }
 }

@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Windows.Forms;
+using CoreLib.CentraleLIB;
+using CoreLib.Connections;
+
+namespace CoreLib.Forms
+{
+    /// <summary>
+    /// Where the user says how the panel is reached: a serial/USB port and its speed. The choice
+    /// is kept in the program's configuration (MainXml, section Connessione) and offered again.
+    /// </summary>
+    public class FrmChooseConnection : Form
+    {
+        private const string PORTA = "Connessione.Porta", BAUD = "Connessione.Baud";
+
+        private readonly MainParameters mainP;
+        private readonly ComboBox cmbPorta = new ComboBox { Name = "cmbPorta", Left = 120, Top = 12, Width = 160 };
+        private readonly ComboBox cmbBaud = new ComboBox { Name = "cmbBaud", Left = 120, Top = 42, Width = 160, DropDownStyle = ComboBoxStyle.DropDownList };
+        public CheckBox chkReqRecall = new CheckBox { Name = "chkReqRecall", Text = "Richiedi richiamata", Left = 12, Top = 76, Width = 270 };
+        public CheckBox chkSaltaSeg = new CheckBox { Name = "chkSaltaSeg", Text = "Salta segmenti", Left = 12, Top = 102, Width = 270 };
+        public bool premuto_ok = false;
+        public IConnectable Connection;
+
+        public FrmChooseConnection(MainParameters mainP)
+        {
+            this.mainP = mainP;
+            Text = "Gestione Connessioni";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = MinimizeBox = false;
+            ClientSize = new System.Drawing.Size(300, 175);
+            Button btnOk = new Button { Name = "btnOk", Text = "OK", Left = 120, Top = 135, Width = 75 };
+            Button btnAnnulla = new Button { Name = "btnAnnulla", Text = "Annulla", Left = 205, Top = 135, Width = 75 };
+            btnOk.Click += btnOk_Click;
+            btnAnnulla.Click += (s, e) => Close();
+            Controls.AddRange(new Control[] {
+                new Label { Text = "Porta", Left = 12, Top = 15, Width = 100 }, cmbPorta,
+                new Label { Text = "Velocità", Left = 12, Top = 45, Width = 100 }, cmbBaud,
+                chkReqRecall, chkSaltaSeg, btnOk, btnAnnulla });
+            AcceptButton = btnOk;
+            CancelButton = btnAnnulla;
+
+            cmbPorta.Items.AddRange(SerialPort.GetPortNames());
+            cmbPorta.Text = mainP.MainXml.GetXmlValue(PORTA);
+            foreach (int baud in new[] { 2400, 4800, 9600, 19200, 38400, 57600, 115200 })
+                cmbBaud.Items.Add(baud);
+            cmbBaud.SelectedItem = Baud();
+            mainP.GestoreLingua.TranslateForm(this);
+        }
+
+        private int Baud()
+        {
+            return int.TryParse(mainP.MainXml.GetXmlValue(BAUD), out int baud) ? baud : 9600;
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            if (cmbPorta.Text == "")
+                return;
+            mainP.MainXml.SetXmlValue(PORTA, cmbPorta.Text);
+            mainP.MainXml.SetXmlValue(BAUD, cmbBaud.SelectedItem.ToString());
+            Connection = new SerialConnection(cmbPorta.Text, (int)cmbBaud.SelectedItem);
+            premuto_ok = true;
+            Close();
+        }
+
+        /// <summary>
+        /// The panel on the serial/USB port chosen last, or null while that port is not there
+        /// (e.g. the USB cable is out).
+        /// </summary>
+        public IConnectable GetUsbConnection()
+        {
+            string porta = mainP.MainXml.GetXmlValue(PORTA);
+            if (porta == "" || !(SerialPort.GetPortNames().Contains(porta) || File.Exists(porta)))
+                return null;
+            return new SerialConnection(porta, Baud());
+        }
+    }
+}
