@@ -16,7 +16,7 @@ using static CoreLib.Connections.ProtocolloA4.PacchettoA4;
 
 namespace CentraleSim
 {
-    public class Centrale
+    public partial class Centrale
     {
         private readonly Dictionary<string, string> opzioni = new Dictionary<string, string>();
         private readonly IConnectable linea;
@@ -47,7 +47,7 @@ namespace CentraleSim
             sw = long.Parse(Opzione("sw", "16937267"));
             indirizzo = (byte)Intero("indirizzo", (int)A4_APP_ID.BIK_3_DEFAULT);
             fileImmagine = Opzione("immagine", "centrale.bin");
-            immagine = new byte[Intero("dimensione", 16384)];
+            immagine = new byte[Intero("dimensione", DimensioneImmagine(tipo, versione))];
             if (File.Exists(fileImmagine))
                 Array.Copy(File.ReadAllBytes(fileImmagine), immagine, Math.Min(immagine.Length, new FileInfo(fileImmagine).Length));
             File.WriteAllBytes(fileImmagine, immagine);
