@@ -14,7 +14,7 @@ namespace Bik3.Windows
     /// </summary>
     public partial class ActiveForm : Form
     {
-        protected Bik3EEprom eeprom;
+        private Bik3EEprom eeprom;
 
         public ActiveForm(Bik3EEprom eeprom)
         {
@@ -58,7 +58,7 @@ namespace Bik3.Windows
             LoadLabelEEprom(eeprom);
         }
 
-        public void ShowPanel(Control myControl)
+        private void ShowPanel(Control myControl)
         {
             ClosePanel();
             Bik3Class.mainP.GestoreSkin.ApplyToControl(myControl);
@@ -68,7 +68,7 @@ namespace Bik3.Windows
             myControl.Show();
         }
 
-        public void ClosePanel()
+        private void ClosePanel()
         {
             if (pnlMain.Controls.Count > 0)
                 pnlMain.Controls[0].Dispose();
