@@ -228,5 +228,78 @@ namespace Tests
             Assert.Null(new FrmChooseConnection(mainP).GetUsbConnection());
             Assert.Equal("19200", new QXml(xml).GetXmlValue("Connessione.Baud"));
         }
+
+        [Fact]
+        public void La_centrale_chiama_il_modem_risponde_e_chiede_il_download()
+        {
+            using (CentraleSuPty c = new CentraleSuPty(CENTRALE + " -modem 5551234 -chiama 2"))
+            using (ModemConnection mc = new ModemConnection(c.Porta, 9600, ""))
+            {
+                List<IConnectable.TipoEvento> eventi = new List<IConnectable.TipoEvento>();
+                int stat = 99, centrale = 0, cliente = 0, versione = 0;
+                long sw = 0;
+                ProtocolloA4 pa4 = null;
+                ManualResetEvent fatto = new ManualResetEvent(false);
+                mc.SetEvent(t =>
+                {
+                    eventi.Add(t);
+                    if (t != IConnectable.TipoEvento.Connected)
+                        return;
+                    pa4 = new ProtocolloA4(mc);
+                    stat = pa4.StabilisciConnessioneRemoreCall(5000, out centrale, out cliente, out sw, out versione,
+                        (int cli, int cen, out int acc, out int prog) => { acc = 1111; prog = cli == 123 && cen == 160 ? 2222 : 0; return true; });
+                    fatto.Set();
+                });
+                mc.StartCallListener();
+                Assert.True(fatto.WaitOne(15000));
+                Assert.Equal(new[] { IConnectable.TipoEvento.InizioAttesaDati, IConnectable.TipoEvento.Connected }, eventi.ToArray());
+                Assert.Equal(new long[] { 2, 160, 123, 16937267, 256 }, new long[] { stat, centrale, cliente, sw, versione });
+                Assert.False(pa4.RealTimeOnly);
+                Assert.True(pa4.RequestGlobalCRC(out ushort crc));
+                pa4.SendCmdBYE();
+                pa4.EndConnection();
+                mc.EndWaitCall();
+            }
+        }
+
+        [Fact]
+        public void Modem_scelto_in_FrmChooseConnection_chiama_la_centrale_e_senza_risposta_fallisce_nel_suo_timeout()
+        {
+            string xml = Path.GetTempFileName();
+            File.WriteAllText(xml, "<config/>");
+            MainParameters mainP = new MainParameters(0, 0, 0, null, new GestoreLingua(false), null, new QXml(xml), null, ".\\Config\\");
+            using (CentraleSuPty c = new CentraleSuPty(CENTRALE + " -modem 5551234"))
+            {
+                using (FrmChooseConnection frm = new FrmChooseConnection(mainP))
+                {
+                    frm.Show();
+                    ((RadioButton)frm.Controls.Find("rdbModem", true)[0]).Checked = true;
+                    frm.Controls.Find("cmbPorta", true)[0].Text = c.Porta;
+                    frm.Controls.Find("txtNumero", true)[0].Text = "5551234";
+                    ((Button)frm.Controls.Find("btnOk", true)[0]).PerformClick();
+                    using (ModemConnection mc = (ModemConnection)frm.Connection)
+                    {
+                        FormWaitConnect fwc = new FormWaitConnect(mainP, mc);
+                        fwc.ShowDialog();
+                        Assert.True(fwc.operazione_ok);
+                        ProtocolloA4 pa4 = new ProtocolloA4(mc);
+                        Assert.Equal(1, Connetti(pa4, 123, 160, 256, 1111, 2222));
+                        pa4.EndConnection();
+                    }
+                }
+                Assert.Null(new FrmChooseConnection(mainP).GetUsbConnection());
+
+                using (ModemConnection mc = new ModemConnection(c.Porta, 9600, "5550000") { ReceiveTimeout = 1500 })
+                {
+                    IConnectable.TipoEvento? evento = null;
+                    mc.SetEvent(t => evento = t);
+                    Stopwatch sw = Stopwatch.StartNew();
+                    Assert.False(mc.Connect());
+                    Assert.InRange(sw.ElapsedMilliseconds, 1500, 3500);
+                    Assert.Equal(IConnectable.TipoEvento.TimeOutComunicazione, evento);
+                    Assert.False(mc.IsConnected);
+                }
+            }
+        }
     }
 }

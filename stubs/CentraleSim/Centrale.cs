@@ -4,12 +4,19 @@
 //   mono CentraleSim.exe -porta /dev/pts/N -tipo 160 -versione 256 -dimensione 16384 -cliente 123
 //        [-segmento 64] [-accesso 0] [-programmazione 0] [-sw 16937267] [-indirizzo 1]
 //        [-immagine centrale.bin] [-eventi eventi.txt] [-areautente 2208:1024,...]
+//        [-modem 5551234 [-chiama 1|2|3]]
+// With -modem it also plays the Hayes modem the panel sits behind: it answers AT commands,
+// connects when its number is dialled (a call to another number gets no answer), and with
+// -chiama rings the PC (RING every 2 s) and, once answered (ATA), sends CHIAMATA asking for that
+// operation. "+++" drops back to commands.
 // The image file is made (all zeros) when missing; the event file holds one event a line as
 // EventoMemoria.SerializeToString writes it, first line first.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Threading;
 using CoreLib.Connections;
 using static CoreLib.Connections.ProtocolloA4;
 using static CoreLib.Connections.ProtocolloA4.PacchettoA4;
@@ -28,6 +35,7 @@ namespace CentraleSim
         private readonly List<EventoMemoria> eventi = new List<EventoMemoria>();
         private readonly List<int[]> areaUtente = new List<int[]>();
         private bool autenticato, soloLettura;
+        private int chiama;
 
         public static void Main(string[] args)
         {
@@ -78,15 +86,61 @@ namespace CentraleSim
         public void Servi()
         {
             Console.WriteLine("Centrale pronta");
+            bool modem = opzioni.ContainsKey("modem"), online = !modem;
+            chiama = Intero("chiama", 0);
             while (true)
             {
-                PacchettoA4 p = Leggi(linea, 1000);
+                if (!online)
+                {
+                    online = ComandoModem();
+                    continue;
+                }
+                StringBuilder scartati = new StringBuilder();
+                PacchettoA4 p = Leggi(linea, 1000, scartati);
+                if (modem && scartati.ToString().Contains("+++"))
+                    online = false;
                 if (p == null || p.Dst != indirizzo)
                     continue;
                 byte[] risposta = Rispondi(p);
                 if (risposta != null)
                     linea.Send(new PacchettoA4(indirizzo, p.Src, p.Cmd, risposta).ToByteArray());
             }
+        }
+
+        /// <summary>
+        /// The modem in command mode: one AT command (or a RING to the PC); true once a call is up.
+        /// </summary>
+        private bool ComandoModem()
+        {
+            if (chiama > 0)
+                Modem("RING");
+            string riga = ModemConnection.LeggiRiga(linea, 2000);
+            if (riga == null)
+                return false;
+            if (riga.StartsWith("ATD"))
+            {
+                if (riga.TrimStart('A', 'T', 'D', 'P') != Opzione("modem", ""))
+                    return false;
+                Modem("CONNECT 9600");
+                return true;
+            }
+            if (riga.StartsWith("ATA") && chiama > 0)
+            {
+                Modem("CONNECT 9600");
+                Thread.Sleep(500);
+                linea.Send(new PacchettoA4(indirizzo, (byte)A4_APP_ID.PC, CmdCode.CHIAMATA,
+                    Campi((tipo, 2), (cliente, 4), (sw, 4), (versione, 2), (chiama, 1))).ToByteArray());
+                chiama = 0;
+                return true;
+            }
+            if (riga.StartsWith("AT"))
+                Modem(riga.StartsWith("ATA") ? "NO CARRIER" : "OK");
+            return false;
+        }
+
+        private void Modem(string risposta)
+        {
+            linea.Send(Encoding.ASCII.GetBytes("\r\n" + risposta + "\r\n"));
         }
 
         /// <summary>

@@ -29,6 +29,7 @@ namespace CoreLib.Connections
                 CRC_GLOBALE = 0x06,
                 AREA_UTENTE = 0x07,
                 EVENTI = 0x08,
+                CHIAMATA = 0x09,
             }
 
             public byte Src;

@@ -14,6 +14,7 @@ namespace CoreLib.Connections
     public partial class ProtocolloA4
     {
         public enum A4_APP_ID : byte { BIK_3_DEFAULT = 0x01, PC = 0xF0 }
+        public delegate bool DelegateGetCodiciAccesoProgrammazione(int codiceCliente, int codiceCentrale, out int codiceAccesso, out int codiceProgrammazione);
 
         private readonly IConnectable connessione;
         public byte A4_Dest = (byte)A4_APP_ID.BIK_3_DEFAULT;
@@ -121,6 +122,36 @@ namespace CoreLib.Connections
                 IamConnected = true;
             }
             return esito;
+        }
+
+        /// <summary>
+        /// For a panel that has called the PC (ModemConnection.StartCallListener): waits up to
+        /// timeout ms for its CHIAMATA (panel type 2, customer 4, firmware version 4, EEPROM version
+        /// 2, operation 1), asks getCodici for that customer's codes and opens the session with
+        /// them. Returns the operation the panel asks for (1 upload, 2 download, 3 event memory),
+        /// or 0 (no call), -10 (no codes for the customer) or the session's refusal.
+        /// </summary>
+        public int StabilisciConnessioneRemoreCall(int timeout, out int codiceCentrale, out int codiceCliente, out long swCentrale, out int versioneEEprom,
+            DelegateGetCodiciAccesoProgrammazione getCodici)
+        {
+            codiceCentrale = codiceCliente = versioneEEprom = 0;
+            swCentrale = 0;
+            DateTime fine = DateTime.Now.AddMilliseconds(timeout);
+            PacchettoA4 p;
+            do
+                p = Leggi(connessione, (int)(fine - DateTime.Now).TotalMilliseconds);
+            while (p != null && (p.Cmd != CmdCode.CHIAMATA || p.Data.Length < 13));
+            if (p == null)
+                return 0;
+            A4_Dest = p.Src;
+            codiceCentrale = (int)Numero(p.Data, 0, 2);
+            codiceCliente = (int)Numero(p.Data, 2, 4);
+            swCentrale = Numero(p.Data, 6, 4);
+            versioneEEprom = (int)Numero(p.Data, 10, 2);
+            if (!getCodici(codiceCliente, codiceCentrale, out int accesso, out int programmazione))
+                return -10;
+            int esito = Connessione(codiceCliente, codiceCentrale, versioneEEprom, accesso, programmazione, timeout);
+            return esito == 1 ? p.Data[12] : esito;
         }
 
         /// <summary>
