@@ -60,7 +60,7 @@ namespace Tests
         /// <summary>
         /// Runs azione, answering risposta to the message box it opens; fails if none opens.
         /// </summary>
-        private static T ConRisposta<T>(DialogResult risposta, Func<T> azione)
+        internal static T ConRisposta<T>(DialogResult risposta, Func<T> azione)
         {
             bool chiesto = false;
             Timer t = new Timer() { Interval = 100 };

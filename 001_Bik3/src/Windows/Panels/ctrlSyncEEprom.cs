@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Bik3.EEprom;
+using CoreLib.CentraleLIB;
 using CoreLib.Connections;
 
 namespace Bik3.Windows.Panels
@@ -22,16 +23,26 @@ namespace Bik3.Windows.Panels
         public event OnTerminato Terminato;
 
         private readonly SyncOperations operazione;
-        private readonly Bik3EEprom eeprom;
+        private readonly CoreLib.EEProm.EEProm eeprom;
+        private readonly MainParameters mainP;
         private readonly ProtocolloA4 pa4;
         private readonly ListBox lstStato = new ListBox();
         private readonly ProgressBar pgbAvanzamento = new ProgressBar();
 
         public ctrlSyncEEprom(SyncOperations operazione, Bik3EEprom eeprom, ProtocolloA4 pa4)
+            : this(operazione, eeprom, pa4, Bik3Class.mainP)
+        {
+        }
+
+        /// <summary>
+        /// Over any panel's image, for the library whose parameters mainP are (Xtream, Raptor).
+        /// </summary>
+        public ctrlSyncEEprom(SyncOperations operazione, CoreLib.EEProm.EEProm eeprom, ProtocolloA4 pa4, MainParameters mainP)
         {
             this.operazione = operazione;
             this.eeprom = eeprom;
             this.pa4 = pa4;
+            this.mainP = mainP;
             lstStato.Dock = DockStyle.Fill;
             pgbAvanzamento.Dock = DockStyle.Bottom;
             Controls.Add(lstStato);
@@ -40,9 +51,9 @@ namespace Bik3.Windows.Panels
             Load += delegate { Avvia(); };
         }
 
-        private static String _TL(String s)
+        private String _TL(String s)
         {
-            return Bik3Class.mainP.GestoreLingua.GetStaticTranslation(s);
+            return mainP.GestoreLingua.GetStaticTranslation(s);
         }
 
         private void Stato(string testo)
@@ -59,7 +70,7 @@ namespace Bik3.Windows.Panels
         private void Avvia()
         {
             Stato(_TL("Connessione alla centrale..."));
-            new ProtocolloA4.StabilisciConnessione_Async(Bik3Class.mainP.CodiceCliente, eeprom.__TIPO_CONTRALE, eeprom.__VERSIONE_EEPROM, 0, 0,
+            new ProtocolloA4.StabilisciConnessione_Async(mainP.CodiceCliente, eeprom.__TIPO_CONTRALE, eeprom.__VERSIONE_EEPROM, 0, 0,
                 pa4, pa4.GetConnection().ReceiveTimeout, Connesso, e => Fine(false, _TL("Errore durante la connessione.") + " " + _TL(pa4.getErrorConnectionString(e))));
         }
 
