@@ -107,7 +107,7 @@ namespace Tests
             form.Close();
         }
 
-        private static void Attendi(System.Func<bool> fatto)
+        internal static void Attendi(System.Func<bool> fatto)
         {
             for (int i = 0; i < 1200 && !fatto(); i++)
             {

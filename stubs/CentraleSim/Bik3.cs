@@ -9,7 +9,7 @@ namespace CentraleSim
         {
             if ((tipo >= 160 && tipo <= 164) || (tipo >= 168 && tipo <= 172))
                 return Bik3.Bik3Class.GetEEpromCapture(tipo, versione).ByteCount;
-            return DimensioneXtream(tipo, versione) ?? 16384;
+            return DimensioneXtream(tipo, versione) ?? DimensioneRaptor(tipo, versione) ?? 16384;
         }
     }
 }

@@ -153,6 +153,9 @@ namespace CentraleSim
                 return Connessione((int)Numero(d, 0, 4), (int)Numero(d, 4, 2), (int)Numero(d, 6, 2), (int)Numero(d, 8, 4), (int)Numero(d, 12, 4));
             if (!autenticato)
                 return null;
+            byte[] datiSensori = RispondiSensori(p);
+            if (datiSensori != null)
+                return datiSensori;
             switch (p.Cmd)
             {
                 case CmdCode.BYE:
