@@ -9,6 +9,7 @@ using CalvaTix.QDB3;
 using Jalranex.Forms;
 using System.Threading;
 using System.Globalization;
+using QLog = CalvaTix.QLog;
 
 
 namespace Jalranex
@@ -53,6 +54,8 @@ namespace Jalranex
         public static DefLoader defOUT = null;
 
         public static bool I_AM_ADMINISTRATOR = false;
+
+        public static bool IS_REGISTERED = false;
 
         public static bool FORCE_NORLENOR_MODE = false;
 
@@ -100,6 +103,7 @@ namespace Jalranex
             }
 
             mainXML = new QXml( Program.CONFIG_PATH + "init.xml" );
+            IS_REGISTERED = GestoreLicenza.VerificaLicenzaXUser( mainXML.GetXmlValue( "Application.licenza" ), out string dataLicenza );
             //init -->LogOut
             if ( argv != null && argv.Length > 0 && argv[0].Contains( "reset_user" ) )
             {

@@ -1,4 +1,4 @@
-namespace Xuser
+namespace Jalranex
 {
     using ICSharpCode.SharpZipLib.Zip;
     using CalvaTix;
@@ -10,9 +10,9 @@ namespace Xuser
     using System.IO;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using Xuser.Bar;
-    using Xuser.Class;
-    using Xuser.Forms;
+    using Jalranex.Bar;
+    using Jalranex.Class;
+    using Jalranex.Forms;
 
     public class FrmMain : Form
     {
@@ -92,7 +92,9 @@ namespace Xuser
                 info.FileName = ".\\AutoUpdate.exe";
                 info.Arguments = "\".\\" + Path.GetFileName(Application.ExecutablePath) + "\" . \"" + ".\\Sync\\IN\\".Substring(0, ".\\Sync\\IN\\".Length - 1) + "\"";
                 Process.Start(info);
-                gestoreStato.CambiaStato(GestioneStato.STATI.CLOSE);
+                ThreadMessage chiudi = new ThreadMessage();
+                chiudi.tipo_messaggio = ThreadMessage.MESSAGE_TYPE.CLOSE_FORSALE;
+                this.bgw_import.ReportProgress(0, chiudi);
             }
             else
             {
@@ -318,9 +320,9 @@ namespace Xuser
             {
                 foreach (string str2 in files)
                 {
+                    path = str2;
                     DecomprimiZipFlat(str2);
                     Application.DoEvents();
-                    path = str2;
                     File.Delete(str2);
                 }
             }
@@ -345,7 +347,7 @@ namespace Xuser
         public static void DecomprimiZipFlat(string zip_file)
         {
             byte[] buffer = new byte[0x8000];
-            ZipInputStream stream = new ZipInputStream(File.OpenRead(zip_file));
+            using (ZipInputStream stream = new ZipInputStream(File.OpenRead(zip_file)))
             for (ZipEntry entry = stream.GetNextEntry(); entry != null; entry = stream.GetNextEntry())
             {
                 if (!entry.IsDirectory)
@@ -362,7 +364,6 @@ namespace Xuser
                     }
                 }
             }
-            stream.Close();
         }
 
         private void DoStep(BackgroundWorker bkw, ThreadMessage thm, string info)

@@ -5,6 +5,7 @@ using CoreLib.CentraleLIB;
 using NorleNor;
 using CalvaTix.QDB3;
 using CalvaTix;
+using QConvert = CalvaTix.QConvert;
 using Xtream;
 using Bik3;
 using Raptor;

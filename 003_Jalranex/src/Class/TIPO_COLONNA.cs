@@ -7,7 +7,8 @@ namespace Jalranex.Class
     {
         T = 0,
         N = 1,
-        B = 2
+        B = 2,
+        AN = T
     }
 
 }

@@ -26,7 +26,7 @@ namespace Jalranex.Forms
             this.label6 = new System.Windows.Forms.Label();
             this.dgSync = new System.Windows.Forms.DataGridView();
             this.dgv_operazione = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dgv_avanzamento = new CoreLib.Class.DataGridViewProgressColumn();
+            this.dgv_avanzamento = new Jalranex.Class.DataGridViewProgressColumn();
             this.btnStorico = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgSync)).BeginInit();
             this.SuspendLayout();
@@ -185,7 +185,7 @@ namespace Jalranex.Forms
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.DataGridView dgSync;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgv_operazione;
-        private CoreLib.Class.DataGridViewProgressColumn dgv_avanzamento;
+        private Jalranex.Class.DataGridViewProgressColumn dgv_avanzamento;
         private System.Windows.Forms.Button btnStorico;
     }
 }

@@ -4,9 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using CalvaTix;
+using QConvert = CalvaTix.QConvert;
 using CalvaTix.QDB3;
 using CoreLib.Connections;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using Raptor.Log;
 using CoreLib.EEProm;
 using Xtream.EEprom;
@@ -348,7 +349,7 @@ namespace Jalranex.Forms
             {
                 current_eeprom = Xtream.XtreamClass.GetEEpromXtream(current_codice_centrale,current_versione_eeprom);
             }
-            if (current_eeprom.LoadFromDB_Last(current_codice_cliente, current_codice_centrale, current_codice_centrale))
+            if (current_eeprom.LoadFromDB_Last(current_codice_cliente, current_codice_centrale, current_versione_eeprom))
             {
 
                 SetStatusString(last_dg_index, true);

@@ -1,4 +1,4 @@
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using CoreLib.Connections.ProtocolloA4;
+using static CoreLib.Connections.ProtocolloA4;
 using System.IO;
 using System.Collections;
 using Xtream.Windows.Panels;

@@ -695,7 +695,7 @@ namespace Jalranex.Forms
                                     string user_dir = dr["codice"].ToString();
 
                                     FastZip backupZip = new FastZip();
-                                    string zip_file_path = tmp_out_path + @"\" + @"data" + "_" + DateTime.Now.ToString("yyyyMMssHHmmss") + ".zip";
+                                    string zip_file_path = tmp_out_path + @"\" + @"data" + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip";
                                     string ftp_path_remoto_coprto=ftp_dir_upl.Replace("$USER", user_dir)+@"/"+Path.GetFileName(zip_file_path);
 
                                     backupZip.CreateZip(zip_file_path, tmp_out_path + user_dir, true, "");
@@ -712,7 +712,7 @@ namespace Jalranex.Forms
                             string user_dir = "ADMIN";
                             {
                                 FastZip backupZip = new FastZip();
-                                string zip_file_path = tmp_out_path + @"\" + Program.CODICE_UTENTE + "_" + DateTime.Now.ToString("yyyyMMssHHmmss") + ".zip";
+                                string zip_file_path = tmp_out_path + @"\" + Program.CODICE_UTENTE + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip";
                                 string ftp_path_remoto_coprto = ftp_dir_dwn.Replace("$USER", user_dir) + @"/" + Path.GetFileName(zip_file_path);
 
                                 backupZip.CreateZip(zip_file_path, tmp_out_path + Program.CODICE_UTENTE, true, "");

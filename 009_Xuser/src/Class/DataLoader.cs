@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Xml;
 using CalvaTix.QDB3;
 
-namespace Xuser.Class
+namespace Jalranex.Class
 {
     class DataLoader
     {
@@ -148,9 +148,9 @@ namespace Xuser.Class
                         {
                             if (where_clause.Length > 0)
                                 where_clause.Append(" AND ");
-                            if (GlobalQDB.Driver == QDB.DRIVERS.MYSQL)
+                            if (GlobalQDB.Driver == QDB.DRIVERS.MYSQL5)
                                 where_clause.Append(s + "=?" + s);
-                            if (GlobalQDB.Driver == QDB.DRIVERS.POSTGRESQL)
+                            if (GlobalQDB.Driver == QDB.DRIVERS.SQLITE3 || GlobalQDB.Driver == QDB.DRIVERS.MSSQL)
                                 where_clause.Append(s + "=@" + s.ToLower());
                         }
                         // Update/Insert
@@ -208,9 +208,9 @@ namespace Xuser.Class
                         {
                             if (where_clause.Length > 0)
                                 where_clause.Append(" AND ");
-                            if (GlobalQDB.Driver == QDB.DRIVERS.MYSQL)
+                            if (GlobalQDB.Driver == QDB.DRIVERS.MYSQL5)
                                 where_clause.Append(s + "=?" + s);
-                            if (GlobalQDB.Driver == QDB.DRIVERS.POSTGRESQL)
+                            if (GlobalQDB.Driver == QDB.DRIVERS.SQLITE3 || GlobalQDB.Driver == QDB.DRIVERS.MSSQL)
                                 where_clause.Append(s + "=@" + s.ToLower());
                         }
                         q.ExecuteQuery("DELETE FROM " + nome_tabella + " WHERE " + where_clause, p);
@@ -377,18 +377,18 @@ namespace Xuser.Class
                             {
                                 if (where_clause.Length > 0)
                                     where_clause.Append(" AND ");
-                                if (GlobalQDB.Driver == QDB.DRIVERS.MYSQL)
+                                if (GlobalQDB.Driver == QDB.DRIVERS.MYSQL5)
                                     where_clause.Append(s + "=?" + s);
-                                if (GlobalQDB.Driver == QDB.DRIVERS.POSTGRESQL)
+                                if (GlobalQDB.Driver == QDB.DRIVERS.SQLITE3 || GlobalQDB.Driver == QDB.DRIVERS.MSSQL)
                                     where_clause.Append(s + "=@" + s.ToLower());
                             }
                             foreach (string s in timestamps.Keys)
                             {
                                 if (where_clause.Length > 0)
                                     where_clause.Append(" AND ");
-                                if (GlobalQDB.Driver == QDB.DRIVERS.MYSQL)
+                                if (GlobalQDB.Driver == QDB.DRIVERS.MYSQL5)
                                     where_clause.Append(s + "<=?" + s);
-                                if (GlobalQDB.Driver == QDB.DRIVERS.POSTGRESQL)
+                                if (GlobalQDB.Driver == QDB.DRIVERS.SQLITE3 || GlobalQDB.Driver == QDB.DRIVERS.MSSQL)
                                     where_clause.Append(s + "<=@" + s.ToLower());
                             }
 
@@ -473,8 +473,8 @@ namespace Xuser.Class
                         // Numerico
                         if (dr.tipo == TIPO_COLONNA.N)
                             p.Add(dr.name.Trim(), QConvert.GetIntOrZero(line.Substring(start, dr.length)));
-                        start += dr.length;
                     }
+                    start += dr.length;
                 }
                 return p;
             }

@@ -7,7 +7,7 @@ using System.IO;
 
 using CalvaTix.QDB3;
 
-namespace Xuser.Class
+namespace Jalranex.Class
 {
     /// <summary>
     /// Holds one parsed layout per .def file, keyed by the file name in lower case without
@@ -320,6 +320,14 @@ namespace Xuser.Class
 
             using (QDB qDB = new QDB())
 			{
+				// SQLite's own table description gives the column names (its types carry no width).
+				if (GlobalQDB.Driver == QDB.DRIVERS.SQLITE3)
+				{
+					qDB.SetQuery("pragma table_info(" + nomeTabella + ")");
+					foreach (DataRow r in qDB.GetDataTable().Rows)
+						ret.Add(new DefRow { name = r["name"].ToString() });
+					return ret;
+				}
 				// Uses the MySQL DESCRIBE result columns Field, Type and Key.
 				qDB.SetQuery("describe "+nomeTabella);
                 foreach (DataRow r in qDB.GetDataTable().Rows)
@@ -371,7 +379,7 @@ namespace Xuser.Class
 
             //Leggo ora sia il def che i campi attualmente nel database
             ArrayList adef = GetDefInfo(nomeDef.ToLower());
-            ArrayList arealdef = new ArrayList();
+            ArrayList arealdef = ReadFiledsFromDB(nomeTabella);
             
             // A missing layout stops here with false, and nothing is changed.
             if (adef == null || arealdef == null)

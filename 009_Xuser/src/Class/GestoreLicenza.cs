@@ -5,7 +5,7 @@ using System.Net;
 using System.Globalization;
 using System.Management;
 
-namespace Xuser.Class
+namespace Jalranex.Class
 {
 
     internal class GestoreLicenza

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.ComponentModel;
 using CalvaTix.QDB3;
 
-namespace Xuser.Class
+namespace Jalranex.Class
 {
     public class DataGridViewProgressColumn : DataGridViewImageColumn
     {

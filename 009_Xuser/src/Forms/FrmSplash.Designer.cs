@@ -1,4 +1,4 @@
-namespace Xuser.Forms
+namespace Jalranex.Forms
 {
     partial class FrmSplash
     {
@@ -60,7 +60,7 @@ namespace Xuser.Forms
             // pictureBox1
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.Black;
-            this.pictureBox1.Image = Xuser.Properties.Resources.Xtream_128;
+            this.pictureBox1.Image = Jalranex.Properties.Resources.Xtream_128;
             this.pictureBox1.Location = new System.Drawing.Point(123, 55);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(128, 128);
@@ -86,7 +86,7 @@ namespace Xuser.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.BackgroundImage = Xuser.Properties.Resources.sfondo_nero;
+            this.BackgroundImage = Jalranex.Properties.Resources.sfondo_nero;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(400, 250);
             this.Controls.Add(this.lblVersione);

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace Xuser.Forms
+namespace Jalranex.Forms
 {
     public partial class FrmSplash : Form
     {
