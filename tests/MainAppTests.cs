@@ -44,7 +44,16 @@ namespace Tests
             prepara?.Invoke(cartella);
             Directory.SetCurrentDirectory(cartella);
             MethodInfo main = typeof(FrmMain).Assembly.GetType("Jalranex.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-            coda.Add(() => { try { main.Invoke(null, new object[] { new string[0] }); } finally { finito.Set(); } });
+            coda.Add(() =>
+            {
+                try { main.Invoke(null, new object[] { new string[0] }); }
+                finally
+                {
+                    // Windows left open (the licence notice) go with this run.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    finito.Set();
+                }
+            });
         }
 
         static void Copia(string da, string a)
@@ -65,7 +74,7 @@ namespace Tests
                 if (f != null) return f;
                 Thread.Sleep(100);
             }
-            throw new TimeoutException("form not shown");
+            throw new TimeoutException("form not shown; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().FullName + (f.Visible ? "" : " (hidden)"))));
         }
 
         public T Attendi<T>() where T : Form { return (T)Attendi(f => f is T); }
@@ -84,7 +93,8 @@ namespace Tests
 
         public static Control Trova(Control c, string nome) { return c.Controls.Find(nome, true).Single(); }
 
-        public static void Clic(Control c, string nome) { Fai(c, () => ((Button)Trova(c, nome)).PerformClick()); }
+        /// <summary>Clicks without waiting, as the click may open a modal window.</summary>
+        public static void Clic(Control c, string nome) { c.BeginInvoke((Action)(() => ((Button)Trova(c, nome)).PerformClick())); }
 
         public static void Scrivi(Control c, string nome, string testo) { Fai(c, () => Trova(c, nome).Text = testo); }
 
@@ -127,6 +137,121 @@ namespace Tests
             QXml xml = new QXml(Path.Combine(cartella, "Config", "init.xml"));
             xml.SetXmlValue("Operatore.codice", codice);
             xml.SetXmlValue("Operatore.password", Cifra(password));
+        }
+
+        static string Riga(params object[] campi)
+        {
+            // Fixed-width line: (value, width) pairs, numbers padded with zeros, text with spaces.
+            string r = "";
+            for (int i = 0; i < campi.Length; i += 2)
+                r += campi[i] is int ? ((int)campi[i]).ToString().PadLeft((int)campi[i + 1], '0') : ((string)campi[i]).PadRight((int)campi[i + 1]);
+            return r;
+        }
+
+        static string Cliente(int codice, string nome, int centrale, int versione, int centrale2 = 0, int versione2 = 0)
+        {
+            return Riga(codice, 6, nome, 40, "", 40, "", 30, "", 20, centrale, 4, versione, 4, centrale2, 4, versione2, 4, 0, 1);
+        }
+
+        /// <summary>Customers 1 Foggy, 2 Bik3 (with a stored programming), 3 unknown panel, 4 two panels.</summary>
+        static void ClientiDiProva(string cartella)
+        {
+            Operatore(cartella, "ADMIN", "NOPASSWORD");
+            string sync = Path.Combine(cartella, "Sync", "IN");
+            File.WriteAllLines(Path.Combine(sync, "clienti.txt"), new[] {
+                Cliente(1, "Foggy", 998, 0), Cliente(2, "Bik3", 160, 256), Cliente(3, "Ignota", 12, 1), Cliente(4, "Due", 160, 256, 998, 0) });
+            File.WriteAllText(Path.Combine(sync, "log_eeprom_centrali.xml"),
+                "<NewDataSet><log_eeprom_centrali><CodiceCliente>2</CodiceCliente><CodiceCentrale>160</CodiceCentrale><Versione>256</Versione>" +
+                "<DataOra>20240101120000</DataOra><Descrizione>prova</Descrizione></log_eeprom_centrali></NewDataSet>");
+        }
+
+        [Fact]
+        public void All_avvio_Sync_IN_si_importa_nelle_tabelle()
+        {
+            using (Avvio a = new Avvio(c =>
+            {
+                ClientiDiProva(c);
+                string sync = Path.Combine(c, "Sync", "IN");
+                string zipDir = Directory.CreateDirectory(Path.Combine(c, "zip")).FullName;
+                File.WriteAllLines(Path.Combine(zipDir, "users.txt"), new[] { Riga("OP1", 10, Cifra("x"), 40, 1, 1) });
+                new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(Path.Combine(sync, "dati.zip"), zipDir, false, "");
+                File.WriteAllLines(Path.Combine(sync, "clienti.del.txt"), new[] { Cliente(3, "Ignota", 12, 1) });
+                File.WriteAllLines(Path.Combine(sync, "log_remote_r.rep.txt"), new[] { Riga("20240101120000000", 17, 1, 6, 998, 4, "chiamata", 200) });
+                File.WriteAllBytes(Path.Combine(sync, "Update.160.256.default.bin"), new byte[] { 1, 2, 3 });
+            }))
+            {
+                a.Stato(GestioneStato.STATI.READY);
+                Assert.Equal(1, Conta("select count(*) from users where codice='OP1' and Enable=1"));
+                Assert.Equal(3, Conta("select count(*) from clienti"));
+                Assert.Equal(0, Conta("select count(*) from clienti where codice=3"));
+                Assert.Equal(1, Conta("select count(*) from log_remote_r where CodiceCentrale=998 and Descrizione='chiamata'"));
+                Assert.Equal(1, Conta("select count(*) from log_eeprom_centrali where CodiceCliente=2 and DataOra='20240101120000'"));
+                Assert.Equal(1, Conta("select count(*) from centrali where codice=160 and versione=256 and EEPromDefault='AQID'"));
+                Assert.Empty(Directory.GetFiles(Path.Combine(a.cartella, "Sync", "IN")));
+            }
+        }
+
+        [Fact]
+        public void Un_nuovo_cliente_salvato_da_FrmNewCli_compare_in_FrmListaClienti()
+        {
+            using (Avvio a = new Avvio(c => Operatore(c, "ADMIN", "NOPASSWORD")))
+            {
+                Avvio.Clic(a.Attendi<FrmReady>(), "btnClienti");
+                Avvio.Clic(a.Attendi<FrmListaClienti>(), "btnNuovo");
+                Form nuovo = a.Attendi<FrmNewCli>();
+                Avvio.Scrivi(nuovo, "nome", "Rossi");
+                Avvio.Fai(nuovo, () =>
+                {
+                    ComboBox cmb = (ComboBox)Avvio.Trova(nuovo, "codice_centrale");
+                    cmb.SelectedIndex = cmb.Items.Cast<object>().ToList().FindIndex(i => i.ToString().EndsWith("(998 / 0)"));
+                });
+                Avvio.Clic(nuovo, "btnSalva");
+                Form lista = a.Attendi<FrmListaClienti>();
+                DataGridView dg = (DataGridView)Avvio.Trova(lista, "dg");
+                Assert.Contains("Rossi", (string)lista.Invoke((Func<string>)(() => string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nome"].Value)))));
+                Assert.Equal(1, Conta("select count(*) from clienti where nome='Rossi' and codice_centrale=998 and versione=0 and clienti_exported_=0"));
+            }
+        }
+
+        /// <summary>Opens the customer's panel from the customer list; durante runs while it opens.</summary>
+        static void CaricaCentrale(Avvio a, int cliente, Action durante = null)
+        {
+            Form main = a.Attendi<FrmMain>();
+            IAsyncResult fatto = main.BeginInvoke((Action)(() =>
+            {
+                FrmMain.gestoreStato.CambiaStato(GestioneStato.STATI.MOSTRA_CLIENTI);
+                FrmMain.gestoreStato.codiceCliente = cliente;
+                FrmMain.gestoreStato.CambiaStato(GestioneStato.STATI.LOAD_CENTRALE);
+            }));
+            durante?.Invoke();
+            Assert.True(fatto.AsyncWaitHandle.WaitOne(30000));
+        }
+
+        [Fact]
+        public void LOAD_CENTRALE_apre_la_libreria_del_tipo_di_centrale()
+        {
+            using (Avvio a = new Avvio(ClientiDiProva))
+            {
+                a.Stato(GestioneStato.STATI.READY);
+                CaricaCentrale(a, 1);
+                Assert.Equal(GestioneStato.STATI.LOAD_CENTRALE, FrmMain.gestoreStato.StatoCorrente);
+                Assert.Equal("Foggy.FoggyClass", FrmMain.gestoreStato.centraleLIB.GetType().FullName);
+                a.Attendi(f => f.GetType().Namespace.StartsWith("Foggy"));
+
+                CaricaCentrale(a, 2);
+                Assert.Equal("Bik3.Bik3Class", FrmMain.gestoreStato.centraleLIB.GetType().FullName);
+                a.Attendi(f => f.GetType().Namespace.StartsWith("Bik3"));
+
+                CaricaCentrale(a, 3, () => a.ChiudiMessaggio("Centrale non gestita"));
+                Assert.Equal(GestioneStato.STATI.MOSTRA_CLIENTI, FrmMain.gestoreStato.StatoCorrente);
+
+                CaricaCentrale(a, 4, () =>
+                {
+                    Form scelta = a.Attendi<FrmSceltaCentrale>();
+                    Avvio.Fai(scelta, () => scelta.Close());
+                });
+                Assert.Equal(GestioneStato.STATI.MOSTRA_CLIENTI, FrmMain.gestoreStato.StatoCorrente);
+            }
         }
 
         [Fact]
