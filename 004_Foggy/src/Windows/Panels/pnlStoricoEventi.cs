@@ -195,14 +195,14 @@ namespace Foggy.Windows.Panels
             ProtocolloA4 _pa4 = this.fsp.GetPa4;
             bool error;
             // numEventi limits the count to between 1 and 1000, with 50 as the default.
-            EventoMemoria[] eventi = _pa4.GetEventiMemoria((int)this.numEventi.Value, out error);
+            EventoMemoria[] eventiMemoria = _pa4.GetEventiMemoria((int)this.numEventi.Value, out error);
             if (error)
             {
                 MessageBox.Show(this._TL("Errore scarico memoria"), this._TL("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
-                this.MostraMemoriaEventi(eventi);
+                this.MostraMemoriaEventi(eventiMemoria);
             }
             this.btnDownloadEvent.Enabled = true;
             Cursor.Current = Cursors.Default;
