@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 
 
-using CalvaTix.QSocket.QRaw;
 
-using QDataType = CalvaTix.QSocket.QRaw.QRaw.QDataType;
-using CalvaTix.Tool;
 using CalvaTix.QDB3;
 
 namespace Foggy.Class

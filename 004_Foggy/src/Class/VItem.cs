@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using CalvaTix.QSocket.QRaw;
 
-using QDataType = CalvaTix.QSocket.QRaw.QRaw.QDataType;
 
 namespace Foggy.Class
 {
