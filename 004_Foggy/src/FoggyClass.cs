@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Foggy.Windows;
 using CalvaTix.QDB3;
-using Foggy.Resources;
 using System.Data.Common;
 using CoreLib.CentraleLIB;
 using CoreLib.Forms;

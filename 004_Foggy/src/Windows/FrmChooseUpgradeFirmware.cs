@@ -7,7 +7,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using QDB3;
+using CalvaTix.QDB3;
 using CalvaTix;
 using System.Management;
 
@@ -159,7 +159,10 @@ namespace Foggy.Windows
 
         private void btnUpgradeHP_Click(object sender, EventArgs e)
         {
-            FrmUpdateFirmware f = new FrmUpdateFirmware();
+            // NorleNor's form is the one for these devices; it reads the program's services
+            // through NorlenorClass.mainP.
+            NorleNor.NorlenorClass.mainP = FoggyClass.mainP;
+            NorleNor.Windows.FrmUpdateFirmware f = new NorleNor.Windows.FrmUpdateFirmware();
             // Skin and translation must be applied before ShowDialog so the dialog first appears
             // styled and translated.
             FoggyClass.mainP.GestoreSkin.ApplyToForm(f);

@@ -7,8 +7,8 @@ using Foggy.MyUserControls;
 using Dotnetrix.Controls;
 using System.ComponentModel;
 using CoreLib.Connections;
-using CoreLib.Connections.ProtocolloA4;
-using CoreLib.Class.Utils;
+using static CoreLib.Connections.ProtocolloA4;
+using static CoreLib.Class.Utils;
 using CoreLib;
 
 namespace Foggy.Windows.Panels {

@@ -7,8 +7,8 @@ namespace Foggy.Windows.Panels
     using System.IO;
     using System.Text;
     using System.Windows.Forms;
-    using CoreLib.Class.Utils;
-    using CoreLib.Connections.ProtocolloA4;
+    using static CoreLib.Class.Utils;
+    using static CoreLib.Connections.ProtocolloA4;
     using Foggy.Properties;
     using CalvaTix;
 

@@ -1,0 +1,9 @@
+using CoreLib.CentraleLIB;
+
+namespace NorleNor
+{
+    public partial class NorlenorClass
+    {
+        public static MainParameters mainP = null;
+    }
+}
