@@ -145,6 +145,8 @@ namespace Foggy
                         // errAuth is set only here, after a successful link; a failed link or a
                         // cancelled dialog leaves the previous value in place.
                         errAuth = !risConnessione;
+                        // A link left open would pass as authenticated on the next call.
+                        if (errAuth) ForceDisconnect();
                     }
                     return risConnessione;
                 }
@@ -210,7 +212,6 @@ namespace Foggy
             }
             else
             {
-                // On a generic failure the link stays open, unlike the -2 branch.
                 MessageBox.Show(_TL("Autenticazione fallita"), _TL("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             return ris == 1;

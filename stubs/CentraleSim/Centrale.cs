@@ -28,7 +28,8 @@ namespace CentraleSim
         private readonly Dictionary<string, string> opzioni = new Dictionary<string, string>();
         private readonly IConnectable linea;
         private readonly byte indirizzo;
-        private readonly int tipo, versione, cliente, accesso, programmazione, segmento;
+        private readonly int tipo, versione, accesso, programmazione, segmento;
+        private int cliente;
         private readonly long sw;
         private readonly string fileImmagine;
         private readonly byte[] immagine;
@@ -149,6 +150,8 @@ namespace CentraleSim
         private byte[] Rispondi(PacchettoA4 p)
         {
             byte[] d = p.Data;
+            if (p.Cmd == FogSystemProtocol.IMPOSTA_ACCOUNT || p.Cmd == FogSystemProtocol.DISPOSITIVI)
+                return RispondiFoggy(p);
             if (p.Cmd == CmdCode.CONNESSIONE)
                 return Connessione((int)Numero(d, 0, 4), (int)Numero(d, 4, 2), (int)Numero(d, 6, 2), (int)Numero(d, 8, 4), (int)Numero(d, 12, 4));
             if (!autenticato)

@@ -8,6 +8,7 @@ namespace Foggy.Windows.Panels
     using System.Text;
     using System.Windows.Forms;
     using static CoreLib.Class.Utils;
+    using CoreLib.Connections;
     using static CoreLib.Connections.ProtocolloA4;
     using Foggy.Properties;
     using CalvaTix;
