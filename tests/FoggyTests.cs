@@ -154,8 +154,13 @@ namespace Tests
                 Assert.True(FoggyClass.EffettuaAutenticazione());
                 CtrlProgrammaEE ctrl = new CtrlProgrammaEE();
                 FoggyEEprom ee = (FoggyEEprom)Campo(ctrl, "eeprom");
-                ee.lingua.FromInt(3);
-                BITMAP8.SetNibbleNumericString(ee.num_tel[0], "0212345678");
+                ComboBox lingua = (ComboBox)Campo(ctrl, "cmbLingua");
+                Assert.Equal("FIAMMINGO", lingua.Items[2].ToString());
+                lingua.SelectedIndex = 2;
+                ((ListBox)Campo(ctrl, "lstNumTel")).SelectedIndex = 1;
+                ((TextBox)Campo(ctrl, "txtNumTel")).Text = "0212345678";
+                Assert.Equal(3, ee.lingua.IntValue);
+                Assert.Equal("0212345678", BITMAP8.GetCrossNibbleNumericString(ee.num_tel[1]));
                 byte[] inviata = ee.ToByteArray();
 
                 Assert.Equal(1, Dialoghi(DialogResult.OK, () => Invoca(ctrl, "btnSend_Click", null, EventArgs.Empty)));
@@ -170,6 +175,7 @@ namespace Tests
                 ee.lingua.FromInt(1);
                 Assert.Equal(1, Dialoghi(DialogResult.OK, () => Invoca(ctrl, "btnRecive_Click", null, EventArgs.Empty)));
                 Assert.Equal(inviata, ee.ToByteArray());
+                Assert.Equal(2, lingua.SelectedIndex);
             }
         }
 

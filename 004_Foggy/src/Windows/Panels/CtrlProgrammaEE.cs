@@ -89,7 +89,7 @@ namespace Foggy.Windows.Panels {
             // matching and writing to those two bits, so bit 0, edited by chkUsaSmsCreditoSim, is
             // left alone. Example: parametri 0x09 masks to 8 and selects the second item, and
             // choosing the third item then stores 0x19.
-            BITMAP8[] automatico = { (BITMAP8)new BITMAP8(_TL("Nessuno"), "").FromInt(0), (BITMAP8)new BITMAP8(_TL("Automatico"), "").FromInt(8), (BITMAP8)new BITMAP8(_TL("Personalizzato"), "").FromInt(24) };
+            BITMAP8[] automatico = { (BITMAP8)new BITMAP8("", _TL("Nessuno")).FromInt(0), (BITMAP8)new BITMAP8("", _TL("Automatico")).FromInt(8), (BITMAP8)new BITMAP8("", _TL("Personalizzato")).FromInt(24) };
             int maschera = 24;
             FillComboBox(this.cmbTipoCreditoSim, eeprom.creditosim.parametri, automatico, true, maschera);
             // Handlers are subscribed only on the first load. A later reload would otherwise add a
@@ -160,8 +160,8 @@ namespace Foggy.Windows.Panels {
             // Sixteen rows labelled 01 to 16. Only the description text reaches the grid.
             BITMAP8[] tclabel = BITMAP8.GetBitmap8Array("label", 16);
             for (int contr = 0; contr < 16; contr++) {
-                tclabel[contr] = new BITMAP8(_TL("Telecomando n. ") + (contr + 1).ToString(
-                    "00"), "");
+                tclabel[contr] = new BITMAP8("", _TL("Telecomando n. ") + (contr + 1).ToString(
+                    "00"));
                 tclabel[contr].FromInt(contr);
             }
             FillDataGridLabel(this.dgEvtTc, 0, tclabel);
@@ -177,21 +177,21 @@ namespace Foggy.Windows.Panels {
             // Language values start at 1. A stored value not in this list leaves the combo with no
             // selection.
             BITMAP8[] lingue = {
-                (BITMAP8)new BITMAP8(_TL("ITALIANO"),"").FromInt(1),
-                (BITMAP8)new BITMAP8(_TL("INGLESE"),"").FromInt(2),
-                (BITMAP8)new BITMAP8(_TL("FIAMMINGO"),"").FromInt(3),
-                (BITMAP8)new BITMAP8(_TL("FRANCESE"),"").FromInt(4)
+                (BITMAP8)new BITMAP8("", _TL("ITALIANO")).FromInt(1),
+                (BITMAP8)new BITMAP8("", _TL("INGLESE")).FromInt(2),
+                (BITMAP8)new BITMAP8("", _TL("FIAMMINGO")).FromInt(3),
+                (BITMAP8)new BITMAP8("", _TL("FRANCESE")).FromInt(4)
             };
             FillComboBox(this.cmbLingua, eeprom.lingua, lingue);
             BITMAP8[] modi = {
-                (BITMAP8)new BITMAP8(_TL("Modo 1"),"").FromInt(0),
-                (BITMAP8)new BITMAP8(_TL("Modo 2"),"").FromInt(1),
-                (BITMAP8)new BITMAP8(_TL("Modo 3"),"").FromInt(2),
-                (BITMAP8)new BITMAP8(_TL("Modo 4"),"").FromInt(3),
-                (BITMAP8)new BITMAP8(_TL("Modo 5"),"").FromInt(4),
-                (BITMAP8)new BITMAP8(_TL("Modo 6"),"").FromInt(5),
-                (BITMAP8)new BITMAP8(_TL("Modo 7"),"").FromInt(6),
-                (BITMAP8)new BITMAP8(_TL("Modo 8"),"").FromInt(7),
+                (BITMAP8)new BITMAP8("", _TL("Modo 1")).FromInt(0),
+                (BITMAP8)new BITMAP8("", _TL("Modo 2")).FromInt(1),
+                (BITMAP8)new BITMAP8("", _TL("Modo 3")).FromInt(2),
+                (BITMAP8)new BITMAP8("", _TL("Modo 4")).FromInt(3),
+                (BITMAP8)new BITMAP8("", _TL("Modo 5")).FromInt(4),
+                (BITMAP8)new BITMAP8("", _TL("Modo 6")).FromInt(5),
+                (BITMAP8)new BITMAP8("", _TL("Modo 7")).FromInt(6),
+                (BITMAP8)new BITMAP8("", _TL("Modo 8")).FromInt(7),
             };
             FillComboBox(this.cmbModoFunz, eeprom.modoErogazione, modi);
             // Element 1 holds the month and element 0 the two-digit year, accepted from 12 to 99;
