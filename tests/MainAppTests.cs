@@ -46,14 +46,31 @@ namespace Tests
             MethodInfo main = typeof(FrmMain).Assembly.GetType("Jalranex.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             coda.Add(() =>
             {
+                // Mono's own context posts to the thread that first made one, which may be another
+                // test's; the import's progress must come back to this thread.
+                bool auto = WindowsFormsSynchronizationContext.AutoInstall;
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                Control qui = new Control();
+                SynchronizationContext.SetSynchronizationContext(new Contesto(qui));
                 try { main.Invoke(null, new object[] { new string[0] }); }
                 finally
                 {
                     // Windows left open (the licence notice) go with this run.
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    qui.Dispose();
+                    WindowsFormsSynchronizationContext.AutoInstall = auto;
                     finito.Set();
                 }
             });
+        }
+
+        sealed class Contesto : SynchronizationContext
+        {
+            readonly Control qui;
+            public Contesto(Control qui) { this.qui = qui; IntPtr h = qui.Handle; }
+            public override void Post(SendOrPostCallback d, object stato) { qui.BeginInvoke(d, stato); }
+            public override void Send(SendOrPostCallback d, object stato) { qui.Invoke(d, stato); }
+            public override SynchronizationContext CreateCopy() { return this; }
         }
 
         static void Copia(string da, string a)
