@@ -82,7 +82,7 @@ namespace Jalranex.Forms
                     c.Name = d.name;
                     c.Enabled = modifica && !(d.name == "codice" && codiceCliente != 0);
                     campi.Add(d.name, c);
-                    tbl.Controls.Add(new Label { Text = d.name, AutoSize = true });
+                    tbl.Controls.Add(new Label { Text = d.name, AutoSize = true, UseMnemonic = false });
                     tbl.Controls.Add(c);
                 }
             }

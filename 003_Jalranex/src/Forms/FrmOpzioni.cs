@@ -70,7 +70,7 @@ namespace Jalranex.Forms
                 c.Name = chiave;
                 c.Width = 300;
                 campi.Add(chiave, c);
-                tbl.Controls.Add(new Label { Text = chiave, AutoSize = true });
+                tbl.Controls.Add(new Label { Text = chiave, AutoSize = true, UseMnemonic = false });
                 tbl.Controls.Add(c);
             }
             Button btnSalva = new Button { Name = "btnSalva", Text = "Salva", Dock = DockStyle.Bottom };
