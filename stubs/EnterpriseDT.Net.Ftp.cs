@@ -44,9 +44,13 @@ namespace EnterpriseDT.Net.Ftp
         public FTPClient()
         {
             ConnectMode = FTPConnectMode.PASV;
+            // edtFTPnet sends paths as given: FrmSincronizza goes back up with ChDir("..").
+            client.Config.SanitizeTraversal = false;
         }
 
         public string RemoteHost { get { return client.Host; } set { client.Host = value; } }
+
+        public int ControlPort { get { return client.Port; } set { client.Port = value; } }
 
         // FluentFTP closes the data stream after each transfer anyway.
         public bool CloseStreamsAfterTransfer { get; set; }

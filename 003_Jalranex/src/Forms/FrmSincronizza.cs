@@ -286,6 +286,12 @@ namespace Jalranex.Forms
             }
         }
 
+        // Numbers padded to one width, so that versions compare as numbers (1.10 after 1.9).
+        private static string ChiaveVersione(string versione)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(versione, @"\d+", m => m.Value.PadLeft(10, '0'));
+        }
+
         #region internet
 
         private int ChkInternetConnection()
@@ -381,10 +387,11 @@ namespace Jalranex.Forms
             try
             {
                 ftp.RemoteHost = ftp_dramevan_host; //set the host we are connecting to
+                ftp.ControlPort = int.Parse(ftp_dramevan_port);
                 ftp.CloseStreamsAfterTransfer = true;//we want to open/ close the stream with each transfer
                 if (ftp_dramevan_pm == "0")
                 {
-                    ftp.ConnectMode = FTPConnectMode.PASV;
+                    ftp.ConnectMode = FTPConnectMode.ACTIVE;
                 }
 
                 Program.gestoreLog.WriteLine("Connessione al server ftp {0}, username {1}, passivemode={2}",ftp_dramevan_host, ftp_dramevan_user, ftp_dramevan_pm == "0" ? 0 : 1);
@@ -427,7 +434,7 @@ namespace Jalranex.Forms
                         filelist.Add(s);
                     }
                 }
-                filelist.Sort();
+                filelist.Sort(Comparer<object>.Create((a, b) => ChiaveVersione((string)a).CompareTo(ChiaveVersione((string)b))));
                 SetProgress(numero_riga_dg, 100);
                 SetStatusString(numero_riga_dg, true);
 
@@ -437,7 +444,7 @@ namespace Jalranex.Forms
                     string last_file = filelist[filelist.Count - 1].ToString();
                     string remote_version = Path.GetFileNameWithoutExtension(last_file);
                     string current_version = version;
-                    if (remote_version.CompareTo(current_version) > 0)
+                    if (ChiaveVersione(remote_version).CompareTo(ChiaveVersione(current_version)) > 0)
                     {
                         //devo controllare se la remote version è maggiore di quella corrente
                         int numero_riga_dg_download = this.AddRowToDataGrid(string.Format(_TL("Download della versione {0} dell'applicativo"),remote_version));
@@ -511,10 +518,11 @@ namespace Jalranex.Forms
                 try
                 {
                     ftp.RemoteHost = ftp_host; //set the host we are connecting to
+                    ftp.ControlPort = int.Parse(ftp_port);
                     ftp.CloseStreamsAfterTransfer = true;//we want to open/ close the stream with each transfer
                     if (ftp_pm == "0")
                     {
-                        ftp.ConnectMode = FTPConnectMode.PASV;
+                        ftp.ConnectMode = FTPConnectMode.ACTIVE;
                     }
                     Program.gestoreLog.WriteLine("Connessione al server ftp {0}, username {1}, passivemode={2}", ftp_host, ftp_user, ftp_pm == "0" ? 0 : 1);
                     ftp.Connect(); //attempt connection
@@ -746,7 +754,8 @@ namespace Jalranex.Forms
 
                     //dati locali
                     //sincronizzo dati locali
-                    if (!SafeDownloadFile(ftp, tmp_in_path, @".\Sync\IN\", @"/" + Program.CODICE_UTENTE, false, _TL("Verifica aggiornamenti archivi"), out aggiornamenti_presenti) && !Program.I_AM_ADMINISTRATOR)
+                    bool aggiornamenti_utente;
+                    if (!SafeDownloadFile(ftp, tmp_in_path, @".\Sync\IN\", @"/" + Program.CODICE_UTENTE, false, _TL("Verifica aggiornamenti archivi"), out aggiornamenti_utente) && !Program.I_AM_ADMINISTRATOR)
                     {
                         flg_errore = true;
                     }
@@ -756,6 +765,7 @@ namespace Jalranex.Forms
                     {
                         flg_errore = true;
                     }
+                    aggiornamenti_presenti |= aggiornamenti_utente;
                     
                     //elimino cartella temporanea
                     try
