@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using CoreLib.Class.DBA;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using XPExplorerBar;
 
 namespace NorleNor.MyUserControls {

@@ -2,12 +2,13 @@ using System;
 using System.Windows.Forms;
 using CalvaTix;
 using CalvaTix.QDB3;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using System.Collections.Generic;
 using Xtream.EEprom;
 using Bik3;
 using Bik3.EEprom;
 using CoreLib.EEProm;
+using QConvert = CalvaTix.QConvert;
 
 namespace NorleNor.Windows
 {
@@ -93,7 +94,7 @@ namespace NorleNor.Windows
                     }
                 }
 
-                sql = "select CodiceCentrale,EEprom,TimestampSincronizzazione ";
+                sql = "select CodiceCentrale,Versione,EEprom,TimestampSincronizzazione ";
                 sql += "from log_eeprom_centrali ";
                 sql += "where codiceCliente='" + EscapeSql(NorlenorClass.mainP.CodiceCliente) + "' and codicecentrale in (164,163,162,161,160)  ";
                 sql += "order by TimestampSincronizzazione desc ";
@@ -109,7 +110,7 @@ namespace NorleNor.Windows
                     // The Xtream image is cleared before parsing, so at most one of the two
                     // statics is non-null afterwards, and neither is if this parse fails.
                     last_xtream_sync_eeprom = null;
-                    Bik3EEprom capture_eeprom = Bik3Class.GetEEpromCapture(codiceCentrale);
+                    Bik3EEprom capture_eeprom = Bik3Class.GetEEpromCapture(codiceCentrale, q.GetRecordInteger(0, "Versione"));
                     if (capture_eeprom.FromBase64String(sEEprom))
                     {
                         last_capture_sync_eeprom = capture_eeprom;

@@ -1,6 +1,5 @@
 namespace NorleNor.Windows {
     using System;
-    using CoreLib.Driver.DriverBasic;
     using System.Management;
     using System.IO;
     using System.Diagnostics;

@@ -2,9 +2,8 @@ namespace NorleNor.Windows
 {
     using System;
     using System.Windows.Forms;
-    using CoreLib.Class.Utils;
+    using static CoreLib.Class.Utils;
     using XPExplorerBar;
-    using CoreLib.Driver.DriverBasic;
     using System.Management;
     using System.IO;
     using System.Diagnostics;

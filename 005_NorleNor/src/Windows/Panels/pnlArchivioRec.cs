@@ -5,7 +5,8 @@ using System.Windows.Forms;
 
 using CalvaTix.QDB3;
 using CalvaTix;
-using NorleNor.Class;
+using Foggy.Class;
+using QConvert = CalvaTix.QConvert;
 
 
 namespace NorleNor.Windows.Panels
@@ -63,7 +64,7 @@ namespace NorleNor.Windows.Panels
                     // The first 8 characters of the timestamp hold the date, and characters 8 to
                     // 13 hold hours, minutes and seconds; a timestamp shorter than 14 characters
                     // throws here.
-                    DateTime ts_date = ts.Substring(0, 8).GetDateTimeFromString8();
+                    DateTime ts_date = QConvert.GetDateTimeFromString8(ts.Substring(0, 8));
 
                     ListViewItem item = new ListViewItem(ts_date.ToShortDateString() + "  " + ts.Substring(8, 2) + ":" + ts.Substring(10, 2) + ":" + ts.Substring(12, 2));
                     item.SubItems.Add(descr);
@@ -138,14 +139,14 @@ namespace NorleNor.Windows.Panels
                         db.SetQuery("select * from norlenor_log_segnale where codicecliente=" + NorlenorClass.mainP.CodiceCliente + " and ts_inizio_registrazione='" + ts_inizio.Replace("'", "''") + "' order by ts_pacchetto");
                         foreach (DataRow r in db.GetDataTable().Rows)
                         {
-                            VItem vitem = new VItem((byte)r["seq"].GetIntOrZero());
+                            VItem vitem = new VItem((byte)QConvert.GetIntOrZero(r["seq"]));
                             // Columns serie1 to serie6 map to channel indexes 0 to 5; an empty
                             // column adds no value for that channel.
                             for (int i = 1; i < 7; i++)
                             {
                                 if (r["serie" + i.ToString()].ToString() != "")
                                 {
-                                    vitem.AddValue(i - 1, r["serie" + i.ToString()].GetIntOrZero());
+                                    vitem.AddValue(i - 1, QConvert.GetIntOrZero(r["serie" + i.ToString()]));
                                 }
                             }
                             vdata.InsertData(vitem);

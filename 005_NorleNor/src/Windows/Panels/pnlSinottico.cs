@@ -5,13 +5,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CoreLib.Connections.ProtocolloA4;
-using QDB3;
+using static CoreLib.Connections.ProtocolloA4;
+using CalvaTix.QDB3;
 using System.Threading;
 using CoreLib.Scan;
 using CoreLib.Connections;
-using Calvatix.Windows.Controls;
-using Bik3.Windows.Forms;
 
 namespace NorleNor.Windows.Panels
 {
