@@ -16,7 +16,7 @@ using static CoreLib.Connections.ProtocolloA4.PacchettoA4;
 
 namespace CentraleSim
 {
-    public class Centrale
+    public partial class Centrale
     {
         private readonly Dictionary<string, string> opzioni = new Dictionary<string, string>();
         private readonly IConnectable linea;
@@ -81,11 +81,11 @@ namespace CentraleSim
             while (true)
             {
                 PacchettoA4 p = Leggi(linea, 1000);
-                if (p == null || p.Dst != indirizzo)
+                if (p == null || (p.Dst != indirizzo && Dispositivo(p) == null))
                     continue;
                 byte[] risposta = Rispondi(p);
                 if (risposta != null)
-                    linea.Send(new PacchettoA4(indirizzo, p.Src, p.Cmd, risposta).ToByteArray());
+                    linea.Send(new PacchettoA4(p.Dst, p.Src, p.Cmd, risposta).ToByteArray());
             }
         }
 
@@ -99,6 +99,8 @@ namespace CentraleSim
                 return Connessione((int)Numero(d, 0, 4), (int)Numero(d, 4, 2), (int)Numero(d, 6, 2), (int)Numero(d, 8, 4), (int)Numero(d, 12, 4));
             if (!autenticato)
                 return null;
+            if (p.Cmd >= CmdCode.NORLENOR_READ_DEVICE_TYPE)
+                return RispondiNorleNor(p);
             switch (p.Cmd)
             {
                 case CmdCode.BYE:

@@ -29,6 +29,15 @@ namespace CoreLib.Connections
                 CRC_GLOBALE = 0x06,
                 AREA_UTENTE = 0x07,
                 EVENTI = 0x08,
+                // NorleNor devices (ProtocolloA4.NorleNorProtocol)
+                NORLENOR_READ_DEVICE_TYPE = 0x40,
+                NORLENOR_READ_PWSP = 0x41,
+                NORLENOR_READ_TP = 0x42,
+                NORLENOR_READ_TEMPERATURE = 0x43,
+                NORLENOR_READ_FULL_STATUS = 0x44,
+                NORLENOR_READ_CURRENT = 0x45,
+                NORLENOR_GET_DEVICES = 0x46,
+                NORLENOR_READ_SIGNAL = 0x47,
             }
 
             public byte Src;

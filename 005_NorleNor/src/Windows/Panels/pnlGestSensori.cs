@@ -15,11 +15,11 @@ namespace NorleNor.Windows.Panels
     /// </summary>
     public class pnlGestSensori : UserControl
     {
-        private readonly ComboBox cmbSensore = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
-        private readonly TextBox txtDescrizione = new TextBox { Width = 250 };
-        private readonly Button btnAvvia = new Button { Text = "Avvia registrazione", AutoSize = true };
-        private readonly Button btnFerma = new Button { Text = "Ferma registrazione", AutoSize = true, Enabled = false };
-        private readonly pnlShowWave wave = new pnlShowWave { Dock = DockStyle.Fill };
+        private readonly ComboBox cmbSensore = new ComboBox { Name = "cmbSensore", DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
+        private readonly TextBox txtDescrizione = new TextBox { Name = "txtDescrizione", Width = 250 };
+        private readonly Button btnAvvia = new Button { Name = "btnAvvia", Text = "Avvia registrazione", AutoSize = true };
+        private readonly Button btnFerma = new Button { Name = "btnFerma", Text = "Ferma registrazione", AutoSize = true, Enabled = false };
+        private readonly pnlShowWave wave = new pnlShowWave { Name = "wave", Dock = DockStyle.Fill };
         private readonly Timer timer = new Timer { Interval = 100 };
         private VData vdata;
 
