@@ -45,8 +45,8 @@ namespace NorleNor.Windows.Panels
         int last_page, last_row, last_column;
 
         /// <summary>
-        /// Replaced by the polling thread on each full sweep, but that thread holds its own
-        /// reference, so this field only changes when bw_DoWork reads the current at start.
+        /// Read when bw_DoWork starts, then filled again by the polling thread after each full
+        /// sweep.
         /// </summary>
         NorleNorProtocol.HpRet ass_imp = new NorleNorProtocol.HpRet();
 
@@ -133,7 +133,9 @@ namespace NorleNor.Windows.Panels
                     if (np >= 32)
                     {
                         np = 0;
-                        ass_imp = NorlenorClass.hpp.GetCurrent();
+                        NorleNorProtocol.HpRet corrente = NorlenorClass.hpp.GetCurrent();
+                        ass_imp.StringValue = corrente.StringValue;
+                        ass_imp.isSetted = corrente.isSetted;
                     }
                    
                 }
