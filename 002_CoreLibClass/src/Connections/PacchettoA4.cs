@@ -29,6 +29,7 @@ namespace CoreLib.Connections
                 CRC_GLOBALE = 0x06,
                 AREA_UTENTE = 0x07,
                 EVENTI = 0x08,
+                CHIAMATA = 0x09,
                 // NorleNor devices (ProtocolloA4.NorleNorProtocol)
                 NORLENOR_READ_DEVICE_TYPE = 0x40,
                 NORLENOR_READ_PWSP = 0x41,
