@@ -55,7 +55,7 @@ namespace CentraleSim
             sw = long.Parse(Opzione("sw", "16937267"));
             indirizzo = (byte)Intero("indirizzo", (int)A4_APP_ID.BIK_3_DEFAULT);
             fileImmagine = Opzione("immagine", "centrale.bin");
-            immagine = new byte[Intero("dimensione", 16384)];
+            immagine = new byte[Intero("dimensione", DimensioneImmagine(tipo, versione))];
             if (File.Exists(fileImmagine))
                 Array.Copy(File.ReadAllBytes(fileImmagine), immagine, Math.Min(immagine.Length, new FileInfo(fileImmagine).Length));
             File.WriteAllBytes(fileImmagine, immagine);
