@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Foggy.Windows;
 using CalvaTix.QDB3;
-using Foggy.Resources;
 using System.Data.Common;
 using CoreLib.CentraleLIB;
 using CoreLib.Forms;
@@ -146,6 +145,8 @@ namespace Foggy
                         // errAuth is set only here, after a successful link; a failed link or a
                         // cancelled dialog leaves the previous value in place.
                         errAuth = !risConnessione;
+                        // A link left open would pass as authenticated on the next call.
+                        if (errAuth) ForceDisconnect();
                     }
                     return risConnessione;
                 }
@@ -211,7 +212,6 @@ namespace Foggy
             }
             else
             {
-                // On a generic failure the link stays open, unlike the -2 branch.
                 MessageBox.Show(_TL("Autenticazione fallita"), _TL("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             return ris == 1;

@@ -3,7 +3,6 @@ namespace NorleNor.Windows
     using System;
     using System.Windows.Forms;
     using static CoreLib.Class.Utils;
-    using XPExplorerBar;
     using System.Management;
     using System.IO;
     using System.Diagnostics;
