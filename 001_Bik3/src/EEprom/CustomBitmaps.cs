@@ -1040,6 +1040,8 @@ namespace Bik3.EEprom
                 new BITMAP8("p_SMS", "").FromInt(7),
                 new BITMAP8("p_SIREN", "").FromInt(8)
                 };
+            /// <summary>Protocol codes of FLAG_PROTOCOLLI by the names the phone page uses.</summary>
+            public const int NTEL_DATA = 1, NTEL_UNIV = 4, NTEL_AUD = 5, NTEL_VIP = 7, GSM_AUDIO = 8;
             //
             public readonly Settore_account[] settore_account;
             /// <summary>
