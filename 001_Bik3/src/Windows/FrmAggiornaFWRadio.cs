@@ -5,7 +5,7 @@ using CoreLib.EEProm;
 using CoreLib.Forms;
 using Bik3.Class;
 using Bik3.EEprom;
-using Bik3.EEprom.CustomBitmaps;
+using static Bik3.EEprom.CustomBitmaps;
 using CalvaTix;
 using System;
 using System.Collections.Generic;

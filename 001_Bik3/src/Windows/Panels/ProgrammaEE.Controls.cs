@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Bik3.Class;
 using Bik3.EEprom;
 using CoreLib.EEProm;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using Bik3.MyUserControls;
 using System.Drawing;
 using CoreLib;

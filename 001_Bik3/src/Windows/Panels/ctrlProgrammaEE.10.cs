@@ -2,12 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using CoreLib.EEProm;
 
 using CalvaTix;
 
-using Bik3.EEprom.CustomBitmaps;
+using static Bik3.EEprom.CustomBitmaps;
 
 namespace Bik3.Windows.Panels
 {

@@ -8,24 +8,15 @@ using System.Xml;
 using CalvaTix;
 using CoreLib;
 
-using Bik3.Belbedex;
-using Bik3.Belbedex.Bus;
 using Bik3.EEprom;
 using CoreLib.EEProm;
 using ICSharpCode.SharpZipLib.Zip;
 using CoreLib.Class;
-using SerialConnection;
-using CoreLib.Class.Utils;
-using CustomTooltip;
+using static CoreLib.Class.Utils;
 using System.IO.Ports;
 using System.Management;
-using Bik3.Belbedex.DoorEntry;
-using Bik3.Windows.Device.IP;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 using System.IO;
 using Bik3.NXS;
-using Bik3.NXS.Class;
 using Ntel = Bik3.EEprom.CustomBitmaps.Ntel;
 
 namespace Bik3.Windows.Panels

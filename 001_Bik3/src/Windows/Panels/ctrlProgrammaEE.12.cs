@@ -5,12 +5,9 @@ using CoreLib.EEProm;
 using CoreLib.Class;
 using System.IO;
 using System.IO.Ports;
-using System.Speech.Synthesis;
 using Bik3.Class;
 using Bik3.EEprom;
 using Bik3.MyUserControls;
-using Bik3.Windows.Forms;
-using Bik3.Xweb;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace Bik3.Windows.Panels
@@ -137,7 +134,7 @@ namespace Bik3.Windows.Panels
 
                 // aggiorno tutti i campi tempo
                 this.qTimeTempoSirena.DisattivaBistabile();
-                this.qTimeTempoSirena.AssignBitmap((BITMAP16)eeprom.tempi.sirene[oc_index]);
+                this.qTimeTempoSirena.AssignBitmap(eeprom.tempi.sirene[oc_index]);
                 // aggiorno parametri
                 BITMAP8[] tMaxPerc = new BITMAP8[2] {
 							(BITMAP8)(new BITMAP8("", _TL("Max 5 in 24H"))).FromInt(0),
@@ -239,7 +236,7 @@ namespace Bik3.Windows.Panels
         /// </summary>
         private void SyncLedSirena(int numOcLogico, Control ctrSrc)
         {
-            Oc cur_oc = eeprom.oc[numOcLogico];
+            Bik3.EEprom.CustomBitmaps.Oc cur_oc = eeprom.oc[numOcLogico];
             foreach (BITMAP_N b in eeprom.stringhe.oc[numOcLogico])
             {
                 this.AddToSync(b, ctrSrc);

@@ -1,21 +1,13 @@
 using System;
 using System.Drawing;
-using CoreLibVELRILIO;
 using System.Threading;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
-using CustomUIControls;
 using System.Collections.Generic;
 using Bik3.MyUserControls;
-using Bik3.Windows.Forms;
 using Bik3.Class;
-using Bik3.Class.CS;
-using CoreLib.Class.Utils;
-using CoreLib.Syntax;
-using CoreLib.Syntax.Descrittori;
+using static CoreLib.Class.Utils;
 using CoreLib.Connections;
 using CoreLib.EEProm;
-using CoreLib.Protocols;
 /// 
 ///Attenzione, questa classe NON monitor solamente un bitmap alla volta,
 ///ma un qualunque numero di bitmap.

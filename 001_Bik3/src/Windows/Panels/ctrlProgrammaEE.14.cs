@@ -7,30 +7,12 @@ using System.Windows.Forms;
 using Bik3.Class;
 using System.Net.Sockets;
 using Bik3.MyUserControls;
-using System.Speech.Synthesis;
 using System.Threading;
 using CalvaTix;
-using Bik3.Class.xp;
-using CalvaTix.Database.Db;
 using CoreLib.EEProm;
 using Bik3.Windows;
-using Bik3.Windows.Panels.ProgrammaEE;
-using Xgsm;
-using Bik3.Class.Metodi;
 using Bik3.EEprom;
-using CoreLib.Class.Utils;
-using Bik3.Class.EEPromModifier;
-using CoreLib.Class.Utils.EEProm;
-using CoreLib.EEProm.Utils;
-using CoreLib.EEProm.Transcoders;
-using CoreLib.Class.Utils.EElog;
-using Bik3.Class.SqlLocale;
-using CoreLib.EEProm.DecodersBitmap;
-using CoreLib.Class.Utils.Stringhe;
-using CoreLib.EEProm.DecoderExecutors;
-using Bik3.Class.EEprom;
-using Bik3.Local;
-using Bik3.Class.skin;
+using static CoreLib.Class.Utils;
 
 namespace Bik3.Windows.Panels {
 	public partial class ctrlProgrammaEE : UserControl, PreShowMethod {

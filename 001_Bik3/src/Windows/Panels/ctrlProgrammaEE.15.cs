@@ -3,22 +3,14 @@ namespace Bik3.Windows.Panels
     using System;
     using System.IO;
     using System.Windows.Forms;
-    using CoreLib.Class.Utils;
+    using static CoreLib.Class.Utils;
     using CoreLib.EEProm;
     using CoreLib.Interface;
     using Dotnetrix.Controls;
-    using Bik3Class;
-    using SocketAsyncBik3;
-    using ComClass;
+    using static Bik3Class;
     using Bik3.Class;
-    using Bik3.Class.GestoreZone;
+    using static Bik3.Class.GestoreZone;
     using Bik3.Windows;
-    using PdfSharp.Pdf;
-    using PdfSharp.Pdf.IO;
-    using QPdf;
-    using CalvaTix.Print;
-    using Bik3.Class.Domotica;
-    using Bik3.Class.GestoreMocroSD;
     using Bik3EEprom = Bik3.EEprom.Bik3EEprom;
 
     public partial class ctrlProgrammaEE : System.Windows.Forms.UserControl, PreShowMethod

@@ -4,14 +4,13 @@ using System.Windows.Forms;
 using System.Drawing;
 using CoreLib;
 using CoreLib.EEProm;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using CoreLib.Connections;
 using Bik3.EEprom;
 using Bik3.MyUserControls;
 using Dotnetrix.Controls;
-using Bik3.Windows.EEprom;
-using Bik3.AComponenti;
 using Bik3.Class;
+using Foggy.Class;
 
 namespace Bik3.Windows.Panels
 {
@@ -119,11 +118,6 @@ namespace Bik3.Windows.Panels
 		EventHandler evt_numIntervalloLinkTestIp = new EventHandler( numIntervalloLinkTestIp_ValueChanged );
 
 
-        /// <summary>
-        /// Static, so the chosen view mode is shared by every panel instance and carries over when
-        /// a new panel is created.
-        /// </summary>
-        private static bool ModeViewSimply = false;
 
 		#region Constructors
 

@@ -4,17 +4,8 @@ using System.Drawing.Printing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using CoreLib.ErrorManager;
-using CoreLib.PortBase;
-using CoreLib.DB;
-using CoreLib.BinLog;
-using CoreLib.Com.Protocols.BinaryS3;
-using CoreLib.Class.Utils;
-using QDB3.Library;
-using Xgsm.Class.Utils.DB;
-using Xgsm.Class.Utils;
+using static CoreLib.Class.Utils;
 
-using CalvaTix.Library.Utils;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
 using Bik3.EEprom;

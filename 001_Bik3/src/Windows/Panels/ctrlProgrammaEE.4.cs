@@ -8,21 +8,14 @@ using CoreLib.Forms;
 using CoreLib.EEProm;
 
 using CalvaTix;
-using CalvaTix.FormUtils;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 
 using Bik3.Class;
 
 using Bik3.EEprom;
 
-using Bik3.TelefonoVocale;
-using Bik3.StampeBik3;
 
 
-using Bik3.Atlas;
-using CoreLib.Forms.Cestino;
-using Bik3.Class.Warranty;
-using Bik3.Class.Gauss;
 
 namespace Bik3.Windows.Panels
 {

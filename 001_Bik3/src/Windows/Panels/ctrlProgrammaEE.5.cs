@@ -8,22 +8,13 @@ namespace Bik3.Windows.Panels
 
   using Bik3;
   using Bik3.Class;
-  using Bik3.Class.ZibaldineDebug.GestSerWindows;
   using Bik3.EEprom;
   using Bik3.MyUserControls;
   using Bik3.Windows;
-  using Bik3.Windows.Forms.Wizards;
-  using Bik3.Windows.ZibaldineDebug;
   using CoreLib;
-  using CoreLib.Class.Utils;
+  using static CoreLib.Class.Utils;
   using CoreLib.EEProm;
-  using CoreLib.Net.TSE;
-  using CoreLib.Sound;
-  using CoreLib.Threads;
   using Microsoft.Win32;
-  using QDB3;
-  using _Pannelli=Bik3.EEprom._Pannelli;
-  using Bik3.EEprom.BelgioAlarmV2;
 
   public partial class ctrlProgrammaEE : UserControl, PreShowMethod
   {

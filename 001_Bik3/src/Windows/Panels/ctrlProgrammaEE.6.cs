@@ -6,30 +6,20 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing.Layout;
 
 using CoreLib.EEProm;
 using CoreLib;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 
 using Bik3.EEprom;
-using Bik3.EEprom.Conversions;
-using Bik3.EEprom.CustomBitmaps;
+using static Bik3.EEprom.CustomBitmaps;
 using Bik3.Class;
 using PosizioniZona = Bik3.Class.GestoreZone.PosizioniZona;
-using System.Combinatorics.Collections;
-using System.Combinatorics;
 using System.Linq;
-using Bik3.Panels;
-using Bik3.EEprom.Conversions._Bik3EEpromConverter;
 using System.IO.Ports;
 using System.Management;
 using System.Net.Sockets;
 using System.Data.SqlClient;
-using QDB3;
-using CustomTooltip;
 #endregion
 
 namespace Bik3.Windows.Panels {

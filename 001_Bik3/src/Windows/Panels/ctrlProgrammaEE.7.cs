@@ -3,13 +3,11 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Bik3.Class;
 using Bik3.EEprom;
-using Bik3.EEprom.CustomBitmaps;
+using static Bik3.EEprom.CustomBitmaps;
 using Bik3.MyUserControls;
-using Bik3.Properties;
 using CoreLib;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using CoreLib.EEProm;
-using Xgsm.MyUserControls;
 
 namespace Bik3.Windows.Panels
 {

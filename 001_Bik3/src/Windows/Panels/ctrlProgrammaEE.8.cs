@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 
 namespace Bik3.Windows.Panels
 {

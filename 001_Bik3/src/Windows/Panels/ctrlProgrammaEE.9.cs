@@ -3,16 +3,11 @@ using System.Windows.Forms;
 
 using Bik3.Windows;
 using Bik3.EEprom;
-using Bik3.EEprom.CustomBitmaps;
-using Bik3.Packages;
+using static Bik3.EEprom.CustomBitmaps;
 using Bik3.Class;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using CoreLib;
 using CoreLib.EEProm;
-using CoreLib.Windows;
-using CoreLib.Packages;
-using CoreLib.Management;
-using Bik3.Peripheriche;
 
 namespace Bik3.Windows.Panels
 {

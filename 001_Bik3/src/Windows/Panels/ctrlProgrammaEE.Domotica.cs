@@ -2,22 +2,12 @@ using System;
 using System.Windows.Forms;
 using CoreLib.EEProm;
 using Bik3.Class;
-using CoreLib.Log;
 using Bik3.EEprom;
-using CoreLib.Class.Utils;
-using CoreLib.Class.Generics;
+using static CoreLib.Class.Utils;
 using System.Collections.Generic;
-using Bik3.EEprom.CustomBitmaps;
-using BykePbx.Frm;
-using Bik3.Classi;
-using CoreLib.DB;
+using static Bik3.EEprom.CustomBitmaps;
 using Bik3.MyUserControls;
 using CoreLib.Class;
-using Bik3.Main_form;
-using CoreLib.Addons;
-using CoreLib.EEProm.Ingressi;
-using BykePbx.FormMain;
-using CoreLib.Addons.Base;
 
 namespace Bik3.Windows.Panels
 {

@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CoreLib.EEProm;
 using Bik3.EEprom;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using Bik3.Class;
-using CoreLib.GUI;
 using Bik3.MyUserControls;
 
 namespace Bik3.Windows.Panels
@@ -14,7 +13,7 @@ namespace Bik3.Windows.Panels
     {
         void InitUscite()
         {
-            mainP.GestoreLog.WriteLine("Carico GUI Uscite");
+            Bik3Class.mainP.GestoreLog.WriteLine("Carico GUI Uscite");
 
             isFenice();
 
@@ -50,9 +49,9 @@ namespace Bik3.Windows.Panels
             gestEventi.Set_SelectedIndexChanged(lstUsciteOC, lstUsciteOC_SelectedIndexChanged);
             lstUsciteOC.SelectedIndex = 0;
 
-            FillCheckBox(chkUsciteReleCentraleTamper, eeprom.tamper.param);
-            FillCheckBox(chkUsciteReleCentraleFire, eeprom.fire.param);
-            FillCheckBox(chkUsciteReleCentraleAntimask, eeprom.antimask.param);
+            FillCheckBox(chkUsciteReleCentraleTamper, eeprom.tamper.param, 0);
+            FillCheckBox(chkUsciteReleCentraleFire, eeprom.fire.param, 0);
+            FillCheckBox(chkUsciteReleCentraleAntimask, eeprom.antimask.param, 0);
             qTime1UsciteReleCentrale.AssignBitmap(eeprom.tempi.rele_cen);
 
             cmbUsciteReleSatt.Items.Clear();
@@ -68,7 +67,7 @@ namespace Bik3.Windows.Panels
 
         void InitSirene()
         {
-            mainP.GestoreLog.WriteLine("Carico GUI Sirene");
+            Bik3Class.mainP.GestoreLog.WriteLine("Carico GUI Sirene");
 
             gestEventi.UnSet_SelectedIndexChanged(chkSireneAbil);
             gestEventi.UnSet_ItemCheckEventHandler(chkSireneAbil);
@@ -109,7 +108,7 @@ namespace Bik3.Windows.Panels
         }
         void InitAccessi()
         {
-            mainP.GestoreLog.WriteLine("Carico GUI Accessi");
+            Bik3Class.mainP.GestoreLog.WriteLine("Carico GUI Accessi");
 
             gestEventi.UnSet_SelectedIndexChanged(chkLstTouch);
             gestEventi.UnSet_ItemCheckEventHandler(chkLstTouch);
@@ -142,7 +141,7 @@ namespace Bik3.Windows.Panels
         }
         void InitXweb()
         {
-            mainP.GestoreLog.WriteLine("Carico GUI XWeb");
+            Bik3Class.mainP.GestoreLog.WriteLine("Carico GUI XWeb");
             if (isFenice())
             {
                 grpXWebWifi.Hide();
@@ -155,9 +154,9 @@ namespace Bik3.Windows.Panels
             FillIp4Address(txtGW, eeprom.xethernet.gatewayip);
             FillIp4Address(txtDns1, eeprom.xethernet.dnsip);
             FillIp4Address(txtDns2, eeprom.xethernet.dnsip2);
-            FillNumericUD(numPortWeb, eeprom.xethernet.port_web);
-            FillNumericUD(numPortSock, eeprom.xethernet.port_sock);
-            FillNumericUD(numPortHttps, eeprom.xethernet.port_https);
+            FillNumericUD(numPortWeb, eeprom.xethernet.port_web, 0, 65535);
+            FillNumericUD(numPortSock, eeprom.xethernet.port_sock, 0, 65535);
+            FillNumericUD(numPortHttps, eeprom.xethernet.port_https, 0, 65535);
             FillStringTextBox(txtPwInst, eeprom.xethernet.pw_inst);
             FillStringTextBox(txtPwUser, eeprom.xethernet.pw_user);
             FillStringTextBox(txtDnsHost, eeprom.xethernet.ddns_website);
@@ -206,7 +205,7 @@ namespace Bik3.Windows.Panels
         }
         void InitTelecamere()
         {
-            mainP.GestoreLog.WriteLine("Carico GUI Telecamere");
+            Bik3Class.mainP.GestoreLog.WriteLine("Carico GUI Telecamere");
             isFenice();
 
             gestEventi.UnSet_SelectedIndexChanged(lstTelecamere);
@@ -240,7 +239,7 @@ namespace Bik3.Windows.Panels
 
             Bik3EEpromV2 new_eeprom = (Bik3EEpromV2)eeprom;
             
-            mainP.GestoreLog.WriteLine("Carico GUI Domotica");
+            Bik3Class.mainP.GestoreLog.WriteLine("Carico GUI Domotica");
             tableLayoutPanel20.SetRowSpan(dgDomRegole, 2);
             gestEventi.UnSet_SelectedIndexChanged(lstUsciteDom);
             gestEventi.UnSet_SelectedIndexChanged(lstDomParam);
@@ -349,7 +348,7 @@ namespace Bik3.Windows.Panels
                 lstDomTermoZona.SelectedIndex = 0;
 
             // Gestore Carichi
-            FillNumericUD(numDomCarico, new_eeprom.gest_carichi.potenza_lim);
+            FillNumericUD(numDomCarico, new_eeprom.gest_carichi.potenza_lim, 0, 65535);
 
             int totCarichi = new_eeprom.gest_carichi.lista_oc.Length;
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CoreLib.Function;
 using CoreLib.Class;
 using CoreLib.Connections;
 using Bik3.EEprom;

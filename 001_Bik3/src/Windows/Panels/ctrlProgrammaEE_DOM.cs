@@ -1,15 +1,11 @@
 using CoreLib;
 using CoreLib.EEProm;
-using CalvaTixSky;
 using System;
 using System.Windows.Forms;
 using Bik3.EEprom;
-using CalvaTixSky.Utils;
 using Bik3.Class;
-using Xz.Protocol.Crc;
-using Bik3.BikToolHost;
 using System.Collections.Generic;
-using Bik3.EEprom.CustomBitmaps;
+using static Bik3.EEprom.CustomBitmaps;
 
 namespace Bik3.Windows.Panels
 {

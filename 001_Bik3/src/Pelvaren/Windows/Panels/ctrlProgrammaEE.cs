@@ -3,24 +3,14 @@
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using Pelvaren.EEprom;
-using Pelvaren.Faac;
-using Pelvaren.Properties;
-using Pelvaren.Windows.ToolWindows;
-using Pelvaren.Windows.USBCAN;
-using CoreLib.Class.Utils;
-using CoreLib.Com;
+using static CoreLib.Class.Utils;
 using CoreLib.EEProm;
-using Xgsm.Ext.Gest.Class.Utils;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.Advanced;
-using QPrint.Gest2.Pdf;
-using CalvaTix.MBX;
-using Pelvaren.HW3xx;
+using Bik3.EEprom;
+using Pelvaren.Properties;
 
 #endregion
 
-namespace Pelvaren.Windows.Panels
+namespace Bik3.Windows.Panels
 {
 	public partial class ctrlProgrammaEE : UserControl, PreShowMethod
 	{
