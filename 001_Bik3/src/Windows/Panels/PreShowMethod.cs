@@ -1,5 +1,5 @@
 namespace Bik3.Windows.Panels
 {
-    /// <summary>CoreLib's PreShowMethod, under the name the editor's partial files use.</summary>
+    /// <summary>The editor's files name CoreLib's interface unqualified: this name points at it.</summary>
     public interface PreShowMethod : CoreLib.Interface.PreShowMethod { }
 }
