@@ -391,6 +391,8 @@ namespace Bik3.Windows
             Dictionary<int, String> nomiRadio = Bik3Class.GetNomiSensoriWireless();
             // lista info dom radio
             Dictionary<int, String> nomiDom = Bik3Class.GetNomiModuliDOM();
+            // A device type is named from whichever table holds it, or by its code.
+            string NomeDispositivo(int tipo) => nomiRadio.ContainsKey(tipo) ? nomiRadio[tipo] : nomiDom.ContainsKey(tipo) ? nomiDom[tipo] : _TL("Dispositivo") + " " + tipo;
 
             cmbDispo.SelectedIndexChanged -= CmbDispo_SelectedIndexChanged;
 
@@ -421,7 +423,7 @@ namespace Bik3.Windows
                             int nTipoSensore = tipisen[contaSensore];
                             if (WifiUpdaterUtils.isTipoDispoUpdatableWireless(nTipoSensore))
                             {
-                                String nomeSensore = nomiRadio[nTipoSensore];
+                                String nomeSensore = NomeDispositivo(nTipoSensore);
 
                                 // creo elemento combo
                                 String testoCmb = nomeSensore + " - " + _TL("Sensore" ) +" "+ modPartenza;
@@ -473,7 +475,7 @@ namespace Bik3.Windows
                                 int nTipo = tipidev[indirizzoTipoDom];
                                 if (WifiUpdaterUtils.isTipoDispoUpdatableWireless(nTipo))
                                 {
-                                    string nomedom = nomiDom[nTipo];
+                                    string nomedom = NomeDispositivo(nTipo);
                                     chiaveCmb.tipo = (byte)nTipo;
                                     chiaveCmb.code = GetCodeDom(nBanco, nModulo);
                                     if (chiaveCmb.IsValidCode())

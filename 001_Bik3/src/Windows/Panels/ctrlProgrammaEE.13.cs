@@ -168,12 +168,14 @@ namespace Bik3.Windows.Panels
                 //vedo se ha dei parametri custom nel tag dell'oggetto che lo linkano ad un bitmap
                 BITMAP_N bitmap = (BITMAP_N)gestEventi.GetParametro(chk, "bitmap", null);
                 int numero_bit = (int)gestEventi.GetParametro(chk, "numero_bit", -1);
+                // A box filled with inverti_flag shows the bit inverted; it is written back the same way.
+                bool valore = chk.Checked != (bool)gestEventi.GetParametro(chk, "inverti_flag", false);
 
                 // Writes only when the bit differs from the box. A box updated from the bitmap is
                 // therefore not queued again.
-                if ((bitmap != null) && (numero_bit >= 0) && (bitmap.GetAt(numero_bit) != chk.Checked))
+                if ((bitmap != null) && (numero_bit >= 0) && (bitmap.GetAt(numero_bit) != valore))
                 {
-                    bitmap.SetAt(numero_bit, chk.Checked);
+                    bitmap.SetAt(numero_bit, valore);
                     if (monitor_mode)
                     {
                         AddToSync(bitmap, chk);
@@ -291,7 +293,7 @@ namespace Bik3.Windows.Panels
                 // value 3: val becomes 0x30, the masked bits are cleared to give 0x05, and the OR
                 // gives 0x35.
                 int val = val_controllo << lshift;
-                if (0xffff != mask) val_controllo &= mask;
+                if (0xffff != mask) val &= mask;
 
                 // Shifta quindi lascia solo i bit interessati
                 val = new BITMAP_N(bitmap.ByteCount * 8) { IntValue = val }.IntValue;

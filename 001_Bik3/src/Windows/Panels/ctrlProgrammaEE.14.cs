@@ -11,6 +11,7 @@ using System.Threading;
 using CalvaTix;
 using CoreLib.EEProm;
 using Bik3.Windows;
+using Xgsm;
 using Bik3.EEprom;
 using static CoreLib.Class.Utils;
 

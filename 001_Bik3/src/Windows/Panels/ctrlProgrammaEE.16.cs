@@ -1,8 +1,9 @@
 using System.Windows.Forms;
+using Xgsm;
 
 namespace Bik3.Windows.Panels
 {
-    public partial class ctrlProgrammaEE : UserControl, PreShowMethod
+    public partial class ctrlProgrammaEE : UserControl, Xgsm.PreShowMethod
     {
         /// <summary>
         /// Static, so set once from FORCE_BELGIO_MODE and shared by every instance; the chosen

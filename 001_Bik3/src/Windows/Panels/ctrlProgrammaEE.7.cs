@@ -8,6 +8,7 @@ using Bik3.MyUserControls;
 using CoreLib;
 using static CoreLib.Class.Utils;
 using CoreLib.EEProm;
+using Xgsm.MyUserControls;
 
 namespace Bik3.Windows.Panels
 {

@@ -1484,6 +1484,7 @@ namespace Bik3.Windows.Panels
             this.tabPageParUtenti.Controls.Add(this.chkParUteRegolazione6);
             this.tabPageParUtenti.Controls.Add(this.panel20);
             this.tabPageParUtenti.Controls.Add(this.grpParUtentiXgsm);
+            this.tabPageParUtenti.Controls.Add(this.grpParUtentiXgsm485);
             this.tabPageParUtenti.Name = "tabPageParUtenti";
             this.tabPageParUtenti.Text = "Parametri utente";
             // 
@@ -1508,7 +1509,8 @@ namespace Bik3.Windows.Panels
             this.tabPageEX13.Controls.Add(this.chkInstallTelGsm);
             this.tabPageEX13.Controls.Add(this.chkInstallTelPstn);
             this.tabPageEX13.Controls.Add(this.label148);
-            this.tabPageEX13.Controls.Add(this.grpSensVirt);
+            this.tabPageEX13.Controls.Add(this.chkInstallXWeb);
+            this.tabPageEX13.Controls.Add(this.labelXwb);
             this.tabPageEX13.Controls.Add(this.chkInstallEN50131);
             this.tabPageEX13.Controls.Add(this.labelAbbSat);
             this.tabPageEX13.Controls.Add(this.chkInstallAbbSat);
@@ -1517,9 +1519,9 @@ namespace Bik3.Windows.Panels
             this.tabPageEX13.Controls.Add(this.lblXGSM485);
             this.tabPageEX13.Controls.Add(this.chkXGSM485);
             this.tabPageEX13.Controls.Add(this.groupBox10);
-            this.tabPageEX13.Controls.Add(this.lblOrologio);
             this.tabPageEX13.Controls.Add(this.lblInstAccCond);
-            this.tabPageEX13.Controls.Add(this.qTimeSirenaEadio);
+            this.tabPageEX13.Controls.Add(this.pnlInstallBlg);
+            this.tabPageEX13.Controls.Add(this.grpViewMode);
             this.tabPageEX13.Name = "tabPageEX13";
             this.tabPageEX13.Text = "Generale";
             // 
@@ -1542,10 +1544,10 @@ namespace Bik3.Windows.Panels
             this.tabPageEX15.Controls.Add(this.groupBox4);
             this.tabPageEX15.Controls.Add(this.pnlInstCambioOraMan);
             this.tabPageEX15.Controls.Add(this.lbl_esporta_nomi);
-            this.tabPageEX15.Controls.Add(this.rdbInstCambioOraAuto);
             this.tabPageEX15.Controls.Add(this.panel11);
+            this.tabPageEX15.Controls.Add(this.lblOrologio);
+            this.tabPageEX15.Controls.Add(this.cmbCfgOrologio);
             this.tabPageEX15.Controls.Add(this.lblCostiGestore);
-            this.tabPageEX15.Controls.Add(this.pnlSensWAbilitaImmagini);
             this.tabPageEX15.Name = "tabPageEX15";
             this.tabPageEX15.Text = "Orologio";
             // 
@@ -1711,9 +1713,11 @@ namespace Bik3.Windows.Panels
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.rdbInstCambioOraDiabilita);
+            this.groupBox4.Controls.Add(this.rdbInstCambioOraManuale);
+            this.groupBox4.Controls.Add(this.rdbInstCambioOraAuto);
             this.groupBox4.Location = new System.Drawing.Point(6, 6);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(172, 47);
+            this.groupBox4.Size = new System.Drawing.Size(172, 93);
             // 
             // rdbInstCambioOraDiabilita
             // 
@@ -1729,10 +1733,9 @@ namespace Bik3.Windows.Panels
             this.pnlInstCambioOraMan.Controls.Add(this.dateInstallazioneSolLeg);
             this.pnlInstCambioOraMan.Controls.Add(this.label9);
             this.pnlInstCambioOraMan.Controls.Add(this.dateInstallazioneLegSol);
-            this.pnlInstCambioOraMan.Controls.Add(this.rdbInstCambioOraManuale);
-            this.pnlInstCambioOraMan.Location = new System.Drawing.Point(6, 59);
+            this.pnlInstCambioOraMan.Location = new System.Drawing.Point(6, 105);
             this.pnlInstCambioOraMan.Name = "pnlInstCambioOraMan";
-            this.pnlInstCambioOraMan.Size = new System.Drawing.Size(172, 127);
+            this.pnlInstCambioOraMan.Size = new System.Drawing.Size(162, 104);
             // 
             // label10
             // 
@@ -1763,7 +1766,7 @@ namespace Bik3.Windows.Panels
             // 
             // rdbInstCambioOraManuale
             // 
-            this.rdbInstCambioOraManuale.Location = new System.Drawing.Point(6, 100);
+            this.rdbInstCambioOraManuale.Location = new System.Drawing.Point(6, 43);
             this.rdbInstCambioOraManuale.AutoSize = true;
             this.rdbInstCambioOraManuale.Name = "rdbInstCambioOraManuale";
             this.rdbInstCambioOraManuale.Text = "Inst cambio ora manuale";
@@ -1833,6 +1836,7 @@ namespace Bik3.Windows.Panels
             // tabPageEX18
             // 
             this.tabPageEX18.Controls.Add(this.grpSireneProp);
+            this.tabPageEX18.Controls.Add(this.lblTastA600);
             this.tabPageEX18.Name = "tabPageEX18";
             this.tabPageEX18.Text = "Tasti rapidi";
             // 
@@ -1845,6 +1849,7 @@ namespace Bik3.Windows.Panels
             this.tabPageEX1.Controls.Add(this.groupBox13);
             this.tabPageEX1.Controls.Add(this.groupBox36);
             this.tabPageEX1.Controls.Add(this.groupBoxEX5);
+            this.tabPageEX1.Controls.Add(this.pnlKeybBelgio);
             this.tabPageEX1.Controls.Add(this.chkTastieraAudioBelgio);
             this.tabPageEX1.Name = "tabPageEX1";
             this.tabPageEX1.Text = "Fasce orarie";
@@ -1879,6 +1884,7 @@ namespace Bik3.Windows.Panels
             this.tabPageEX20.Controls.Add(this.lblOcScenario);
             this.tabPageEX20.Controls.Add(this.chkZoneOcScenario);
             this.tabPageEX20.Controls.Add(this.chkZoneInMD);
+            this.tabPageEX20.Controls.Add(this.pnlZoneBelgio);
             this.tabPageEX20.Controls.Add(this.chkZoneSett);
             this.tabPageEX20.Name = "tabPageEX20";
             this.tabPageEX20.Text = "Zone";
@@ -1917,12 +1923,10 @@ namespace Bik3.Windows.Panels
             this.tabPageEX2.Controls.Add(this.pnlOcCtrl);
             this.tabPageEX2.Controls.Add(this.lblOcParam);
             this.tabPageEX2.Controls.Add(this.lblOcFisico);
+            this.tabPageEX2.Controls.Add(this.grpOcAssFisico);
             this.tabPageEX2.Controls.Add(this.chkOcComunicaStato);
             this.tabPageEX2.Controls.Add(this.lblDomIco_0);
             this.tabPageEX2.Controls.Add(this.qcmbOcIco);
-            this.tabPageEX2.Controls.Add(this.pnlSensWAbilitaAllarmeTemp);
-            this.tabPageEX2.Controls.Add(this.pnlSensWAllarmeBassaTemp);
-            this.tabPageEX2.Controls.Add(this.pnlSensWOffsetTemp);
             this.tabPageEX2.Name = "tabPageEX2";
             this.tabPageEX2.Text = "Uscite";
             // 
@@ -2089,6 +2093,8 @@ namespace Bik3.Windows.Panels
             this.tabPageEX5.Controls.Add(this.tabProgOrario);
             this.tabPageEX5.Controls.Add(this.tabLayFestivita);
             this.tabPageEX5.Controls.Add(this.grpFestivita);
+            this.tabPageEX5.Controls.Add(this.tableLayoutPanel1);
+            this.tabPageEX5.Controls.Add(this.panel5);
             this.tabPageEX5.Controls.Add(this.chkLstFestivita);
             this.tabPageEX5.Controls.Add(this.dt_fine_fest);
             this.tabPageEX5.Controls.Add(this.label135);
@@ -2120,27 +2126,27 @@ namespace Bik3.Windows.Panels
             // Column3
             // 
             this.Column3.Name = "Column3";
-            this.Column3.HeaderText = "Column3";
+            this.Column3.HeaderText = "Orario";
             // 
             // Column5
             // 
             this.Column5.Name = "Column5";
-            this.Column5.HeaderText = "Column5";
+            this.Column5.HeaderText = "Valore";
             // 
             // Column9
             // 
             this.Column9.Name = "Column9";
-            this.Column9.HeaderText = "Column9";
+            this.Column9.HeaderText = "Valore";
             // 
             // Column10
             // 
             this.Column10.Name = "Column10";
-            this.Column10.HeaderText = "Column10";
+            this.Column10.HeaderText = "Valore";
             // 
             // Column11
             // 
             this.Column11.Name = "Column11";
-            this.Column11.HeaderText = "Column11";
+            this.Column11.HeaderText = "Valore";
             // 
             // panel4
             // 
@@ -2187,30 +2193,28 @@ namespace Bik3.Windows.Panels
             // 
             // grpFestivita
             // 
-            this.grpFestivita.Controls.Add(this.tableLayoutPanel1);
             this.grpFestivita.Location = new System.Drawing.Point(6, 59);
             this.grpFestivita.Name = "grpFestivita";
-            this.grpFestivita.Size = new System.Drawing.Size(102, 112);
+            this.grpFestivita.Size = new System.Drawing.Size(60, 30);
             this.grpFestivita.Text = "Festivita";
             // 
             // tableLayoutPanel1
             // 
             this.tableLayoutPanel1.Controls.Add(this.groupBox25);
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(6, 20);
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(6, 95);
             this.tableLayoutPanel1.AutoSize = true;
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
             // groupBox25
             // 
-            this.groupBox25.Controls.Add(this.panel5);
             this.groupBox25.Name = "groupBox25";
-            this.groupBox25.Size = new System.Drawing.Size(84, 76);
+            this.groupBox25.Size = new System.Drawing.Size(60, 30);
             // 
             // panel5
             // 
             this.panel5.Controls.Add(this.groupBox26);
-            this.panel5.Location = new System.Drawing.Point(6, 20);
+            this.panel5.Location = new System.Drawing.Point(6, 137);
             this.panel5.Name = "panel5";
             this.panel5.Size = new System.Drawing.Size(72, 46);
             // 
@@ -2257,7 +2261,7 @@ namespace Bik3.Windows.Panels
             this.tabPageEX6.Controls.Add(this.cmbCodeTipoVis);
             this.tabPageEX6.Controls.Add(this.grpZoneA500Plus);
             this.tabPageEX6.Controls.Add(this.btnDeleteCode);
-            this.tabPageEX6.Controls.Add(this.pnlZoneBelgio);
+            this.tabPageEX6.Controls.Add(this.chkCodiciBelgioMasterUser);
             this.tabPageEX6.Name = "tabPageEX6";
             this.tabPageEX6.Text = "Codici utente";
             // 
@@ -2278,7 +2282,6 @@ namespace Bik3.Windows.Panels
             this.tabPageEX11.Controls.Add(this.txtNomeProfiloUtente);
             this.tabPageEX11.Controls.Add(this.lblProfUtenteResetmem);
             this.tabPageEX11.Controls.Add(this.cmbProfUtenteResetMem);
-            this.tabPageEX11.Controls.Add(this.pnlInstallBlg);
             this.tabPageEX11.Name = "tabPageEX11";
             this.tabPageEX11.Text = "Profili utente";
             // 
@@ -2296,7 +2299,12 @@ namespace Bik3.Windows.Panels
             this.tabPageEX8.Controls.Add(this.txtCodiceComunicazione);
             this.tabPageEX8.Controls.Add(this.btnSetCodeInstallatore);
             this.tabPageEX8.Controls.Add(this.btnSetCodeComunicazione);
-            this.tabPageEX8.Controls.Add(this.grpOcAssFisico);
+            this.tabPageEX8.Controls.Add(this.btnSetCodeInstallatore2);
+            this.tabPageEX8.Controls.Add(this.LblCodInst2);
+            this.tabPageEX8.Controls.Add(this.txtCodiceInstallatore2);
+            this.tabPageEX8.Controls.Add(this.lblCodInstStr2);
+            this.tabPageEX8.Controls.Add(this.txtStrInstallatore2);
+            this.tabPageEX8.Controls.Add(this.txtStrInstallatore1);
             this.tabPageEX8.Name = "tabPageEX8";
             this.tabPageEX8.Text = "Attributi";
             // 
@@ -2686,6 +2694,7 @@ namespace Bik3.Windows.Panels
             this.tabPageEX10.Controls.Add(this.lblStopCall);
             this.tabPageEX10.Controls.Add(this.grpOpzGeneraliComTel);
             this.tabPageEX10.Controls.Add(this.grpOpzTelXgsm);
+            this.tabPageEX10.Controls.Add(this.grpOpzTelXgsm485);
             this.tabPageEX10.Controls.Add(this.label156);
             this.tabPageEX10.Controls.Add(this.txtTelMesgControlloCreditoA);
             this.tabPageEX10.Controls.Add(this.label158);
@@ -3074,9 +3083,10 @@ namespace Bik3.Windows.Panels
             this.groupBox6.Controls.Add(this.numZonanumImp);
             this.groupBox6.Controls.Add(this.chkZoneTest);
             this.groupBox6.Controls.Add(this.cmbZoneTipo);
+            this.groupBox6.Controls.Add(this.lblZoneTipo);
             this.groupBox6.Location = new System.Drawing.Point(672, 203);
             this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Size = new System.Drawing.Size(192, 121);
+            this.groupBox6.Size = new System.Drawing.Size(192, 142);
             // 
             // lblZonaNumImp
             // 
@@ -3110,7 +3120,7 @@ namespace Bik3.Windows.Panels
             this.groupBox37.Controls.Add(this.cmbMorsettoZona);
             this.groupBox37.Controls.Add(this.cmbNumeroSat);
             this.groupBox37.Controls.Add(this.cmbPosizioneZona);
-            this.groupBox37.Location = new System.Drawing.Point(672, 330);
+            this.groupBox37.Location = new System.Drawing.Point(672, 351);
             this.groupBox37.Name = "groupBox37";
             this.groupBox37.Size = new System.Drawing.Size(172, 105);
             // 
@@ -3412,7 +3422,7 @@ namespace Bik3.Windows.Panels
             // 
             // chkLstFestivita
             // 
-            this.chkLstFestivita.Location = new System.Drawing.Point(6, 177);
+            this.chkLstFestivita.Location = new System.Drawing.Point(6, 189);
             this.chkLstFestivita.Name = "chkLstFestivita";
             this.chkLstFestivita.Size = new System.Drawing.Size(220, 150);
             // 
@@ -3999,26 +4009,26 @@ namespace Bik3.Windows.Panels
             // 
             // dt_fine_fest
             // 
-            this.dt_fine_fest.Location = new System.Drawing.Point(6, 333);
+            this.dt_fine_fest.Location = new System.Drawing.Point(6, 345);
             this.dt_fine_fest.Name = "dt_fine_fest";
             this.dt_fine_fest.Size = new System.Drawing.Size(150, 20);
             // 
             // label135
             // 
-            this.label135.Location = new System.Drawing.Point(6, 359);
+            this.label135.Location = new System.Drawing.Point(6, 371);
             this.label135.AutoSize = true;
             this.label135.Name = "label135";
             this.label135.Text = "Inizio fest";
             // 
             // dt_inizio_fest
             // 
-            this.dt_inizio_fest.Location = new System.Drawing.Point(6, 380);
+            this.dt_inizio_fest.Location = new System.Drawing.Point(6, 392);
             this.dt_inizio_fest.Name = "dt_inizio_fest";
             this.dt_inizio_fest.Size = new System.Drawing.Size(150, 20);
             // 
             // label134
             // 
-            this.label134.Location = new System.Drawing.Point(6, 406);
+            this.label134.Location = new System.Drawing.Point(6, 418);
             this.label134.AutoSize = true;
             this.label134.Name = "label134";
             // 
@@ -4428,22 +4438,22 @@ namespace Bik3.Windows.Panels
             // Column1
             // 
             this.Column1.Name = "Column1";
-            this.Column1.HeaderText = "Column1";
+            this.Column1.HeaderText = "Descrizione";
             // 
             // Column2
             // 
             this.Column2.Name = "Column2";
-            this.Column2.HeaderText = "Column2";
+            this.Column2.HeaderText = "Valore";
             // 
             // Column4
             // 
             this.Column4.Name = "Column4";
-            this.Column4.HeaderText = "Column4";
+            this.Column4.HeaderText = "Valore";
             // 
             // Column14
             // 
             this.Column14.Name = "Column14";
-            this.Column14.HeaderText = "Column14";
+            this.Column14.HeaderText = "Abilitato";
             // 
             // chkZoneADisabSpv
             // 
@@ -4486,14 +4496,14 @@ namespace Bik3.Windows.Panels
             // 
             // lbl_esporta_nomi
             // 
-            this.lbl_esporta_nomi.Location = new System.Drawing.Point(6, 192);
+            this.lbl_esporta_nomi.Location = new System.Drawing.Point(6, 215);
             this.lbl_esporta_nomi.AutoSize = true;
             this.lbl_esporta_nomi.Name = "lbl_esporta_nomi";
             this.lbl_esporta_nomi.Text = "Esporta nomi";
             // 
             // rdbInstCambioOraAuto
             // 
-            this.rdbInstCambioOraAuto.Location = new System.Drawing.Point(6, 213);
+            this.rdbInstCambioOraAuto.Location = new System.Drawing.Point(6, 66);
             this.rdbInstCambioOraAuto.AutoSize = true;
             this.rdbInstCambioOraAuto.Name = "rdbInstCambioOraAuto";
             this.rdbInstCambioOraAuto.Text = "Inst cambio ora auto";
@@ -4512,6 +4522,8 @@ namespace Bik3.Windows.Panels
             this.tabPageEX27.Controls.Add(this.btnFastGuiOC);
             this.tabPageEX27.Controls.Add(this.tblSettori);
             this.tabPageEX27.Controls.Add(this.groupBoxEX1);
+            this.tabPageEX27.Controls.Add(this.LblTempSett);
+            this.tabPageEX27.Controls.Add(this.lstTempSett);
             this.tabPageEX27.Controls.Add(this.btnEraseCodes);
             this.tabPageEX27.Controls.Add(this.chkTempBuzerIn);
             this.tabPageEX27.Controls.Add(this.chkTempBuzerOut);
@@ -4745,9 +4757,12 @@ namespace Bik3.Windows.Panels
             this.tabPageEX33.Controls.Add(this.tableLayoutPanelSatellite);
             this.tabPageEX33.Controls.Add(this.panel17);
             this.tabPageEX33.Controls.Add(this.grpAssTelecomando);
-            this.tabPageEX33.Controls.Add(this.chklstSatVirtualSens);
+            this.tabPageEX33.Controls.Add(this.cmbTipoSatellite);
+            this.tabPageEX33.Controls.Add(this.chkSatellitiABilitati);
+            this.tabPageEX33.Controls.Add(this.grpSensVirt);
             this.tabPageEX33.Controls.Add(this.grpAssDom);
-            this.tabPageEX33.Controls.Add(this.grpViewMode);
+            this.tabPageEX33.Controls.Add(this.lblWizDom);
+            this.tabPageEX33.Controls.Add(this.dgDomWiz);
             this.tabPageEX33.Name = "tabPageEX33";
             this.tabPageEX33.Text = "Satelliti";
             // 
@@ -4796,11 +4811,9 @@ namespace Bik3.Windows.Panels
             // 
             this.grpAssTelecomando.Controls.Add(this.label13);
             this.grpAssTelecomando.Controls.Add(this.cmbAssTel);
-            this.grpAssTelecomando.Controls.Add(this.cmbTipoSatellite);
-            this.grpAssTelecomando.Controls.Add(this.chkSatellitiABilitati);
             this.grpAssTelecomando.Location = new System.Drawing.Point(6, 126);
             this.grpAssTelecomando.Name = "grpAssTelecomando";
-            this.grpAssTelecomando.Size = new System.Drawing.Size(232, 255);
+            this.grpAssTelecomando.Size = new System.Drawing.Size(172, 72);
             this.grpAssTelecomando.Text = "Ass telecomando";
             // 
             // label13
@@ -4818,41 +4831,40 @@ namespace Bik3.Windows.Panels
             // 
             // cmbTipoSatellite
             // 
-            this.cmbTipoSatellite.Location = new System.Drawing.Point(6, 68);
+            this.cmbTipoSatellite.Location = new System.Drawing.Point(6, 204);
             this.cmbTipoSatellite.Name = "cmbTipoSatellite";
             this.cmbTipoSatellite.Size = new System.Drawing.Size(160, 21);
             // 
             // chkSatellitiABilitati
             // 
-            this.chkSatellitiABilitati.Location = new System.Drawing.Point(6, 95);
+            this.chkSatellitiABilitati.Location = new System.Drawing.Point(6, 231);
             this.chkSatellitiABilitati.Name = "chkSatellitiABilitati";
             this.chkSatellitiABilitati.Size = new System.Drawing.Size(220, 150);
             // 
             // grpSensVirt
             // 
-            this.grpSensVirt.Controls.Add(this.chkInstallXWeb);
-            this.grpSensVirt.Controls.Add(this.labelXwb);
-            this.grpSensVirt.Location = new System.Drawing.Point(6, 393);
+            this.grpSensVirt.Controls.Add(this.chklstSatVirtualSens);
+            this.grpSensVirt.Location = new System.Drawing.Point(330, 6);
             this.grpSensVirt.Name = "grpSensVirt";
-            this.grpSensVirt.Size = new System.Drawing.Size(192, 68);
+            this.grpSensVirt.Size = new System.Drawing.Size(232, 180);
             this.grpSensVirt.Text = "Sens virt";
             // 
             // chklstSatVirtualSens
             // 
-            this.chklstSatVirtualSens.Location = new System.Drawing.Point(6, 387);
+            this.chklstSatVirtualSens.Location = new System.Drawing.Point(6, 20);
             this.chklstSatVirtualSens.Name = "chklstSatVirtualSens";
             this.chklstSatVirtualSens.Size = new System.Drawing.Size(220, 150);
             // 
             // chkInstallXWeb
             // 
-            this.chkInstallXWeb.Location = new System.Drawing.Point(6, 20);
+            this.chkInstallXWeb.Location = new System.Drawing.Point(6, 393);
             this.chkInstallXWeb.AutoSize = true;
             this.chkInstallXWeb.Name = "chkInstallXWeb";
             this.chkInstallXWeb.Text = "APP B";
             // 
             // labelXwb
             // 
-            this.labelXwb.Location = new System.Drawing.Point(6, 43);
+            this.labelXwb.Location = new System.Drawing.Point(6, 416);
             this.labelXwb.AutoSize = true;
             this.labelXwb.Name = "labelXwb";
             this.labelXwb.Text = "Xwb";
@@ -4868,7 +4880,8 @@ namespace Bik3.Windows.Panels
             this.tabPageXWeb.Controls.Add(this.cmbXWifiReteType);
             this.tabPageXWeb.Controls.Add(this.lblXwbSysHost);
             this.tabPageXWeb.Controls.Add(this.txtXwebSysHost);
-            this.tabPageXWeb.Controls.Add(this.pnlSensWAbilitaAudio);
+            this.tabPageXWeb.Controls.Add(this.chkZoneWAbilitaAudio);
+            this.tabPageXWeb.Controls.Add(this.lblZoneWAbilitaAudio);
             this.tabPageXWeb.Name = "tabPageXWeb";
             this.tabPageXWeb.Text = "APP B";
             // 
@@ -4881,14 +4894,14 @@ namespace Bik3.Windows.Panels
             // 
             // chkInstallEN50131
             // 
-            this.chkInstallEN50131.Location = new System.Drawing.Point(6, 467);
+            this.chkInstallEN50131.Location = new System.Drawing.Point(6, 437);
             this.chkInstallEN50131.AutoSize = true;
             this.chkInstallEN50131.Name = "chkInstallEN50131";
             this.chkInstallEN50131.Text = "Install en50131";
             // 
             // labelAbbSat
             // 
-            this.labelAbbSat.Location = new System.Drawing.Point(6, 490);
+            this.labelAbbSat.Location = new System.Drawing.Point(6, 460);
             this.labelAbbSat.AutoSize = true;
             this.labelAbbSat.Name = "labelAbbSat";
             this.labelAbbSat.Text = "Install abb sat";
@@ -5030,6 +5043,7 @@ namespace Bik3.Windows.Panels
             this.tabPageGprs.Controls.Add(this.lblFascia1);
             this.tabPageGprs.Controls.Add(this.lbldestMail);
             this.tabPageGprs.Controls.Add(this.grpGprsEmail);
+            this.tabPageGprs.Controls.Add(this.grpIpApnXgsm);
             this.tabPageGprs.Controls.Add(this.grpGprsWebIpSia);
             this.tabPageGprs.Controls.Add(this.grpGprsAppManager);
             this.tabPageGprs.Controls.Add(this.lblGprsAppMIPB);
@@ -5065,10 +5079,9 @@ namespace Bik3.Windows.Panels
             // 
             // grpGprsEmail
             // 
-            this.grpGprsEmail.Controls.Add(this.grpIpApnXgsm);
             this.grpGprsEmail.Location = new System.Drawing.Point(6, 69);
             this.grpGprsEmail.Name = "grpGprsEmail";
-            this.grpGprsEmail.Size = new System.Drawing.Size(174, 195);
+            this.grpGprsEmail.Size = new System.Drawing.Size(60, 30);
             this.grpGprsEmail.Text = "Gprs email";
             // 
             // grpIpApnXgsm
@@ -5079,7 +5092,7 @@ namespace Bik3.Windows.Panels
             this.grpIpApnXgsm.Controls.Add(this.lblAPN);
             this.grpIpApnXgsm.Controls.Add(this.txtOpzIpUser);
             this.grpIpApnXgsm.Controls.Add(this.lblGprsIpUser);
-            this.grpIpApnXgsm.Location = new System.Drawing.Point(6, 20);
+            this.grpIpApnXgsm.Location = new System.Drawing.Point(6, 105);
             this.grpIpApnXgsm.Name = "grpIpApnXgsm";
             this.grpIpApnXgsm.Size = new System.Drawing.Size(162, 165);
             this.grpIpApnXgsm.Text = "Ip apn xgsm";
@@ -5135,7 +5148,7 @@ namespace Bik3.Windows.Panels
             this.grpGprsWebIpSia.Controls.Add(this.lblOpzPortA);
             this.grpGprsWebIpSia.Controls.Add(this.txtOpzIPA);
             this.grpGprsWebIpSia.Controls.Add(this.lblOpzIPA);
-            this.grpGprsWebIpSia.Location = new System.Drawing.Point(6, 270);
+            this.grpGprsWebIpSia.Location = new System.Drawing.Point(6, 276);
             this.grpGprsWebIpSia.Name = "grpGprsWebIpSia";
             this.grpGprsWebIpSia.Size = new System.Drawing.Size(162, 259);
             this.grpGprsWebIpSia.Text = "Gprs web ip sia";
@@ -5222,7 +5235,7 @@ namespace Bik3.Windows.Panels
             this.grpGprsAppManager.Controls.Add(this.numGprsAppMPortB);
             this.grpGprsAppManager.Controls.Add(this.lblGprsAppMPortB);
             this.grpGprsAppManager.Controls.Add(this.txtGprsAppMIPB);
-            this.grpGprsAppManager.Location = new System.Drawing.Point(192, 6);
+            this.grpGprsAppManager.Location = new System.Drawing.Point(180, 6);
             this.grpGprsAppManager.Name = "grpGprsAppManager";
             this.grpGprsAppManager.Size = new System.Drawing.Size(162, 379);
             this.grpGprsAppManager.Text = "Gprs app manager";
@@ -5326,33 +5339,33 @@ namespace Bik3.Windows.Panels
             // 
             // lblGprsAppMIPB
             // 
-            this.lblGprsAppMIPB.Location = new System.Drawing.Point(192, 391);
+            this.lblGprsAppMIPB.Location = new System.Drawing.Point(180, 391);
             this.lblGprsAppMIPB.AutoSize = true;
             this.lblGprsAppMIPB.Name = "lblGprsAppMIPB";
             this.lblGprsAppMIPB.Text = "Gprs app mipb";
             // 
             // numGprsAppMPortA
             // 
-            this.numGprsAppMPortA.Location = new System.Drawing.Point(192, 412);
+            this.numGprsAppMPortA.Location = new System.Drawing.Point(180, 412);
             this.numGprsAppMPortA.Name = "numGprsAppMPortA";
             this.numGprsAppMPortA.Size = new System.Drawing.Size(70, 20);
             // 
             // lblGprsAppMPortA
             // 
-            this.lblGprsAppMPortA.Location = new System.Drawing.Point(192, 438);
+            this.lblGprsAppMPortA.Location = new System.Drawing.Point(180, 438);
             this.lblGprsAppMPortA.AutoSize = true;
             this.lblGprsAppMPortA.Name = "lblGprsAppMPortA";
             this.lblGprsAppMPortA.Text = "Gprs app m port a";
             // 
             // txtGprsAppMIPA
             // 
-            this.txtGprsAppMIPA.Location = new System.Drawing.Point(192, 459);
+            this.txtGprsAppMIPA.Location = new System.Drawing.Point(180, 459);
             this.txtGprsAppMIPA.Name = "txtGprsAppMIPA";
             this.txtGprsAppMIPA.Size = new System.Drawing.Size(150, 20);
             // 
             // lblGprsAppMIPA
             // 
-            this.lblGprsAppMIPA.Location = new System.Drawing.Point(192, 485);
+            this.lblGprsAppMIPA.Location = new System.Drawing.Point(180, 485);
             this.lblGprsAppMIPA.AutoSize = true;
             this.lblGprsAppMIPA.Name = "lblGprsAppMIPA";
             this.lblGprsAppMIPA.Text = "Gprs app mipa";
@@ -5373,27 +5386,27 @@ namespace Bik3.Windows.Panels
             // 
             // chkGprsEmailAuth
             // 
-            this.chkGprsEmailAuth.Location = new System.Drawing.Point(192, 506);
+            this.chkGprsEmailAuth.Location = new System.Drawing.Point(180, 506);
             this.chkGprsEmailAuth.AutoSize = true;
             this.chkGprsEmailAuth.Name = "chkGprsEmailAuth";
             this.chkGprsEmailAuth.Text = "Gprs email auth";
             // 
             // chkGprsEmailCrypt
             // 
-            this.chkGprsEmailCrypt.Location = new System.Drawing.Point(384, 6);
+            this.chkGprsEmailCrypt.Location = new System.Drawing.Point(372, 6);
             this.chkGprsEmailCrypt.AutoSize = true;
             this.chkGprsEmailCrypt.Name = "chkGprsEmailCrypt";
             this.chkGprsEmailCrypt.Text = "Gprs email crypt";
             // 
             // txtGprsEmailNomeVis
             // 
-            this.txtGprsEmailNomeVis.Location = new System.Drawing.Point(384, 50);
+            this.txtGprsEmailNomeVis.Location = new System.Drawing.Point(372, 50);
             this.txtGprsEmailNomeVis.Name = "txtGprsEmailNomeVis";
             this.txtGprsEmailNomeVis.Size = new System.Drawing.Size(150, 20);
             // 
             // lblEmailNomeVis
             // 
-            this.lblEmailNomeVis.Location = new System.Drawing.Point(384, 29);
+            this.lblEmailNomeVis.Location = new System.Drawing.Point(372, 29);
             this.lblEmailNomeVis.AutoSize = true;
             this.lblEmailNomeVis.Name = "lblEmailNomeVis";
             this.lblEmailNomeVis.Text = "Email nome vis";
@@ -5414,10 +5427,9 @@ namespace Bik3.Windows.Panels
             // 
             // grpParUtentiXgsm
             // 
-            this.grpParUtentiXgsm.Controls.Add(this.grpParUtentiXgsm485);
             this.grpParUtentiXgsm.Location = new System.Drawing.Point(218, 135);
             this.grpParUtentiXgsm.Name = "grpParUtentiXgsm";
-            this.grpParUtentiXgsm.Size = new System.Drawing.Size(184, 150);
+            this.grpParUtentiXgsm.Size = new System.Drawing.Size(60, 30);
             this.grpParUtentiXgsm.Text = "Par utenti xgsm";
             // 
             // grpParUtentiXgsm485
@@ -5426,7 +5438,7 @@ namespace Bik3.Windows.Panels
             this.grpParUtentiXgsm485.Controls.Add(this.lblscadSimb);
             this.grpParUtentiXgsm485.Controls.Add(this.cmbParUScadSimA);
             this.grpParUtentiXgsm485.Controls.Add(this.lblscadSima);
-            this.grpParUtentiXgsm485.Location = new System.Drawing.Point(6, 20);
+            this.grpParUtentiXgsm485.Location = new System.Drawing.Point(218, 171);
             this.grpParUtentiXgsm485.Name = "grpParUtentiXgsm485";
             this.grpParUtentiXgsm485.Size = new System.Drawing.Size(172, 120);
             this.grpParUtentiXgsm485.Text = "Par utenti xgsm485";
@@ -5460,7 +5472,7 @@ namespace Bik3.Windows.Panels
             // flowPanelTelefonicoGprsIp
             // 
             this.flowPanelTelefonicoGprsIp.Controls.Add(this.grpIpApnXgsmSimA);
-            this.flowPanelTelefonicoGprsIp.Location = new System.Drawing.Point(384, 76);
+            this.flowPanelTelefonicoGprsIp.Location = new System.Drawing.Point(372, 76);
             this.flowPanelTelefonicoGprsIp.AutoSize = true;
             this.flowPanelTelefonicoGprsIp.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flowPanelTelefonicoGprsIp.Name = "flowPanelTelefonicoGprsIp";
@@ -5523,7 +5535,7 @@ namespace Bik3.Windows.Panels
             this.grpIpApnXgsmSimB.Controls.Add(this.lblApnB);
             this.grpIpApnXgsmSimB.Controls.Add(this.txtOpzIpUser_B);
             this.grpIpApnXgsmSimB.Controls.Add(this.label154);
-            this.grpIpApnXgsmSimB.Location = new System.Drawing.Point(384, 259);
+            this.grpIpApnXgsmSimB.Location = new System.Drawing.Point(372, 259);
             this.grpIpApnXgsmSimB.Name = "grpIpApnXgsmSimB";
             this.grpIpApnXgsmSimB.Size = new System.Drawing.Size(162, 165);
             this.grpIpApnXgsmSimB.Text = "Ip apn xgsm sim b";
@@ -5591,10 +5603,9 @@ namespace Bik3.Windows.Panels
             // 
             // grpOpzTelXgsm
             // 
-            this.grpOpzTelXgsm.Controls.Add(this.grpOpzTelXgsm485);
-            this.grpOpzTelXgsm.Location = new System.Drawing.Point(238, 6);
+            this.grpOpzTelXgsm.Location = new System.Drawing.Point(6, 508);
             this.grpOpzTelXgsm.Name = "grpOpzTelXgsm";
-            this.grpOpzTelXgsm.Size = new System.Drawing.Size(204, 392);
+            this.grpOpzTelXgsm.Size = new System.Drawing.Size(60, 30);
             this.grpOpzTelXgsm.Text = "Opz tel xgsm";
             // 
             // grpOpzTelXgsm485
@@ -5614,7 +5625,7 @@ namespace Bik3.Windows.Panels
             this.grpOpzTelXgsm485.Controls.Add(this.txtTelNumControlloCreditoB);
             this.grpOpzTelXgsm485.Controls.Add(this.chkTelUsaSmsControlloCreditoB);
             this.grpOpzTelXgsm485.Controls.Add(this.label155);
-            this.grpOpzTelXgsm485.Location = new System.Drawing.Point(6, 20);
+            this.grpOpzTelXgsm485.Location = new System.Drawing.Point(238, 6);
             this.grpOpzTelXgsm485.Name = "grpOpzTelXgsm485";
             this.grpOpzTelXgsm485.Size = new System.Drawing.Size(192, 362);
             this.grpOpzTelXgsm485.Text = "Opz tel xgsm485";
@@ -5720,93 +5731,93 @@ namespace Bik3.Windows.Panels
             // 
             // txtTelMesgControlloCreditoA
             // 
-            this.txtTelMesgControlloCreditoA.Location = new System.Drawing.Point(238, 425);
+            this.txtTelMesgControlloCreditoA.Location = new System.Drawing.Point(238, 395);
             this.txtTelMesgControlloCreditoA.Name = "txtTelMesgControlloCreditoA";
             this.txtTelMesgControlloCreditoA.Size = new System.Drawing.Size(150, 20);
             // 
             // label156
             // 
-            this.label156.Location = new System.Drawing.Point(238, 404);
+            this.label156.Location = new System.Drawing.Point(238, 374);
             this.label156.AutoSize = true;
             this.label156.Name = "label156";
             this.label156.Text = "Tel mesg controllo credito a";
             // 
             // label157
             // 
-            this.label157.Location = new System.Drawing.Point(238, 472);
+            this.label157.Location = new System.Drawing.Point(238, 442);
             this.label157.AutoSize = true;
             this.label157.Name = "label157";
             this.label157.Text = "Tel num controllo credito a";
             // 
             // label158
             // 
-            this.label158.Location = new System.Drawing.Point(238, 451);
+            this.label158.Location = new System.Drawing.Point(238, 421);
             this.label158.AutoSize = true;
             this.label158.Name = "label158";
             // 
             // txtTelNumControlloCreditoA
             // 
-            this.txtTelNumControlloCreditoA.Location = new System.Drawing.Point(238, 493);
+            this.txtTelNumControlloCreditoA.Location = new System.Drawing.Point(238, 463);
             this.txtTelNumControlloCreditoA.Name = "txtTelNumControlloCreditoA";
             this.txtTelNumControlloCreditoA.Size = new System.Drawing.Size(150, 20);
             // 
             // chkTelUsaSmsControlloCreditoA
             // 
-            this.chkTelUsaSmsControlloCreditoA.Location = new System.Drawing.Point(238, 519);
+            this.chkTelUsaSmsControlloCreditoA.Location = new System.Drawing.Point(238, 489);
             this.chkTelUsaSmsControlloCreditoA.AutoSize = true;
             this.chkTelUsaSmsControlloCreditoA.Name = "chkTelUsaSmsControlloCreditoA";
             this.chkTelUsaSmsControlloCreditoA.Text = "Tel usa sms controllo credito a";
             // 
             // lblWarningOptTel
             // 
-            this.lblWarningOptTel.Location = new System.Drawing.Point(454, 6);
+            this.lblWarningOptTel.Location = new System.Drawing.Point(238, 512);
             this.lblWarningOptTel.AutoSize = true;
             this.lblWarningOptTel.Name = "lblWarningOptTel";
             this.lblWarningOptTel.Text = "Warning opt tel";
             // 
             // txtTelMesgControlloCredito
             // 
-            this.txtTelMesgControlloCredito.Location = new System.Drawing.Point(454, 27);
+            this.txtTelMesgControlloCredito.Location = new System.Drawing.Point(442, 6);
             this.txtTelMesgControlloCredito.Name = "txtTelMesgControlloCredito";
             this.txtTelMesgControlloCredito.Size = new System.Drawing.Size(150, 20);
             // 
             // lblNUmTelcreditoSim
             // 
-            this.lblNUmTelcreditoSim.Location = new System.Drawing.Point(454, 53);
+            this.lblNUmTelcreditoSim.Location = new System.Drawing.Point(442, 32);
             this.lblNUmTelcreditoSim.AutoSize = true;
             this.lblNUmTelcreditoSim.Name = "lblNUmTelcreditoSim";
             this.lblNUmTelcreditoSim.Text = "N um telcredito sim";
             // 
             // lblMessagioCreditoSMS
             // 
-            this.lblMessagioCreditoSMS.Location = new System.Drawing.Point(454, 95);
+            this.lblMessagioCreditoSMS.Location = new System.Drawing.Point(442, 74);
             this.lblMessagioCreditoSMS.AutoSize = true;
             this.lblMessagioCreditoSMS.Name = "lblMessagioCreditoSMS";
             this.lblMessagioCreditoSMS.Text = "Messagio credito sms";
             // 
             // lblChkcreditosms
             // 
-            this.lblChkcreditosms.Location = new System.Drawing.Point(454, 74);
+            this.lblChkcreditosms.Location = new System.Drawing.Point(442, 53);
             this.lblChkcreditosms.AutoSize = true;
             this.lblChkcreditosms.Name = "lblChkcreditosms";
             this.lblChkcreditosms.Text = "Chkcreditosms";
             // 
             // txtTelNumControlloCredito
             // 
-            this.txtTelNumControlloCredito.Location = new System.Drawing.Point(454, 116);
+            this.txtTelNumControlloCredito.Location = new System.Drawing.Point(442, 95);
             this.txtTelNumControlloCredito.Name = "txtTelNumControlloCredito";
             this.txtTelNumControlloCredito.Size = new System.Drawing.Size(150, 20);
             // 
             // chkTelUsaSmsControlloCredito
             // 
-            this.chkTelUsaSmsControlloCredito.Location = new System.Drawing.Point(454, 142);
+            this.chkTelUsaSmsControlloCredito.Location = new System.Drawing.Point(442, 121);
             this.chkTelUsaSmsControlloCredito.AutoSize = true;
             this.chkTelUsaSmsControlloCredito.Name = "chkTelUsaSmsControlloCredito";
             this.chkTelUsaSmsControlloCredito.Text = "Tel usa sms controllo credito";
             // 
             // btnResetPid
             // 
-            this.btnResetPid.Location = new System.Drawing.Point(384, 430);
+            this.btnResetPid.Location = new System.Drawing.Point(372, 430);
             this.btnResetPid.Name = "btnResetPid";
             this.btnResetPid.Size = new System.Drawing.Size(110, 23);
             this.btnResetPid.Text = "Reset pid";
@@ -5814,70 +5825,70 @@ namespace Bik3.Windows.Panels
             // 
             // chkEnableAppManager
             // 
-            this.chkEnableAppManager.Location = new System.Drawing.Point(384, 459);
+            this.chkEnableAppManager.Location = new System.Drawing.Point(372, 459);
             this.chkEnableAppManager.AutoSize = true;
             this.chkEnableAppManager.Name = "chkEnableAppManager";
             this.chkEnableAppManager.Text = "Enable app manager";
             // 
             // lblEnableAppManager
             // 
-            this.lblEnableAppManager.Location = new System.Drawing.Point(384, 482);
+            this.lblEnableAppManager.Location = new System.Drawing.Point(372, 482);
             this.lblEnableAppManager.AutoSize = true;
             this.lblEnableAppManager.Name = "lblEnableAppManager";
             this.lblEnableAppManager.Text = "Enable app manager";
             // 
             // lblDialtoneCOntinuo
             // 
-            this.lblDialtoneCOntinuo.Location = new System.Drawing.Point(454, 165);
+            this.lblDialtoneCOntinuo.Location = new System.Drawing.Point(442, 144);
             this.lblDialtoneCOntinuo.AutoSize = true;
             this.lblDialtoneCOntinuo.Name = "lblDialtoneCOntinuo";
             this.lblDialtoneCOntinuo.Text = "Dialtone c ontinuo";
             // 
             // chkTelDialtoneContinuo
             // 
-            this.chkTelDialtoneContinuo.Location = new System.Drawing.Point(454, 186);
+            this.chkTelDialtoneContinuo.Location = new System.Drawing.Point(442, 165);
             this.chkTelDialtoneContinuo.AutoSize = true;
             this.chkTelDialtoneContinuo.Name = "chkTelDialtoneContinuo";
             this.chkTelDialtoneContinuo.Text = "Tel dialtone continuo";
             // 
             // lblSimBDispo
             // 
-            this.lblSimBDispo.Location = new System.Drawing.Point(454, 209);
+            this.lblSimBDispo.Location = new System.Drawing.Point(442, 188);
             this.lblSimBDispo.AutoSize = true;
             this.lblSimBDispo.Name = "lblSimBDispo";
             this.lblSimBDispo.Text = "Sim b dispo";
             // 
             // chkTelSimBDispo
             // 
-            this.chkTelSimBDispo.Location = new System.Drawing.Point(454, 230);
+            this.chkTelSimBDispo.Location = new System.Drawing.Point(442, 209);
             this.chkTelSimBDispo.AutoSize = true;
             this.chkTelSimBDispo.Name = "chkTelSimBDispo";
             this.chkTelSimBDispo.Text = "Tel sim b dispo";
             // 
             // lblComunicaRipristinoTamper
             // 
-            this.lblComunicaRipristinoTamper.Location = new System.Drawing.Point(454, 253);
+            this.lblComunicaRipristinoTamper.Location = new System.Drawing.Point(442, 232);
             this.lblComunicaRipristinoTamper.AutoSize = true;
             this.lblComunicaRipristinoTamper.Name = "lblComunicaRipristinoTamper";
             this.lblComunicaRipristinoTamper.Text = "Comunica ripristino tamper";
             // 
             // chkTelComunicaRiprTamper
             // 
-            this.chkTelComunicaRiprTamper.Location = new System.Drawing.Point(454, 274);
+            this.chkTelComunicaRiprTamper.Location = new System.Drawing.Point(442, 253);
             this.chkTelComunicaRiprTamper.AutoSize = true;
             this.chkTelComunicaRiprTamper.Name = "chkTelComunicaRiprTamper";
             this.chkTelComunicaRiprTamper.Text = "Tel comunica ripr tamper";
             // 
             // lblCOmunicaTamper
             // 
-            this.lblCOmunicaTamper.Location = new System.Drawing.Point(454, 297);
+            this.lblCOmunicaTamper.Location = new System.Drawing.Point(442, 276);
             this.lblCOmunicaTamper.AutoSize = true;
             this.lblCOmunicaTamper.Name = "lblCOmunicaTamper";
             this.lblCOmunicaTamper.Text = "C omunica tamper";
             // 
             // chkTelComunicaTamper
             // 
-            this.chkTelComunicaTamper.Location = new System.Drawing.Point(454, 318);
+            this.chkTelComunicaTamper.Location = new System.Drawing.Point(442, 297);
             this.chkTelComunicaTamper.AutoSize = true;
             this.chkTelComunicaTamper.Name = "chkTelComunicaTamper";
             this.chkTelComunicaTamper.Text = "Tel comunica tamper";
@@ -5890,39 +5901,39 @@ namespace Bik3.Windows.Panels
             // 
             // lblTelPinA
             // 
-            this.lblTelPinA.Location = new System.Drawing.Point(454, 341);
+            this.lblTelPinA.Location = new System.Drawing.Point(442, 320);
             this.lblTelPinA.AutoSize = true;
             this.lblTelPinA.Name = "lblTelPinA";
             this.lblTelPinA.Text = "Tel pin a";
             // 
             // txtTelPinX
             // 
-            this.txtTelPinX.Location = new System.Drawing.Point(454, 362);
+            this.txtTelPinX.Location = new System.Drawing.Point(442, 341);
             this.txtTelPinX.Name = "txtTelPinX";
             this.txtTelPinX.Size = new System.Drawing.Size(150, 20);
             // 
             // txtTelPinB
             // 
-            this.txtTelPinB.Location = new System.Drawing.Point(454, 388);
+            this.txtTelPinB.Location = new System.Drawing.Point(442, 367);
             this.txtTelPinB.Name = "txtTelPinB";
             this.txtTelPinB.Size = new System.Drawing.Size(150, 20);
             // 
             // lblTelPinB
             // 
-            this.lblTelPinB.Location = new System.Drawing.Point(454, 414);
+            this.lblTelPinB.Location = new System.Drawing.Point(442, 393);
             this.lblTelPinB.AutoSize = true;
             this.lblTelPinB.Name = "lblTelPinB";
             this.lblTelPinB.Text = "Tel pin b";
             // 
             // txtTelPinA
             // 
-            this.txtTelPinA.Location = new System.Drawing.Point(454, 435);
+            this.txtTelPinA.Location = new System.Drawing.Point(442, 414);
             this.txtTelPinA.Name = "txtTelPinA";
             this.txtTelPinA.Size = new System.Drawing.Size(150, 20);
             // 
             // lblTelPinX
             // 
-            this.lblTelPinX.Location = new System.Drawing.Point(454, 461);
+            this.lblTelPinX.Location = new System.Drawing.Point(442, 440);
             this.lblTelPinX.AutoSize = true;
             this.lblTelPinX.Name = "lblTelPinX";
             this.lblTelPinX.Text = "Tel pin x";
@@ -6092,16 +6103,10 @@ namespace Bik3.Windows.Panels
             this.grpOcAssFisico.Controls.Add(this.cmbPosizioneOc);
             this.grpOcAssFisico.Controls.Add(this.cmbNumeroSatOc);
             this.grpOcAssFisico.Controls.Add(this.cmbMorsettoOc);
-            this.grpOcAssFisico.Controls.Add(this.btnSetCodeInstallatore2);
-            this.grpOcAssFisico.Controls.Add(this.LblCodInst2);
-            this.grpOcAssFisico.Controls.Add(this.txtCodiceInstallatore2);
-            this.grpOcAssFisico.Controls.Add(this.lblCodInstStr2);
-            this.grpOcAssFisico.Controls.Add(this.txtStrInstallatore2);
             this.grpOcAssFisico.Controls.Add(this.lblCodInstStr1);
-            this.grpOcAssFisico.Controls.Add(this.txtStrInstallatore1);
-            this.grpOcAssFisico.Location = new System.Drawing.Point(6, 262);
+            this.grpOcAssFisico.Location = new System.Drawing.Point(1224, 6);
             this.grpOcAssFisico.Name = "grpOcAssFisico";
-            this.grpOcAssFisico.Size = new System.Drawing.Size(172, 275);
+            this.grpOcAssFisico.Size = new System.Drawing.Size(172, 126);
             this.grpOcAssFisico.Text = "Oc ass fisico";
             // 
             // dgCodiciUtenteSett
@@ -6114,22 +6119,22 @@ namespace Bik3.Windows.Panels
             // dgc_usLabel
             // 
             this.dgc_usLabel.Name = "dgc_usLabel";
-            this.dgc_usLabel.HeaderText = "Dgc us label";
+            this.dgc_usLabel.HeaderText = "Settore";
             // 
             // dgc_usAttivo
             // 
             this.dgc_usAttivo.Name = "dgc_usAttivo";
-            this.dgc_usAttivo.HeaderText = "Dgc us attivo";
+            this.dgc_usAttivo.HeaderText = "Attivo";
             // 
             // dgc_usON
             // 
             this.dgc_usON.Name = "dgc_usON";
-            this.dgc_usON.HeaderText = "Dgc us on";
+            this.dgc_usON.HeaderText = "ON";
             // 
             // dgc_usOFF
             // 
             this.dgc_usOFF.Name = "dgc_usOFF";
-            this.dgc_usOFF.HeaderText = "Dgc us off";
+            this.dgc_usOFF.HeaderText = "OFF";
             // 
             // cmbCodeTipoVis
             // 
@@ -6146,7 +6151,7 @@ namespace Bik3.Windows.Panels
             // 
             // btnSetCodeInstallatore2
             // 
-            this.btnSetCodeInstallatore2.Location = new System.Drawing.Point(6, 101);
+            this.btnSetCodeInstallatore2.Location = new System.Drawing.Point(6, 262);
             this.btnSetCodeInstallatore2.Name = "btnSetCodeInstallatore2";
             this.btnSetCodeInstallatore2.Size = new System.Drawing.Size(110, 23);
             this.btnSetCodeInstallatore2.Text = "Imposta codice";
@@ -6154,40 +6159,40 @@ namespace Bik3.Windows.Panels
             // 
             // txtCodiceInstallatore2
             // 
-            this.txtCodiceInstallatore2.Location = new System.Drawing.Point(6, 151);
+            this.txtCodiceInstallatore2.Location = new System.Drawing.Point(6, 312);
             this.txtCodiceInstallatore2.Name = "txtCodiceInstallatore2";
             this.txtCodiceInstallatore2.Size = new System.Drawing.Size(150, 20);
             // 
             // LblCodInst2
             // 
-            this.LblCodInst2.Location = new System.Drawing.Point(6, 130);
+            this.LblCodInst2.Location = new System.Drawing.Point(6, 291);
             this.LblCodInst2.AutoSize = true;
             this.LblCodInst2.Name = "LblCodInst2";
             this.LblCodInst2.Text = "Lbl cod inst2";
             // 
             // lblCodInstStr2
             // 
-            this.lblCodInstStr2.Location = new System.Drawing.Point(6, 177);
+            this.lblCodInstStr2.Location = new System.Drawing.Point(6, 338);
             this.lblCodInstStr2.AutoSize = true;
             this.lblCodInstStr2.Name = "lblCodInstStr2";
             this.lblCodInstStr2.Text = "Cod inst str2";
             // 
             // txtStrInstallatore2
             // 
-            this.txtStrInstallatore2.Location = new System.Drawing.Point(6, 198);
+            this.txtStrInstallatore2.Location = new System.Drawing.Point(6, 359);
             this.txtStrInstallatore2.Name = "txtStrInstallatore2";
             this.txtStrInstallatore2.Size = new System.Drawing.Size(150, 20);
             // 
             // lblCodInstStr1
             // 
-            this.lblCodInstStr1.Location = new System.Drawing.Point(6, 224);
+            this.lblCodInstStr1.Location = new System.Drawing.Point(6, 101);
             this.lblCodInstStr1.AutoSize = true;
             this.lblCodInstStr1.Name = "lblCodInstStr1";
             this.lblCodInstStr1.Text = "Cod inst str1";
             // 
             // txtStrInstallatore1
             // 
-            this.txtStrInstallatore1.Location = new System.Drawing.Point(6, 245);
+            this.txtStrInstallatore1.Location = new System.Drawing.Point(6, 385);
             this.txtStrInstallatore1.Name = "txtStrInstallatore1";
             this.txtStrInstallatore1.Size = new System.Drawing.Size(150, 20);
             // 
@@ -6527,12 +6532,9 @@ namespace Bik3.Windows.Panels
             this.groupBoxEX1.Controls.Add(this.label66);
             this.groupBoxEX1.Controls.Add(this.numTempiAnd);
             this.groupBoxEX1.Controls.Add(this.numTempiRonda);
-            this.groupBoxEX1.Controls.Add(this.LblTempSett);
-            this.groupBoxEX1.Controls.Add(this.lstTempSett);
-            this.groupBoxEX1.Controls.Add(this.lblZoneTipo);
-            this.groupBoxEX1.Location = new System.Drawing.Point(192, 6);
+            this.groupBoxEX1.Location = new System.Drawing.Point(6, 192);
             this.groupBoxEX1.Name = "groupBoxEX1";
-            this.groupBoxEX1.Size = new System.Drawing.Size(354, 351);
+            this.groupBoxEX1.Size = new System.Drawing.Size(162, 123);
             this.groupBoxEX1.Text = "EX1";
             // 
             // numTempiPreavvisoPO
@@ -6576,20 +6578,20 @@ namespace Bik3.Windows.Panels
             // 
             // LblTempSett
             // 
-            this.LblTempSett.Location = new System.Drawing.Point(6, 119);
+            this.LblTempSett.Location = new System.Drawing.Point(6, 321);
             this.LblTempSett.AutoSize = true;
             this.LblTempSett.Name = "LblTempSett";
             this.LblTempSett.Text = "Lbl temp sett";
             // 
             // lstTempSett
             // 
-            this.lstTempSett.Location = new System.Drawing.Point(168, 20);
+            this.lstTempSett.Location = new System.Drawing.Point(192, 6);
             this.lstTempSett.Name = "lstTempSett";
             this.lstTempSett.Size = new System.Drawing.Size(180, 300);
             // 
             // lblZoneTipo
             // 
-            this.lblZoneTipo.Location = new System.Drawing.Point(168, 326);
+            this.lblZoneTipo.Location = new System.Drawing.Point(6, 117);
             this.lblZoneTipo.AutoSize = true;
             this.lblZoneTipo.Name = "lblZoneTipo";
             this.lblZoneTipo.Text = "Zone tipo";
@@ -6597,12 +6599,12 @@ namespace Bik3.Windows.Panels
             // Column6
             // 
             this.Column6.Name = "Column6";
-            this.Column6.HeaderText = "Column6";
+            this.Column6.HeaderText = "Descrizione";
             // 
             // Column7
             // 
             this.Column7.Name = "Column7";
-            this.Column7.HeaderText = "Column7";
+            this.Column7.HeaderText = "Abilitato";
             // 
             // lblZonaCodifica
             // 
@@ -6620,12 +6622,12 @@ namespace Bik3.Windows.Panels
             // dataGridViewTextBoxColumn1
             // 
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.HeaderText = "Data grid view text box column1";
+            this.dataGridViewTextBoxColumn1.HeaderText = "Descrizione";
             // 
             // dataGridViewCheckBoxColumn1
             // 
             this.dataGridViewCheckBoxColumn1.Name = "dataGridViewCheckBoxColumn1";
-            this.dataGridViewCheckBoxColumn1.HeaderText = "Data grid view check box column1";
+            this.dataGridViewCheckBoxColumn1.HeaderText = "Abilitato";
             // 
             // chkZoneDisabDsq
             // 
@@ -6895,12 +6897,12 @@ namespace Bik3.Windows.Panels
             // dataGridViewTextBoxColumn2
             // 
             this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
-            this.dataGridViewTextBoxColumn2.HeaderText = "Data grid view text box column2";
+            this.dataGridViewTextBoxColumn2.HeaderText = "Descrizione";
             // 
             // dataGridViewCheckBoxColumn2
             // 
             this.dataGridViewCheckBoxColumn2.Name = "dataGridViewCheckBoxColumn2";
-            this.dataGridViewCheckBoxColumn2.HeaderText = "Data grid view check box column2";
+            this.dataGridViewCheckBoxColumn2.HeaderText = "Abilitato";
             // 
             // tabPageSirene
             // 
@@ -6932,10 +6934,9 @@ namespace Bik3.Windows.Panels
             // 
             // grpSireneProp
             // 
-            this.grpSireneProp.Controls.Add(this.lblTastA600);
             this.grpSireneProp.Location = new System.Drawing.Point(6, 6);
             this.grpSireneProp.Name = "grpSireneProp";
-            this.grpSireneProp.Size = new System.Drawing.Size(244, 306);
+            this.grpSireneProp.Size = new System.Drawing.Size(60, 30);
             this.grpSireneProp.Text = "Sirene prop";
             // 
             // lblTastA600
@@ -6945,7 +6946,7 @@ namespace Bik3.Windows.Panels
             this.lblTastA600.Controls.Add(this.lblKeybFascia1);
             this.lblTastA600.Controls.Add(this.cmbKeyFascia1);
             this.lblTastA600.Controls.Add(this.lblKeybFascia2);
-            this.lblTastA600.Location = new System.Drawing.Point(6, 20);
+            this.lblTastA600.Location = new System.Drawing.Point(6, 42);
             this.lblTastA600.Name = "lblTastA600";
             this.lblTastA600.Size = new System.Drawing.Size(232, 276);
             this.lblTastA600.Text = "Tast a600";
@@ -7464,28 +7465,28 @@ namespace Bik3.Windows.Panels
             // 
             // lblTelNumSett8
             // 
-            this.lblTelNumSett8.Location = new System.Drawing.Point(384, 503);
+            this.lblTelNumSett8.Location = new System.Drawing.Point(372, 503);
             this.lblTelNumSett8.AutoSize = true;
             this.lblTelNumSett8.Name = "lblTelNumSett8";
             this.lblTelNumSett8.Text = "Tel num sett8";
             // 
             // lblTelNumSett7
             // 
-            this.lblTelNumSett7.Location = new System.Drawing.Point(384, 524);
+            this.lblTelNumSett7.Location = new System.Drawing.Point(372, 524);
             this.lblTelNumSett7.AutoSize = true;
             this.lblTelNumSett7.Name = "lblTelNumSett7";
             this.lblTelNumSett7.Text = "Tel num sett7";
             // 
             // lblTelNumSett6
             // 
-            this.lblTelNumSett6.Location = new System.Drawing.Point(576, 6);
+            this.lblTelNumSett6.Location = new System.Drawing.Point(564, 6);
             this.lblTelNumSett6.AutoSize = true;
             this.lblTelNumSett6.Name = "lblTelNumSett6";
             this.lblTelNumSett6.Text = "Tel num sett6";
             // 
             // lblTelNumSett5
             // 
-            this.lblTelNumSett5.Location = new System.Drawing.Point(576, 27);
+            this.lblTelNumSett5.Location = new System.Drawing.Point(564, 27);
             this.lblTelNumSett5.AutoSize = true;
             this.lblTelNumSett5.Name = "lblTelNumSett5";
             this.lblTelNumSett5.Text = "Tel num sett5";
@@ -7760,9 +7761,10 @@ namespace Bik3.Windows.Panels
             this.grpXWebWifi.Controls.Add(this.txtXWifiSsid);
             this.grpXWebWifi.Controls.Add(this.label56);
             this.grpXWebWifi.Controls.Add(this.txtXWifiKey);
+            this.grpXWebWifi.Controls.Add(this.showtxtXWifiKey);
             this.grpXWebWifi.Location = new System.Drawing.Point(6, 27);
             this.grpXWebWifi.Name = "grpXWebWifi";
-            this.grpXWebWifi.Size = new System.Drawing.Size(172, 166);
+            this.grpXWebWifi.Size = new System.Drawing.Size(172, 204);
             this.grpXWebWifi.Text = "X web wifi";
             // 
             // lblXWifiAut
@@ -7817,9 +7819,11 @@ namespace Bik3.Windows.Panels
             this.grpXwebServer.Controls.Add(this.numPortSock);
             this.grpXwebServer.Controls.Add(this.label150);
             this.grpXwebServer.Controls.Add(this.chkDhcp);
-            this.grpXwebServer.Location = new System.Drawing.Point(6, 199);
+            this.grpXwebServer.Controls.Add(this.showtxtPwUser);
+            this.grpXwebServer.Controls.Add(this.showtxtPwInst);
+            this.grpXwebServer.Location = new System.Drawing.Point(190, 6);
             this.grpXwebServer.Name = "grpXwebServer";
-            this.grpXwebServer.Size = new System.Drawing.Size(192, 282);
+            this.grpXwebServer.Size = new System.Drawing.Size(192, 358);
             this.grpXwebServer.Text = "Xweb server";
             // 
             // numPortHttps
@@ -7905,7 +7909,7 @@ namespace Bik3.Windows.Panels
             this.grpTcp.Controls.Add(this.txtIP);
             this.grpTcp.Controls.Add(this.lblSubnet);
             this.grpTcp.Controls.Add(this.txtSubNet);
-            this.grpTcp.Location = new System.Drawing.Point(210, 6);
+            this.grpTcp.Location = new System.Drawing.Point(394, 6);
             this.grpTcp.Name = "grpTcp";
             this.grpTcp.Size = new System.Drawing.Size(162, 259);
             this.grpTcp.Text = "Tcp";
@@ -7986,9 +7990,10 @@ namespace Bik3.Windows.Panels
             this.grpDns.Controls.Add(this.lblXwebHost);
             this.grpDns.Controls.Add(this.txtDnsHost);
             this.grpDns.Controls.Add(this.lblTampConn);
-            this.grpDns.Location = new System.Drawing.Point(210, 271);
+            this.grpDns.Controls.Add(this.showTxtDnsPass);
+            this.grpDns.Location = new System.Drawing.Point(568, 6);
             this.grpDns.Name = "grpDns";
-            this.grpDns.Size = new System.Drawing.Size(172, 234);
+            this.grpDns.Size = new System.Drawing.Size(172, 272);
             this.grpDns.Text = "Dns";
             // 
             // lblProvider
@@ -8122,16 +8127,15 @@ namespace Bik3.Windows.Panels
             this.panel11.Controls.Add(this.pnlOrologioTz);
             this.panel11.Location = new System.Drawing.Point(6, 236);
             this.panel11.Name = "panel11";
-            this.panel11.Size = new System.Drawing.Size(184, 101);
+            this.panel11.Size = new System.Drawing.Size(184, 74);
             // 
             // pnlOrologioTz
             // 
             this.pnlOrologioTz.Controls.Add(this.label74lblOrologioTz);
             this.pnlOrologioTz.Controls.Add(this.CmbCfgOrologioTz);
-            this.pnlOrologioTz.Controls.Add(this.cmbCfgOrologio);
             this.pnlOrologioTz.Location = new System.Drawing.Point(6, 6);
             this.pnlOrologioTz.Name = "pnlOrologioTz";
-            this.pnlOrologioTz.Size = new System.Drawing.Size(172, 85);
+            this.pnlOrologioTz.Size = new System.Drawing.Size(172, 58);
             // 
             // label74lblOrologioTz
             // 
@@ -8148,14 +8152,14 @@ namespace Bik3.Windows.Panels
             // 
             // lblOrologio
             // 
-            this.lblOrologio.Location = new System.Drawing.Point(238, 327);
+            this.lblOrologio.Location = new System.Drawing.Point(6, 316);
             this.lblOrologio.AutoSize = true;
             this.lblOrologio.Name = "lblOrologio";
             this.lblOrologio.Text = "Orologio";
             // 
             // cmbCfgOrologio
             // 
-            this.cmbCfgOrologio.Location = new System.Drawing.Point(6, 54);
+            this.cmbCfgOrologio.Location = new System.Drawing.Point(6, 337);
             this.cmbCfgOrologio.Name = "cmbCfgOrologio";
             this.cmbCfgOrologio.Size = new System.Drawing.Size(160, 21);
             // 
@@ -8169,7 +8173,7 @@ namespace Bik3.Windows.Panels
             // 
             // btnEraseCodes
             // 
-            this.btnEraseCodes.Location = new System.Drawing.Point(192, 363);
+            this.btnEraseCodes.Location = new System.Drawing.Point(192, 312);
             this.btnEraseCodes.Name = "btnEraseCodes";
             this.btnEraseCodes.Size = new System.Drawing.Size(110, 23);
             this.btnEraseCodes.Text = "Cancella tutti";
@@ -8177,21 +8181,21 @@ namespace Bik3.Windows.Panels
             // 
             // chkTempBuzerIn
             // 
-            this.chkTempBuzerIn.Location = new System.Drawing.Point(192, 392);
+            this.chkTempBuzerIn.Location = new System.Drawing.Point(192, 341);
             this.chkTempBuzerIn.AutoSize = true;
             this.chkTempBuzerIn.Name = "chkTempBuzerIn";
             this.chkTempBuzerIn.Text = "Temp buzer in";
             // 
             // chkTempBuzerOut
             // 
-            this.chkTempBuzerOut.Location = new System.Drawing.Point(192, 415);
+            this.chkTempBuzerOut.Location = new System.Drawing.Point(192, 364);
             this.chkTempBuzerOut.AutoSize = true;
             this.chkTempBuzerOut.Name = "chkTempBuzerOut";
             this.chkTempBuzerOut.Text = "Temp buzer out";
             // 
             // chkOcComunicaStato
             // 
-            this.chkOcComunicaStato.Location = new System.Drawing.Point(516, 470);
+            this.chkOcComunicaStato.Location = new System.Drawing.Point(1224, 138);
             this.chkOcComunicaStato.AutoSize = true;
             this.chkOcComunicaStato.Name = "chkOcComunicaStato";
             this.chkOcComunicaStato.Text = "Oc comunica stato";
@@ -8367,6 +8371,14 @@ namespace Bik3.Windows.Panels
             // 
             this.tpZoneSensRadio.Controls.Add(this.tableLayoutPZW);
             this.tpZoneSensRadio.Controls.Add(this.pnlZoneW);
+            this.tpZoneSensRadio.Controls.Add(this.lblTipoSensoreRadio);
+            this.tpZoneSensRadio.Controls.Add(this.cmbTipoSensoreRadio);
+            this.tpZoneSensRadio.Controls.Add(this.pnlSensWAbilitaImmagini);
+            this.tpZoneSensRadio.Controls.Add(this.pnlSensWAbilitaAudio);
+            this.tpZoneSensRadio.Controls.Add(this.pnlSensWAbilitaAllarmeTemp);
+            this.tpZoneSensRadio.Controls.Add(this.pnlSensWAllarmeBassaTemp);
+            this.tpZoneSensRadio.Controls.Add(this.pnlSensWOffsetTemp);
+            this.tpZoneSensRadio.Controls.Add(this.pnlSensWSogliaAllarmeTemp);
             this.tpZoneSensRadio.Controls.Add(this.lblZoneWSogliaAllarmeTemp);
             this.tpZoneSensRadio.Controls.Add(this.cmbZoneWSogliaAllarmeTemp);
             this.tpZoneSensRadio.Name = "tpZoneSensRadio";
@@ -8390,7 +8402,7 @@ namespace Bik3.Windows.Panels
             this.pnlZoneW.Controls.Add(this.flowLayoutSensW);
             this.pnlZoneW.Location = new System.Drawing.Point(204, 6);
             this.pnlZoneW.Name = "pnlZoneW";
-            this.pnlZoneW.Size = new System.Drawing.Size(210, 758);
+            this.pnlZoneW.Size = new System.Drawing.Size(210, 710);
             // 
             // flowLayoutSensW
             // 
@@ -8618,10 +8630,8 @@ namespace Bik3.Windows.Panels
             // 
             this.pnlSensWNumImpVib.Controls.Add(this.lblZoneWNumImpVib);
             this.pnlSensWNumImpVib.Controls.Add(this.chkZoneWNumImpulsiVib);
-            this.pnlSensWNumImpVib.Controls.Add(this.lblTipoSensoreRadio);
-            this.pnlSensWNumImpVib.Controls.Add(this.cmbTipoSensoreRadio);
             this.pnlSensWNumImpVib.Name = "pnlSensWNumImpVib";
-            this.pnlSensWNumImpVib.Size = new System.Drawing.Size(172, 106);
+            this.pnlSensWNumImpVib.Size = new System.Drawing.Size(172, 58);
             // 
             // lblZoneWNumImpVib
             // 
@@ -8638,14 +8648,14 @@ namespace Bik3.Windows.Panels
             // 
             // lblTipoSensoreRadio
             // 
-            this.lblTipoSensoreRadio.Location = new System.Drawing.Point(6, 54);
+            this.lblTipoSensoreRadio.Location = new System.Drawing.Point(426, 6);
             this.lblTipoSensoreRadio.AutoSize = true;
             this.lblTipoSensoreRadio.Name = "lblTipoSensoreRadio";
             this.lblTipoSensoreRadio.Text = "Tipo sensore radio";
             // 
             // cmbTipoSensoreRadio
             // 
-            this.cmbTipoSensoreRadio.Location = new System.Drawing.Point(6, 75);
+            this.cmbTipoSensoreRadio.Location = new System.Drawing.Point(426, 27);
             this.cmbTipoSensoreRadio.Name = "cmbTipoSensoreRadio";
             this.cmbTipoSensoreRadio.Size = new System.Drawing.Size(160, 21);
             // 
@@ -8675,7 +8685,7 @@ namespace Bik3.Windows.Panels
             this.tabCtrlSireneW.Controls.Add(this.tabPageEX22);
             this.tabCtrlSireneW.Location = new System.Drawing.Point(204, 6);
             this.tabCtrlSireneW.Name = "tabCtrlSireneW";
-            this.tabCtrlSireneW.Size = new System.Drawing.Size(438, 756);
+            this.tabCtrlSireneW.Size = new System.Drawing.Size(600, 756);
             // 
             // tabPageEX22
             // 
@@ -8725,9 +8735,10 @@ namespace Bik3.Windows.Panels
             // grpTempoSirenaRadio
             // 
             this.grpTempoSirenaRadio.Controls.Add(this.flowLayoutPanel2);
+            this.grpTempoSirenaRadio.Controls.Add(this.qTimeSirenaEadio);
             this.grpTempoSirenaRadio.Location = new System.Drawing.Point(210, 6);
             this.grpTempoSirenaRadio.Name = "grpTempoSirenaRadio";
-            this.grpTempoSirenaRadio.Size = new System.Drawing.Size(210, 710);
+            this.grpTempoSirenaRadio.Size = new System.Drawing.Size(372, 710);
             this.grpTempoSirenaRadio.Text = "Tempo sirena radio";
             // 
             // flowLayoutPanel2
@@ -8969,19 +8980,19 @@ namespace Bik3.Windows.Panels
             // 
             // cmbTipoSirenaRadio
             // 
-            this.cmbTipoSirenaRadio.Location = new System.Drawing.Point(654, 6);
+            this.cmbTipoSirenaRadio.Location = new System.Drawing.Point(816, 6);
             this.cmbTipoSirenaRadio.Name = "cmbTipoSirenaRadio";
             this.cmbTipoSirenaRadio.Size = new System.Drawing.Size(160, 21);
             // 
             // qTimeSirenaEadio
             // 
-            this.qTimeSirenaEadio.Location = new System.Drawing.Point(238, 369);
+            this.qTimeSirenaEadio.Location = new System.Drawing.Point(216, 20);
             this.qTimeSirenaEadio.Name = "qTimeSirenaEadio";
             this.qTimeSirenaEadio.Size = new System.Drawing.Size(150, 21);
             // 
             // lblInstAccCond
             // 
-            this.lblInstAccCond.Location = new System.Drawing.Point(238, 348);
+            this.lblInstAccCond.Location = new System.Drawing.Point(238, 327);
             this.lblInstAccCond.AutoSize = true;
             this.lblInstAccCond.Name = "lblInstAccCond";
             this.lblInstAccCond.Text = "Inst acc cond";
@@ -9107,27 +9118,27 @@ namespace Bik3.Windows.Panels
             // 
             // lblXWifiType
             // 
-            this.lblXWifiType.Location = new System.Drawing.Point(210, 511);
+            this.lblXWifiType.Location = new System.Drawing.Point(568, 284);
             this.lblXWifiType.AutoSize = true;
             this.lblXWifiType.Name = "lblXWifiType";
             this.lblXWifiType.Text = "X wifi type";
             // 
             // cmbXWifiReteType
             // 
-            this.cmbXWifiReteType.Location = new System.Drawing.Point(394, 6);
+            this.cmbXWifiReteType.Location = new System.Drawing.Point(568, 305);
             this.cmbXWifiReteType.Name = "cmbXWifiReteType";
             this.cmbXWifiReteType.Size = new System.Drawing.Size(160, 21);
             // 
             // lblXwbSysHost
             // 
-            this.lblXwbSysHost.Location = new System.Drawing.Point(394, 33);
+            this.lblXwbSysHost.Location = new System.Drawing.Point(568, 332);
             this.lblXwbSysHost.AutoSize = true;
             this.lblXwbSysHost.Name = "lblXwbSysHost";
             this.lblXwbSysHost.Text = "Xwb sys host";
             // 
             // txtXwebSysHost
             // 
-            this.txtXwebSysHost.Location = new System.Drawing.Point(394, 54);
+            this.txtXwebSysHost.Location = new System.Drawing.Point(568, 353);
             this.txtXwebSysHost.Name = "txtXwebSysHost";
             this.txtXwebSysHost.Size = new System.Drawing.Size(150, 20);
             // 
@@ -9272,20 +9283,20 @@ namespace Bik3.Windows.Panels
             // 
             // numIntervalloLinkTestIp
             // 
-            this.numIntervalloLinkTestIp.Location = new System.Drawing.Point(576, 69);
+            this.numIntervalloLinkTestIp.Location = new System.Drawing.Point(564, 69);
             this.numIntervalloLinkTestIp.Name = "numIntervalloLinkTestIp";
             this.numIntervalloLinkTestIp.Size = new System.Drawing.Size(70, 20);
             // 
             // lblIntervalloLinkTestIp
             // 
-            this.lblIntervalloLinkTestIp.Location = new System.Drawing.Point(576, 48);
+            this.lblIntervalloLinkTestIp.Location = new System.Drawing.Point(564, 48);
             this.lblIntervalloLinkTestIp.AutoSize = true;
             this.lblIntervalloLinkTestIp.Name = "lblIntervalloLinkTestIp";
             this.lblIntervalloLinkTestIp.Text = "Intervallo link test ip";
             // 
             // lblCamWarning
             // 
-            this.lblCamWarning.Location = new System.Drawing.Point(576, 95);
+            this.lblCamWarning.Location = new System.Drawing.Point(564, 95);
             this.lblCamWarning.AutoSize = true;
             this.lblCamWarning.Name = "lblCamWarning";
             this.lblCamWarning.Text = "Cam warning";
@@ -9304,7 +9315,7 @@ namespace Bik3.Windows.Panels
             this.grpGprsWebIpSia2.Controls.Add(this.lblOpzPortA__2);
             this.grpGprsWebIpSia2.Controls.Add(this.txtOpzIPA2);
             this.grpGprsWebIpSia2.Controls.Add(this.lblOpzIPA__2);
-            this.grpGprsWebIpSia2.Location = new System.Drawing.Point(576, 116);
+            this.grpGprsWebIpSia2.Location = new System.Drawing.Point(564, 116);
             this.grpGprsWebIpSia2.Name = "grpGprsWebIpSia2";
             this.grpGprsWebIpSia2.Size = new System.Drawing.Size(162, 306);
             this.grpGprsWebIpSia2.Text = "Gprs web ip sia2";
@@ -9401,7 +9412,7 @@ namespace Bik3.Windows.Panels
             this.grpGprsWebIpSia3.Controls.Add(this.lblOpzPortA__3);
             this.grpGprsWebIpSia3.Controls.Add(this.txtOpzIPA3);
             this.grpGprsWebIpSia3.Controls.Add(this.lblOpzIPA__3);
-            this.grpGprsWebIpSia3.Location = new System.Drawing.Point(750, 6);
+            this.grpGprsWebIpSia3.Location = new System.Drawing.Point(738, 6);
             this.grpGprsWebIpSia3.Name = "grpGprsWebIpSia3";
             this.grpGprsWebIpSia3.Size = new System.Drawing.Size(162, 306);
             this.grpGprsWebIpSia3.Text = "Gprs web ip sia3";
@@ -9497,7 +9508,7 @@ namespace Bik3.Windows.Panels
             this.grpGprsWebIpSia4.Controls.Add(this.numOpzPortA4);
             this.grpGprsWebIpSia4.Controls.Add(this.lblOpzPortA__4);
             this.grpGprsWebIpSia4.Controls.Add(this.txtOpzIPA4);
-            this.grpGprsWebIpSia4.Location = new System.Drawing.Point(924, 6);
+            this.grpGprsWebIpSia4.Location = new System.Drawing.Point(912, 6);
             this.grpGprsWebIpSia4.Name = "grpGprsWebIpSia4";
             this.grpGprsWebIpSia4.Size = new System.Drawing.Size(162, 285);
             this.grpGprsWebIpSia4.Text = "Gprs web ip sia4";
@@ -9594,7 +9605,7 @@ namespace Bik3.Windows.Panels
             // 
             // lblCostiGestore
             // 
-            this.lblCostiGestore.Location = new System.Drawing.Point(6, 343);
+            this.lblCostiGestore.Location = new System.Drawing.Point(6, 364);
             this.lblCostiGestore.AutoSize = true;
             this.lblCostiGestore.Name = "lblCostiGestore";
             this.lblCostiGestore.Text = "Costi gestore";
@@ -9603,7 +9614,7 @@ namespace Bik3.Windows.Panels
             // 
             this.pnlSensWAbilitaImmagini.Controls.Add(this.chkZoneWAbilitaImmagini);
             this.pnlSensWAbilitaImmagini.Controls.Add(this.lblZoneWAbilitaImmagini);
-            this.pnlSensWAbilitaImmagini.Location = new System.Drawing.Point(6, 364);
+            this.pnlSensWAbilitaImmagini.Location = new System.Drawing.Point(426, 54);
             this.pnlSensWAbilitaImmagini.Name = "pnlSensWAbilitaImmagini";
             this.pnlSensWAbilitaImmagini.Size = new System.Drawing.Size(192, 54);
             // 
@@ -9623,61 +9634,55 @@ namespace Bik3.Windows.Panels
             // 
             // pnlSensWAbilitaAudio
             // 
-            this.pnlSensWAbilitaAudio.Controls.Add(this.chkZoneWAbilitaAudio);
-            this.pnlSensWAbilitaAudio.Controls.Add(this.lblZoneWAbilitaAudio);
-            this.pnlSensWAbilitaAudio.Controls.Add(this.showtxtPwUser);
-            this.pnlSensWAbilitaAudio.Controls.Add(this.showtxtPwInst);
-            this.pnlSensWAbilitaAudio.Controls.Add(this.showtxtXWifiKey);
-            this.pnlSensWAbilitaAudio.Controls.Add(this.showTxtDnsPass);
-            this.pnlSensWAbilitaAudio.Location = new System.Drawing.Point(394, 80);
+            this.pnlSensWAbilitaAudio.Location = new System.Drawing.Point(426, 114);
             this.pnlSensWAbilitaAudio.Name = "pnlSensWAbilitaAudio";
-            this.pnlSensWAbilitaAudio.Size = new System.Drawing.Size(192, 206);
+            this.pnlSensWAbilitaAudio.Size = new System.Drawing.Size(60, 30);
             // 
             // chkZoneWAbilitaAudio
             // 
-            this.chkZoneWAbilitaAudio.Location = new System.Drawing.Point(6, 6);
+            this.chkZoneWAbilitaAudio.Location = new System.Drawing.Point(568, 379);
             this.chkZoneWAbilitaAudio.AutoSize = true;
             this.chkZoneWAbilitaAudio.Name = "chkZoneWAbilitaAudio";
             this.chkZoneWAbilitaAudio.Text = "Zone w abilita audio";
             // 
             // lblZoneWAbilitaAudio
             // 
-            this.lblZoneWAbilitaAudio.Location = new System.Drawing.Point(6, 29);
+            this.lblZoneWAbilitaAudio.Location = new System.Drawing.Point(568, 402);
             this.lblZoneWAbilitaAudio.AutoSize = true;
             this.lblZoneWAbilitaAudio.Name = "lblZoneWAbilitaAudio";
             this.lblZoneWAbilitaAudio.Text = "Zone w abilita audio";
             // 
             // showtxtPwUser
             // 
-            this.showtxtPwUser.Location = new System.Drawing.Point(6, 50);
+            this.showtxtPwUser.Location = new System.Drawing.Point(6, 278);
             this.showtxtPwUser.Name = "showtxtPwUser";
             this.showtxtPwUser.Size = new System.Drawing.Size(32, 32);
             this.showtxtPwUser.Click += new System.EventHandler(this.showtxtPwUser_Click);
             // 
             // showtxtPwInst
             // 
-            this.showtxtPwInst.Location = new System.Drawing.Point(6, 88);
+            this.showtxtPwInst.Location = new System.Drawing.Point(6, 316);
             this.showtxtPwInst.Name = "showtxtPwInst";
             this.showtxtPwInst.Size = new System.Drawing.Size(32, 32);
             this.showtxtPwInst.Click += new System.EventHandler(this.showtxtPwInst_Click);
             // 
             // showtxtXWifiKey
             // 
-            this.showtxtXWifiKey.Location = new System.Drawing.Point(6, 126);
+            this.showtxtXWifiKey.Location = new System.Drawing.Point(6, 162);
             this.showtxtXWifiKey.Name = "showtxtXWifiKey";
             this.showtxtXWifiKey.Size = new System.Drawing.Size(32, 32);
             this.showtxtXWifiKey.Click += new System.EventHandler(this.showtxtXWifiKey_Click);
             // 
             // showTxtDnsPass
             // 
-            this.showTxtDnsPass.Location = new System.Drawing.Point(6, 164);
+            this.showTxtDnsPass.Location = new System.Drawing.Point(6, 230);
             this.showTxtDnsPass.Name = "showTxtDnsPass";
             this.showTxtDnsPass.Size = new System.Drawing.Size(32, 32);
             this.showTxtDnsPass.Click += new System.EventHandler(this.showTxtDnsPass_Click);
             // 
             // showtxtGprsEmailPassw
             // 
-            this.showtxtGprsEmailPassw.Location = new System.Drawing.Point(924, 297);
+            this.showtxtGprsEmailPassw.Location = new System.Drawing.Point(912, 297);
             this.showtxtGprsEmailPassw.Name = "showtxtGprsEmailPassw";
             this.showtxtGprsEmailPassw.Size = new System.Drawing.Size(32, 32);
             this.showtxtGprsEmailPassw.Click += new System.EventHandler(this.showtxtGprsEmailPassw_Click);
@@ -9698,7 +9703,7 @@ namespace Bik3.Windows.Panels
             // 
             // chkOpzTelBit6
             // 
-            this.chkOpzTelBit6.Location = new System.Drawing.Point(454, 482);
+            this.chkOpzTelBit6.Location = new System.Drawing.Point(442, 461);
             this.chkOpzTelBit6.AutoSize = true;
             this.chkOpzTelBit6.Name = "chkOpzTelBit6";
             this.chkOpzTelBit6.Text = "Opz tel bit6";
@@ -9706,21 +9711,21 @@ namespace Bik3.Windows.Panels
             // 
             // lblOpzTelBit6
             // 
-            this.lblOpzTelBit6.Location = new System.Drawing.Point(924, 335);
+            this.lblOpzTelBit6.Location = new System.Drawing.Point(912, 335);
             this.lblOpzTelBit6.AutoSize = true;
             this.lblOpzTelBit6.Name = "lblOpzTelBit6";
             this.lblOpzTelBit6.Text = "Opz tel bit6";
             // 
             // lblAppManagerBkGprs
             // 
-            this.lblAppManagerBkGprs.Location = new System.Drawing.Point(924, 356);
+            this.lblAppManagerBkGprs.Location = new System.Drawing.Point(912, 356);
             this.lblAppManagerBkGprs.AutoSize = true;
             this.lblAppManagerBkGprs.Name = "lblAppManagerBkGprs";
             this.lblAppManagerBkGprs.Text = "App manager bk gprs";
             // 
             // chkAppManagerBkGprs
             // 
-            this.chkAppManagerBkGprs.Location = new System.Drawing.Point(924, 377);
+            this.chkAppManagerBkGprs.Location = new System.Drawing.Point(912, 377);
             this.chkAppManagerBkGprs.AutoSize = true;
             this.chkAppManagerBkGprs.Name = "chkAppManagerBkGprs";
             this.chkAppManagerBkGprs.Text = "App manager bk gprs";
@@ -9729,7 +9734,7 @@ namespace Bik3.Windows.Panels
             // 
             this.grpAssDom.Controls.Add(this.lblAssDomotica);
             this.grpAssDom.Controls.Add(this.cmbAssDomotica);
-            this.grpAssDom.Location = new System.Drawing.Point(330, 6);
+            this.grpAssDom.Location = new System.Drawing.Point(330, 192);
             this.grpAssDom.Name = "grpAssDom";
             this.grpAssDom.Size = new System.Drawing.Size(172, 72);
             this.grpAssDom.Text = "Ass dom";
@@ -10930,7 +10935,16 @@ namespace Bik3.Windows.Panels
             this.tabPageSubTermo.Controls.Add(this.panel43);
             this.tabPageSubTermo.Controls.Add(this.grpDomTempRif);
             this.tabPageSubTermo.Controls.Add(this.grpDomTermo);
-            this.tabPageSubTermo.Controls.Add(this.pnlSensWSogliaAllarmeTemp);
+            this.tabPageSubTermo.Controls.Add(this.pnlDomTermoOffsetT);
+            this.tabPageSubTermo.Controls.Add(this.lblDomTermoAssociaStanza);
+            this.tabPageSubTermo.Controls.Add(this.rdbTermoPdc7);
+            this.tabPageSubTermo.Controls.Add(this.rdbTermoPdc6);
+            this.tabPageSubTermo.Controls.Add(this.rdbTermoPdc5);
+            this.tabPageSubTermo.Controls.Add(this.rdbTermoPdc4);
+            this.tabPageSubTermo.Controls.Add(this.rdbTermoPdc3);
+            this.tabPageSubTermo.Controls.Add(this.rdbTermoPdc2);
+            this.tabPageSubTermo.Controls.Add(this.rdbTermoPdc1);
+            this.tabPageSubTermo.Controls.Add(this.chkDomTermoZonaTWS4);
             this.tabPageSubTermo.Name = "tabPageSubTermo";
             this.tabPageSubTermo.Text = "Termostati";
             // 
@@ -11003,7 +11017,7 @@ namespace Bik3.Windows.Panels
             // dataGridViewTextBoxColumn6
             // 
             this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
-            this.dataGridViewTextBoxColumn6.HeaderText = "Data grid view text box column6";
+            this.dataGridViewTextBoxColumn6.HeaderText = "Descrizione";
             // 
             // grpDomTempRif
             // 
@@ -11059,10 +11073,9 @@ namespace Bik3.Windows.Panels
             // 
             // grpDomTermo
             // 
-            this.grpDomTermo.Controls.Add(this.pnlDomTermoOffsetT);
-            this.grpDomTermo.Location = new System.Drawing.Point(648, 6);
+            this.grpDomTermo.Location = new System.Drawing.Point(204, 480);
             this.grpDomTermo.Name = "grpDomTermo";
-            this.grpDomTermo.Size = new System.Drawing.Size(204, 153);
+            this.grpDomTermo.Size = new System.Drawing.Size(60, 30);
             this.grpDomTermo.Text = "Dom termo";
             // 
             // pnlDomTermoOffsetT
@@ -11072,7 +11085,7 @@ namespace Bik3.Windows.Panels
             this.pnlDomTermoOffsetT.Controls.Add(this.chkDomTermoEstate);
             this.pnlDomTermoOffsetT.Controls.Add(this.lblDomTermoModuloAttiva);
             this.pnlDomTermoOffsetT.Controls.Add(this.lblDomTermoModuloLettura);
-            this.pnlDomTermoOffsetT.Location = new System.Drawing.Point(6, 20);
+            this.pnlDomTermoOffsetT.Location = new System.Drawing.Point(648, 6);
             this.pnlDomTermoOffsetT.Name = "pnlDomTermoOffsetT";
             this.pnlDomTermoOffsetT.Size = new System.Drawing.Size(192, 123);
             // 
@@ -11230,17 +11243,17 @@ namespace Bik3.Windows.Panels
             // dgcCaricoNum
             // 
             this.dgcCaricoNum.Name = "dgcCaricoNum";
-            this.dgcCaricoNum.HeaderText = "Dgc carico num";
+            this.dgcCaricoNum.HeaderText = "N.";
             // 
             // dgcCaricoOc
             // 
             this.dgcCaricoOc.Name = "dgcCaricoOc";
-            this.dgcCaricoOc.HeaderText = "Dgc carico oc";
+            this.dgcCaricoOc.HeaderText = "Uscita";
             // 
             // dgcCaricoTemp
             // 
             this.dgcCaricoTemp.Name = "dgcCaricoTemp";
-            this.dgcCaricoTemp.HeaderText = "Dgc carico temp";
+            this.dgcCaricoTemp.HeaderText = "Tempo";
             // 
             // grpDomCarichi
             // 
@@ -11280,13 +11293,13 @@ namespace Bik3.Windows.Panels
             // 
             // qcmbOcIco
             // 
-            this.qcmbOcIco.Location = new System.Drawing.Point(516, 514);
+            this.qcmbOcIco.Location = new System.Drawing.Point(1224, 182);
             this.qcmbOcIco.Name = "qcmbOcIco";
             this.qcmbOcIco.Size = new System.Drawing.Size(160, 21);
             // 
             // lblDomIco_0
             // 
-            this.lblDomIco_0.Location = new System.Drawing.Point(516, 493);
+            this.lblDomIco_0.Location = new System.Drawing.Point(1224, 161);
             this.lblDomIco_0.AutoSize = true;
             this.lblDomIco_0.Name = "lblDomIco_0";
             this.lblDomIco_0.Text = "Dom ico 0";
@@ -11295,7 +11308,7 @@ namespace Bik3.Windows.Panels
             // 
             this.pnlSensWAbilitaAllarmeTemp.Controls.Add(this.chkZoneWAbilitaAllarmeTemp);
             this.pnlSensWAbilitaAllarmeTemp.Controls.Add(this.lblZoneWAbilitaAllarmeTemp);
-            this.pnlSensWAbilitaAllarmeTemp.Location = new System.Drawing.Point(1224, 6);
+            this.pnlSensWAbilitaAllarmeTemp.Location = new System.Drawing.Point(426, 150);
             this.pnlSensWAbilitaAllarmeTemp.Name = "pnlSensWAbilitaAllarmeTemp";
             this.pnlSensWAbilitaAllarmeTemp.Size = new System.Drawing.Size(192, 54);
             // 
@@ -11317,7 +11330,7 @@ namespace Bik3.Windows.Panels
             // 
             this.pnlSensWAllarmeBassaTemp.Controls.Add(this.chkZoneWAllarmeBassaTemp);
             this.pnlSensWAllarmeBassaTemp.Controls.Add(this.lblZoneWAllarmeBassaTemp);
-            this.pnlSensWAllarmeBassaTemp.Location = new System.Drawing.Point(1224, 66);
+            this.pnlSensWAllarmeBassaTemp.Location = new System.Drawing.Point(426, 210);
             this.pnlSensWAllarmeBassaTemp.Name = "pnlSensWAllarmeBassaTemp";
             this.pnlSensWAllarmeBassaTemp.Size = new System.Drawing.Size(192, 54);
             // 
@@ -11339,7 +11352,7 @@ namespace Bik3.Windows.Panels
             // 
             this.pnlSensWOffsetTemp.Controls.Add(this.lblZoneWOffsetTemp);
             this.pnlSensWOffsetTemp.Controls.Add(this.cmbZoneWOffsetTemp);
-            this.pnlSensWOffsetTemp.Location = new System.Drawing.Point(1224, 126);
+            this.pnlSensWOffsetTemp.Location = new System.Drawing.Point(426, 270);
             this.pnlSensWOffsetTemp.Name = "pnlSensWOffsetTemp";
             this.pnlSensWOffsetTemp.Size = new System.Drawing.Size(172, 58);
             // 
@@ -11358,28 +11371,19 @@ namespace Bik3.Windows.Panels
             // 
             // pnlSensWSogliaAllarmeTemp
             // 
-            this.pnlSensWSogliaAllarmeTemp.Controls.Add(this.lblDomTermoAssociaStanza);
-            this.pnlSensWSogliaAllarmeTemp.Controls.Add(this.rdbTermoPdc7);
-            this.pnlSensWSogliaAllarmeTemp.Controls.Add(this.rdbTermoPdc6);
-            this.pnlSensWSogliaAllarmeTemp.Controls.Add(this.rdbTermoPdc5);
-            this.pnlSensWSogliaAllarmeTemp.Controls.Add(this.rdbTermoPdc4);
-            this.pnlSensWSogliaAllarmeTemp.Controls.Add(this.rdbTermoPdc3);
-            this.pnlSensWSogliaAllarmeTemp.Controls.Add(this.rdbTermoPdc2);
-            this.pnlSensWSogliaAllarmeTemp.Controls.Add(this.rdbTermoPdc1);
-            this.pnlSensWSogliaAllarmeTemp.Controls.Add(this.chkDomTermoZonaTWS4);
-            this.pnlSensWSogliaAllarmeTemp.Location = new System.Drawing.Point(648, 165);
+            this.pnlSensWSogliaAllarmeTemp.Location = new System.Drawing.Point(426, 334);
             this.pnlSensWSogliaAllarmeTemp.Name = "pnlSensWSogliaAllarmeTemp";
-            this.pnlSensWSogliaAllarmeTemp.Size = new System.Drawing.Size(192, 215);
+            this.pnlSensWSogliaAllarmeTemp.Size = new System.Drawing.Size(60, 30);
             // 
             // cmbZoneWSogliaAllarmeTemp
             // 
-            this.cmbZoneWSogliaAllarmeTemp.Location = new System.Drawing.Point(426, 27);
+            this.cmbZoneWSogliaAllarmeTemp.Location = new System.Drawing.Point(426, 391);
             this.cmbZoneWSogliaAllarmeTemp.Name = "cmbZoneWSogliaAllarmeTemp";
             this.cmbZoneWSogliaAllarmeTemp.Size = new System.Drawing.Size(160, 21);
             // 
             // lblZoneWSogliaAllarmeTemp
             // 
-            this.lblZoneWSogliaAllarmeTemp.Location = new System.Drawing.Point(426, 6);
+            this.lblZoneWSogliaAllarmeTemp.Location = new System.Drawing.Point(426, 370);
             this.lblZoneWSogliaAllarmeTemp.AutoSize = true;
             this.lblZoneWSogliaAllarmeTemp.Name = "lblZoneWSogliaAllarmeTemp";
             this.lblZoneWSogliaAllarmeTemp.Text = "Zone w soglia allarme temp";
@@ -11412,63 +11416,63 @@ namespace Bik3.Windows.Panels
             // 
             // lblDomTermoAssociaStanza
             // 
-            this.lblDomTermoAssociaStanza.Location = new System.Drawing.Point(6, 6);
+            this.lblDomTermoAssociaStanza.Location = new System.Drawing.Point(648, 135);
             this.lblDomTermoAssociaStanza.AutoSize = true;
             this.lblDomTermoAssociaStanza.Name = "lblDomTermoAssociaStanza";
             this.lblDomTermoAssociaStanza.Text = "Dom termo associa stanza";
             // 
             // rdbTermoPdc7
             // 
-            this.rdbTermoPdc7.Location = new System.Drawing.Point(6, 27);
+            this.rdbTermoPdc7.Location = new System.Drawing.Point(648, 156);
             this.rdbTermoPdc7.AutoSize = true;
             this.rdbTermoPdc7.Name = "rdbTermoPdc7";
             this.rdbTermoPdc7.Text = "Termo pdc7";
             // 
             // rdbTermoPdc6
             // 
-            this.rdbTermoPdc6.Location = new System.Drawing.Point(6, 50);
+            this.rdbTermoPdc6.Location = new System.Drawing.Point(648, 179);
             this.rdbTermoPdc6.AutoSize = true;
             this.rdbTermoPdc6.Name = "rdbTermoPdc6";
             this.rdbTermoPdc6.Text = "Termo pdc6";
             // 
             // rdbTermoPdc5
             // 
-            this.rdbTermoPdc5.Location = new System.Drawing.Point(6, 73);
+            this.rdbTermoPdc5.Location = new System.Drawing.Point(648, 202);
             this.rdbTermoPdc5.AutoSize = true;
             this.rdbTermoPdc5.Name = "rdbTermoPdc5";
             this.rdbTermoPdc5.Text = "Termo pdc5";
             // 
             // rdbTermoPdc4
             // 
-            this.rdbTermoPdc4.Location = new System.Drawing.Point(6, 96);
+            this.rdbTermoPdc4.Location = new System.Drawing.Point(648, 225);
             this.rdbTermoPdc4.AutoSize = true;
             this.rdbTermoPdc4.Name = "rdbTermoPdc4";
             this.rdbTermoPdc4.Text = "Termo pdc4";
             // 
             // rdbTermoPdc3
             // 
-            this.rdbTermoPdc3.Location = new System.Drawing.Point(6, 119);
+            this.rdbTermoPdc3.Location = new System.Drawing.Point(648, 248);
             this.rdbTermoPdc3.AutoSize = true;
             this.rdbTermoPdc3.Name = "rdbTermoPdc3";
             this.rdbTermoPdc3.Text = "Termo pdc3";
             // 
             // rdbTermoPdc2
             // 
-            this.rdbTermoPdc2.Location = new System.Drawing.Point(6, 142);
+            this.rdbTermoPdc2.Location = new System.Drawing.Point(648, 271);
             this.rdbTermoPdc2.AutoSize = true;
             this.rdbTermoPdc2.Name = "rdbTermoPdc2";
             this.rdbTermoPdc2.Text = "Termo pdc2";
             // 
             // rdbTermoPdc1
             // 
-            this.rdbTermoPdc1.Location = new System.Drawing.Point(6, 165);
+            this.rdbTermoPdc1.Location = new System.Drawing.Point(648, 294);
             this.rdbTermoPdc1.AutoSize = true;
             this.rdbTermoPdc1.Name = "rdbTermoPdc1";
             this.rdbTermoPdc1.Text = "Termo pdc1";
             // 
             // chkDomTermoZonaTWS4
             // 
-            this.chkDomTermoZonaTWS4.Location = new System.Drawing.Point(6, 188);
+            this.chkDomTermoZonaTWS4.Location = new System.Drawing.Point(648, 317);
             this.chkDomTermoZonaTWS4.AutoSize = true;
             this.chkDomTermoZonaTWS4.Name = "chkDomTermoZonaTWS4";
             this.chkDomTermoZonaTWS4.Text = "Dom termo zona tws4";
@@ -11488,15 +11492,14 @@ namespace Bik3.Windows.Panels
             // 
             // pnlInstallBlg
             // 
-            this.pnlInstallBlg.Controls.Add(this.pnlKeybBelgio);
-            this.pnlInstallBlg.Location = new System.Drawing.Point(198, 443);
+            this.pnlInstallBlg.Location = new System.Drawing.Point(238, 348);
             this.pnlInstallBlg.Name = "pnlInstallBlg";
-            this.pnlInstallBlg.Size = new System.Drawing.Size(72, 46);
+            this.pnlInstallBlg.Size = new System.Drawing.Size(60, 30);
             this.pnlInstallBlg.Visible = false;
             // 
             // pnlKeybBelgio
             // 
-            this.pnlKeybBelgio.Location = new System.Drawing.Point(6, 6);
+            this.pnlKeybBelgio.Location = new System.Drawing.Point(238, 314);
             this.pnlKeybBelgio.Name = "pnlKeybBelgio";
             this.pnlKeybBelgio.Size = new System.Drawing.Size(60, 30);
             this.pnlKeybBelgio.Visible = false;
@@ -11504,29 +11507,28 @@ namespace Bik3.Windows.Panels
             // pnlZoneBelgio
             // 
             this.pnlZoneBelgio.Controls.Add(this.grpZoneSett);
-            this.pnlZoneBelgio.Location = new System.Drawing.Point(430, 438);
+            this.pnlZoneBelgio.Location = new System.Drawing.Point(1308, 310);
             this.pnlZoneBelgio.Name = "pnlZoneBelgio";
-            this.pnlZoneBelgio.Size = new System.Drawing.Size(204, 84);
+            this.pnlZoneBelgio.Size = new System.Drawing.Size(174, 61);
             this.pnlZoneBelgio.Visible = false;
             // 
             // grpZoneSett
             // 
             this.grpZoneSett.Controls.Add(this.lblZoneSettBelgio);
-            this.grpZoneSett.Controls.Add(this.chkCodiciBelgioMasterUser);
             this.grpZoneSett.Location = new System.Drawing.Point(6, 6);
             this.grpZoneSett.Name = "grpZoneSett";
-            this.grpZoneSett.Size = new System.Drawing.Size(192, 68);
+            this.grpZoneSett.Size = new System.Drawing.Size(162, 45);
             this.grpZoneSett.Text = "Zone sett";
             // 
             // chkZoneSett
             // 
-            this.chkZoneSett.Location = new System.Drawing.Point(1308, 310);
+            this.chkZoneSett.Location = new System.Drawing.Point(1308, 377);
             this.chkZoneSett.Name = "chkZoneSett";
             this.chkZoneSett.Size = new System.Drawing.Size(220, 150);
             // 
             // chkTastieraAudioBelgio
             // 
-            this.chkTastieraAudioBelgio.Location = new System.Drawing.Point(238, 314);
+            this.chkTastieraAudioBelgio.Location = new System.Drawing.Point(238, 350);
             this.chkTastieraAudioBelgio.AutoSize = true;
             this.chkTastieraAudioBelgio.Name = "chkTastieraAudioBelgio";
             this.chkTastieraAudioBelgio.Text = "Tastiera audio belgio";
@@ -11540,7 +11542,7 @@ namespace Bik3.Windows.Panels
             // 
             // chkCodiciBelgioMasterUser
             // 
-            this.chkCodiciBelgioMasterUser.Location = new System.Drawing.Point(6, 41);
+            this.chkCodiciBelgioMasterUser.Location = new System.Drawing.Point(430, 438);
             this.chkCodiciBelgioMasterUser.AutoSize = true;
             this.chkCodiciBelgioMasterUser.Name = "chkCodiciBelgioMasterUser";
             this.chkCodiciBelgioMasterUser.Text = "Codici belgio master user";
@@ -11550,11 +11552,9 @@ namespace Bik3.Windows.Panels
             // 
             this.grpViewMode.Controls.Add(this.rdbViewModeExpert);
             this.grpViewMode.Controls.Add(this.rdbViewModeSimply);
-            this.grpViewMode.Controls.Add(this.lblWizDom);
-            this.grpViewMode.Controls.Add(this.dgDomWiz);
-            this.grpViewMode.Location = new System.Drawing.Point(330, 84);
+            this.grpViewMode.Location = new System.Drawing.Point(238, 384);
             this.grpViewMode.Name = "grpViewMode";
-            this.grpViewMode.Size = new System.Drawing.Size(432, 317);
+            this.grpViewMode.Size = new System.Drawing.Size(172, 70);
             this.grpViewMode.Text = "Visualizzazione";
             // 
             // rdbViewModeExpert
@@ -11575,7 +11575,7 @@ namespace Bik3.Windows.Panels
             // 
             // lblWizDom
             // 
-            this.lblWizDom.Location = new System.Drawing.Point(6, 66);
+            this.lblWizDom.Location = new System.Drawing.Point(330, 270);
             this.lblWizDom.AutoSize = true;
             this.lblWizDom.Name = "lblWizDom";
             this.lblWizDom.Text = "Wiz dom";
@@ -11583,44 +11583,44 @@ namespace Bik3.Windows.Panels
             // dgDomWiz
             // 
             this.dgDomWiz.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgdomNumMod, this.dgdomwModulo, this.dgdomwOc });
-            this.dgDomWiz.Location = new System.Drawing.Point(6, 87);
+            this.dgDomWiz.Location = new System.Drawing.Point(330, 291);
             this.dgDomWiz.Name = "dgDomWiz";
             this.dgDomWiz.Size = new System.Drawing.Size(420, 220);
             // 
             // dgdomNumMod
             // 
             this.dgdomNumMod.Name = "dgdomNumMod";
-            this.dgdomNumMod.HeaderText = "Dgdom num mod";
+            this.dgdomNumMod.HeaderText = "Modulo";
             // 
             // dgdomwModulo
             // 
             this.dgdomwModulo.Name = "dgdomwModulo";
-            this.dgdomwModulo.HeaderText = "Dgdomw modulo";
+            this.dgdomwModulo.HeaderText = "Abilitato";
             // 
             // dgdomwOc
             // 
             this.dgdomwOc.Name = "dgdomwOc";
-            this.dgdomwOc.HeaderText = "Dgdomw oc";
+            this.dgdomwOc.HeaderText = "Uscita";
             // 
             // dgcDomRegDel
             // 
             this.dgcDomRegDel.Name = "dgcDomRegDel";
-            this.dgcDomRegDel.HeaderText = "Dgc dom reg del";
+            this.dgcDomRegDel.HeaderText = "Elimina";
             // 
             // dgcDomRegOpLogic
             // 
             this.dgcDomRegOpLogic.Name = "dgcDomRegOpLogic";
-            this.dgcDomRegOpLogic.HeaderText = "Dgc dom reg op logic";
+            this.dgcDomRegOpLogic.HeaderText = "Operatore";
             // 
             // dgcDomRegSel
             // 
             this.dgcDomRegSel.Name = "dgcDomRegSel";
-            this.dgcDomRegSel.HeaderText = "Dgc dom reg sel";
+            this.dgcDomRegSel.HeaderText = "Selezione";
             // 
             // dgcDomRegObj
             // 
             this.dgcDomRegObj.Name = "dgcDomRegObj";
-            this.dgcDomRegObj.HeaderText = "Dgc dom reg obj";
+            this.dgcDomRegObj.HeaderText = "Oggetto";
             // 
             // ctrlProgrammaEE
             // 

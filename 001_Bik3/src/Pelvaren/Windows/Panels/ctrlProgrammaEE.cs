@@ -3,10 +3,10 @@
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
+using Pelvaren.Properties;
 using static CoreLib.Class.Utils;
 using CoreLib.EEProm;
 using Bik3.EEprom;
-using Pelvaren.Properties;
 
 #endregion
 
