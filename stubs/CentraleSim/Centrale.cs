@@ -16,7 +16,7 @@ using static CoreLib.Connections.ProtocolloA4.PacchettoA4;
 
 namespace CentraleSim
 {
-    public class Centrale
+    public partial class Centrale
     {
         private readonly Dictionary<string, string> opzioni = new Dictionary<string, string>();
         private readonly IConnectable linea;
@@ -95,6 +95,9 @@ namespace CentraleSim
         private byte[] Rispondi(PacchettoA4 p)
         {
             byte[] d = p.Data;
+            byte[] radio = RispondiAggiornamentoRadio(p);
+            if (radio != null)
+                return radio;
             if (p.Cmd == CmdCode.CONNESSIONE)
                 return Connessione((int)Numero(d, 0, 4), (int)Numero(d, 4, 2), (int)Numero(d, 6, 2), (int)Numero(d, 8, 4), (int)Numero(d, 12, 4));
             if (!autenticato)

@@ -25,6 +25,7 @@ namespace Bik3.Windows
             this.pnlAction = new System.Windows.Forms.FlowLayoutPanel();
             this.lblProgrammazione = Titolo("Programmazione");
             this.btnManageEE = Pulsante("Gestione EEprom", this.btnManageEE_Click);
+            this.btnSpot = Pulsante("Gestione EEprom in linea (SPOT)", this.btnSpot_Click);
             this.lblArchivio = Titolo("Archivio locale");
             this.btnSalvaDB = Pulsante("Salva su database", this.btnSalvaDB_Click);
             this.btnSalvaFile = Pulsante("Salva su file", this.btnSalvaFile_Click);
@@ -37,6 +38,7 @@ namespace Bik3.Windows
             this.btnDowngrade = Pulsante("Migra alla versione v1", this.btnDowngrade_Click);
             this.lblFirmware = Titolo("Aggiorna firmware");
             this.btnFirmware = Pulsante("Aggiorna firmware", this.btnFirmware_Click);
+            this.btnFirmwareRadio = Pulsante("Dispositivi radio", this.btnFirmwareRadio_Click);
             this.pnlAction.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -54,11 +56,11 @@ namespace Bik3.Windows
             this.pnlAction.Size = new System.Drawing.Size(170, 600);
             this.pnlAction.WrapContents = false;
             this.pnlAction.Controls.AddRange(new Control[] {
-                this.lblProgrammazione, this.btnManageEE,
+                this.lblProgrammazione, this.btnManageEE, this.btnSpot,
                 this.lblArchivio, this.btnSalvaDB, this.btnSalvaFile, this.btnCaricaFile,
                 this.lblCentrale, this.btnInvia, this.btnRicevi,
                 this.lblVersione, this.btnUpgrade, this.btnDowngrade,
-                this.lblFirmware, this.btnFirmware });
+                this.lblFirmware, this.btnFirmware, this.btnFirmwareRadio });
             // 
             // ActiveForm
             // 
@@ -91,6 +93,7 @@ namespace Bik3.Windows
         private System.Windows.Forms.FlowLayoutPanel pnlAction;
         private System.Windows.Forms.Label lblProgrammazione;
         private System.Windows.Forms.Button btnManageEE;
+        private System.Windows.Forms.Button btnSpot;
         private System.Windows.Forms.Label lblArchivio;
         private System.Windows.Forms.Button btnSalvaDB;
         private System.Windows.Forms.Button btnSalvaFile;
@@ -103,5 +106,6 @@ namespace Bik3.Windows
         protected System.Windows.Forms.Button btnDowngrade;
         protected System.Windows.Forms.Label lblFirmware;
         protected System.Windows.Forms.Button btnFirmware;
+        protected System.Windows.Forms.Button btnFirmwareRadio;
     }
 }

@@ -15,6 +15,10 @@ namespace Bik3.Windows
     public partial class ActiveForm : Form
     {
         protected Bik3EEprom eeprom;
+        /// <summary>
+        /// The session btnSpot opened, for the next editor.
+        /// </summary>
+        private ProtocolloA4 spot;
 
         public ActiveForm(Bik3EEprom eeprom)
         {
@@ -113,17 +117,46 @@ namespace Bik3.Windows
 
         #region GESTIONE EVENTI-----------------------------------------
         /// <summary>
-        /// Opens the EEPROM editor (ctrlProgrammaEE), which comes into the build with P5.
+        /// Opens the EEPROM editor on the loaded image; right after btnSpot has opened a session,
+        /// in SPOT mode (each change written to the panel), and for the end user (XUser) with only
+        /// the user's pages.
         /// </summary>
         public void btnManageEE_Click(object sender, EventArgs e)
         {
+            ctrlProgrammaEE editor = spot != null ? new ctrlProgrammaEE(eeprom, spot, this) : new ctrlProgrammaEE(eeprom, this);
+            spot = null;
+            if (this is ActiveFormXUser)
+                editor.SetXuserMode();
+            ShowPanel(editor);
         }
 
-        /// <summary>
-        /// The firmware forms (FrmAggiornaFirmware, FrmAggiornaFWRadio) come into the build with P4.
-        /// </summary>
+        private void btnSpot_Click(object sender, EventArgs e)
+        {
+            FrmChooseConnection frmCC = new FrmChooseConnection(Bik3Class.mainP);
+            Bik3Class.mainP.GestoreSkin.ApplyToForm(frmCC);
+            frmCC.ShowDialog();
+            if (!frmCC.premuto_ok || frmCC.Connection == null)
+                return;
+            ProtocolloA4 pa4 = new ProtocolloA4(frmCC.Connection);
+            new ProtocolloA4.StabilisciConnessione_Async(Bik3Class.mainP.CodiceCliente, eeprom.__TIPO_CONTRALE, eeprom.__VERSIONE_EEPROM, 0, 0,
+                pa4, frmCC.Connection.ReceiveTimeout, delegate { spot = pa4; btnManageEE_Click(sender, e); },
+                esito => MessageBox.Show(_TL(pa4.getErrorConnectionString(esito)), _TL("Errore durante la connessione."), MessageBoxButtons.OK, MessageBoxIcon.Error));
+        }
+
         private void btnFirmware_Click(object sender, EventArgs e)
         {
+            FrmAggiornaFirmware frm = new FrmAggiornaFirmware();
+            Bik3Class.mainP.GestoreLingua.TranslateForm(frm);
+            Bik3Class.mainP.GestoreSkin.ApplyToForm(frm);
+            frm.ShowDialog();
+        }
+
+        private void btnFirmwareRadio_Click(object sender, EventArgs e)
+        {
+            FrmAggiornaFWRadio frm = new FrmAggiornaFWRadio(eeprom);
+            Bik3Class.mainP.GestoreLingua.TranslateForm(frm);
+            Bik3Class.mainP.GestoreSkin.ApplyToForm(frm);
+            frm.ShowDialog();
         }
 
         private void btnSalvaDB_Click(object sender, EventArgs e)

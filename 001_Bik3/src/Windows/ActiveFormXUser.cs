@@ -17,6 +17,7 @@ namespace Bik3.Windows
             btnDowngrade.Hide();
             lblFirmware.Hide();
             btnFirmware.Hide();
+            btnFirmwareRadio.Hide();
         }
     }
 }
