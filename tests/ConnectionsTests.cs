@@ -78,7 +78,7 @@ namespace Tests
             }
         }
 
-        private static int Connetti(ProtocolloA4 pa4, int cliente, int centrale, int versione, int accesso, int programmazione)
+        internal static int Connetti(ProtocolloA4 pa4, int cliente, int centrale, int versione, int accesso, int programmazione)
         {
             int esito = 2;
             new ProtocolloA4.StabilisciConnessione_Async(cliente, centrale, versione, accesso, programmazione, pa4, 3000, () => esito = 1, e => esito = e);

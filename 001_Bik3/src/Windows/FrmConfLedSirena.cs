@@ -68,7 +68,7 @@ namespace Bik3.Windows
             oc.param[4].SetAt(3, true);
             oc.oc_fisico.IntValue = Bik3EEprom.MAX_OC_F - 1 - 2 * sirena - (tipo == TipoLedSirena.GREEN ? 1 : 0);
             if (BITMAP8.GetAsciiString(eeprom.stringhe.oc[n]).Trim() == "")
-                BITMAP8.SetAsciiString(eeprom.stringhe.oc[n], (tipo == TipoLedSirena.RED ? "LED ROSSO Sirena " : "LED VERDE Sirena ") + (sirena + 1));
+                BITMAP8.SetAsciiString(eeprom.stringhe.oc[n], (tipo == TipoLedSirena.RED ? "LED ROSSO SIR " : "LED VERDE SIR ") + (sirena + 1));
             Close();
         }
     }
