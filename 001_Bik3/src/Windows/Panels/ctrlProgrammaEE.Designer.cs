@@ -1420,6 +1420,7 @@ namespace Bik3.Windows.Panels
             // tabPageTastiera
             // 
             this.tabPageTastiera.Controls.Add(this.tbcTastiera);
+            this.tabPageTastiera.Controls.Add(this.chkListTastiere);
             this.tabPageTastiera.Name = "tabPageTastiera";
             this.tabPageTastiera.Text = "Tastiere";
             // 
@@ -1820,29 +1821,28 @@ namespace Bik3.Windows.Panels
             // 
             // tbcTastiera
             // 
+            this.tbcTastiera.Controls.Add(this.tabPageEX1);
             this.tbcTastiera.Controls.Add(this.tabPageEX17);
             this.tbcTastiera.Controls.Add(this.tabPageEX18);
-            this.tbcTastiera.Controls.Add(this.tabPageEX1);
-            this.tbcTastiera.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tbcTastiera.Location = new System.Drawing.Point(6, 6);
             this.tbcTastiera.Name = "tbcTastiera";
+            this.tbcTastiera.Size = new System.Drawing.Size(436, 531);
             // 
             // tabPageEX17
             // 
             this.tabPageEX17.Controls.Add(this.panel9);
             this.tabPageEX17.Controls.Add(this.groupBox12);
             this.tabPageEX17.Name = "tabPageEX17";
-            this.tabPageEX17.Text = "Tastiera";
+            this.tabPageEX17.Text = "LED e tasti";
             // 
             // tabPageEX18
             // 
-            this.tabPageEX18.Controls.Add(this.grpSireneProp);
             this.tabPageEX18.Controls.Add(this.lblTastA600);
             this.tabPageEX18.Name = "tabPageEX18";
-            this.tabPageEX18.Text = "Tasti rapidi";
+            this.tabPageEX18.Text = "A600 e fasce";
             // 
             // tabPageEX1
             // 
-            this.tabPageEX1.Controls.Add(this.chkListTastiere);
             this.tabPageEX1.Controls.Add(this.chkLstTastiereSett);
             this.tabPageEX1.Controls.Add(this.label_buzz);
             this.tabPageEX1.Controls.Add(this.chkListTastieraParam);
@@ -1852,11 +1852,11 @@ namespace Bik3.Windows.Panels
             this.tabPageEX1.Controls.Add(this.pnlKeybBelgio);
             this.tabPageEX1.Controls.Add(this.chkTastieraAudioBelgio);
             this.tabPageEX1.Name = "tabPageEX1";
-            this.tabPageEX1.Text = "Fasce orarie";
+            this.tabPageEX1.Text = "Tastiera";
             // 
             // label_buzz
             // 
-            this.label_buzz.Location = new System.Drawing.Point(6, 318);
+            this.label_buzz.Location = new System.Drawing.Point(6, 162);
             this.label_buzz.AutoSize = true;
             this.label_buzz.Name = "label_buzz";
             this.label_buzz.Text = "List tastiera param";
@@ -2304,6 +2304,7 @@ namespace Bik3.Windows.Panels
             this.tabPageEX8.Controls.Add(this.txtCodiceInstallatore2);
             this.tabPageEX8.Controls.Add(this.lblCodInstStr2);
             this.tabPageEX8.Controls.Add(this.txtStrInstallatore2);
+            this.tabPageEX8.Controls.Add(this.lblCodInstStr1);
             this.tabPageEX8.Controls.Add(this.txtStrInstallatore1);
             this.tabPageEX8.Name = "tabPageEX8";
             this.tabPageEX8.Text = "Attributi";
@@ -2533,49 +2534,6 @@ namespace Bik3.Windows.Panels
             this.tabPageEX9.Controls.Add(this.txtNomeNumeroTel);
             this.tabPageEX9.Controls.Add(this.label67);
             this.tabPageEX9.Controls.Add(this.tabTelTipoAccount);
-            this.tabPageEX9.Controls.Add(this.txtNtelAccS8);
-            this.tabPageEX9.Controls.Add(this.txtNtelAccS7);
-            this.tabPageEX9.Controls.Add(this.txtNtelAccS6);
-            this.tabPageEX9.Controls.Add(this.txtNtelAccS5);
-            this.tabPageEX9.Controls.Add(this.txtNtelAccS4);
-            this.tabPageEX9.Controls.Add(this.txtNtelAccS3);
-            this.tabPageEX9.Controls.Add(this.txtNtelAccS2);
-            this.tabPageEX9.Controls.Add(this.txtNtelAccS1);
-            this.tabPageEX9.Controls.Add(this.chkTelVocSett1);
-            this.tabPageEX9.Controls.Add(this.chkTelVocSett8);
-            this.tabPageEX9.Controls.Add(this.chkTelVocSett7);
-            this.tabPageEX9.Controls.Add(this.chkTelVocSett6);
-            this.tabPageEX9.Controls.Add(this.chkTelVocSett5);
-            this.tabPageEX9.Controls.Add(this.chkTelVocSett4);
-            this.tabPageEX9.Controls.Add(this.chkTelVocSett3);
-            this.tabPageEX9.Controls.Add(this.chkTelVocSett2);
-            this.tabPageEX9.Controls.Add(this.chkTelVovNumS8);
-            this.tabPageEX9.Controls.Add(this.chkTelVovNumS7);
-            this.tabPageEX9.Controls.Add(this.chkTelVovNumS6);
-            this.tabPageEX9.Controls.Add(this.chkTelVovNumS5);
-            this.tabPageEX9.Controls.Add(this.chkTelVovNumS4);
-            this.tabPageEX9.Controls.Add(this.chkTelVovNumS3);
-            this.tabPageEX9.Controls.Add(this.chkTelVovNumS2);
-            this.tabPageEX9.Controls.Add(this.chkTelVovNumS1);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocFS8);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocFS7);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocFS6);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocFS5);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocFS4);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocFS3);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocFS2);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocFS1);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocF8);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocF7);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocF6);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocF5);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocF4);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocF3);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocF2);
-            this.tabPageEX9.Controls.Add(this.lblNumSettFonia);
-            this.tabPageEX9.Controls.Add(this.cmbTelVocF1);
-            this.tabPageEX9.Controls.Add(this.lblfoniasett);
-            this.tabPageEX9.Controls.Add(this.lblFoniaPres);
             this.tabPageEX9.Name = "tabPageEX9";
             this.tabPageEX9.Text = "Numeri";
             // 
@@ -3410,13 +3368,13 @@ namespace Bik3.Windows.Panels
             // 
             // chkListTastiere
             // 
-            this.chkListTastiere.Location = new System.Drawing.Point(6, 6);
+            this.chkListTastiere.Location = new System.Drawing.Point(454, 6);
             this.chkListTastiere.Name = "chkListTastiere";
             this.chkListTastiere.Size = new System.Drawing.Size(220, 150);
             // 
             // chkLstTastiereSett
             // 
-            this.chkLstTastiereSett.Location = new System.Drawing.Point(6, 162);
+            this.chkLstTastiereSett.Location = new System.Drawing.Point(6, 6);
             this.chkLstTastiereSett.Name = "chkLstTastiereSett";
             this.chkLstTastiereSett.Size = new System.Drawing.Size(220, 150);
             // 
@@ -3458,7 +3416,7 @@ namespace Bik3.Windows.Panels
             // 
             // chkListTastieraParam
             // 
-            this.chkListTastieraParam.Location = new System.Drawing.Point(6, 339);
+            this.chkListTastieraParam.Location = new System.Drawing.Point(6, 183);
             this.chkListTastieraParam.Name = "chkListTastieraParam";
             this.chkListTastieraParam.Size = new System.Drawing.Size(220, 150);
             // 
@@ -4344,7 +4302,7 @@ namespace Bik3.Windows.Panels
             this.groupBox13.Controls.Add(this.chkTastiereQ_HO);
             this.groupBox13.Controls.Add(this.chkTastiereQ_AR);
             this.groupBox13.Controls.Add(this.chkTastiereQ_ON);
-            this.groupBox13.Location = new System.Drawing.Point(238, 6);
+            this.groupBox13.Location = new System.Drawing.Point(6, 339);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(192, 116);
             // 
@@ -4378,7 +4336,7 @@ namespace Bik3.Windows.Panels
             // 
             // groupBox36
             // 
-            this.groupBox36.Location = new System.Drawing.Point(238, 128);
+            this.groupBox36.Location = new System.Drawing.Point(6, 461);
             this.groupBox36.Name = "groupBox36";
             this.groupBox36.Size = new System.Drawing.Size(60, 30);
             // 
@@ -5060,10 +5018,6 @@ namespace Bik3.Windows.Panels
             this.tabPageGprs.Controls.Add(this.btnResetPid);
             this.tabPageGprs.Controls.Add(this.chkEnableAppManager);
             this.tabPageGprs.Controls.Add(this.lblEnableAppManager);
-            this.tabPageGprs.Controls.Add(this.lblTelNumSett8);
-            this.tabPageGprs.Controls.Add(this.lblTelNumSett7);
-            this.tabPageGprs.Controls.Add(this.lblTelNumSett6);
-            this.tabPageGprs.Controls.Add(this.lblTelNumSett5);
             this.tabPageGprs.Controls.Add(this.lblIntervalloLinkTestIp);
             this.tabPageGprs.Controls.Add(this.numIntervalloLinkTestIp);
             this.tabPageGprs.Controls.Add(this.lblCamWarning);
@@ -6103,10 +6057,9 @@ namespace Bik3.Windows.Panels
             this.grpOcAssFisico.Controls.Add(this.cmbPosizioneOc);
             this.grpOcAssFisico.Controls.Add(this.cmbNumeroSatOc);
             this.grpOcAssFisico.Controls.Add(this.cmbMorsettoOc);
-            this.grpOcAssFisico.Controls.Add(this.lblCodInstStr1);
             this.grpOcAssFisico.Location = new System.Drawing.Point(1224, 6);
             this.grpOcAssFisico.Name = "grpOcAssFisico";
-            this.grpOcAssFisico.Size = new System.Drawing.Size(172, 126);
+            this.grpOcAssFisico.Size = new System.Drawing.Size(172, 105);
             this.grpOcAssFisico.Text = "Oc ass fisico";
             // 
             // dgCodiciUtenteSett
@@ -6185,14 +6138,14 @@ namespace Bik3.Windows.Panels
             // 
             // lblCodInstStr1
             // 
-            this.lblCodInstStr1.Location = new System.Drawing.Point(6, 101);
+            this.lblCodInstStr1.Location = new System.Drawing.Point(6, 385);
             this.lblCodInstStr1.AutoSize = true;
             this.lblCodInstStr1.Name = "lblCodInstStr1";
             this.lblCodInstStr1.Text = "Cod inst str1";
             // 
             // txtStrInstallatore1
             // 
-            this.txtStrInstallatore1.Location = new System.Drawing.Point(6, 385);
+            this.txtStrInstallatore1.Location = new System.Drawing.Point(6, 406);
             this.txtStrInstallatore1.Name = "txtStrInstallatore1";
             this.txtStrInstallatore1.Size = new System.Drawing.Size(150, 20);
             // 
@@ -6771,7 +6724,7 @@ namespace Bik3.Windows.Panels
             this.groupBoxEX5.Controls.Add(this.numKeybScenA);
             this.groupBoxEX5.Controls.Add(this.lblKeybScenA);
             this.groupBoxEX5.Controls.Add(this.numKeybScenB);
-            this.groupBoxEX5.Location = new System.Drawing.Point(238, 164);
+            this.groupBoxEX5.Location = new System.Drawing.Point(238, 6);
             this.groupBoxEX5.Name = "groupBoxEX5";
             this.groupBoxEX5.Size = new System.Drawing.Size(162, 144);
             this.groupBoxEX5.Text = "EX5";
@@ -6907,6 +6860,7 @@ namespace Bik3.Windows.Panels
             // tabPageSirene
             // 
             this.tabPageSirene.Controls.Add(this.chkSireneAbil);
+            this.tabPageSirene.Controls.Add(this.grpSireneProp);
             this.tabPageSirene.Controls.Add(this.groupBoxTmpSirena);
             this.tabPageSirene.Controls.Add(this.grpSireneLed);
             this.tabPageSirene.Controls.Add(this.chkSirPar3);
@@ -6934,7 +6888,7 @@ namespace Bik3.Windows.Panels
             // 
             // grpSireneProp
             // 
-            this.grpSireneProp.Location = new System.Drawing.Point(6, 6);
+            this.grpSireneProp.Location = new System.Drawing.Point(6, 162);
             this.grpSireneProp.Name = "grpSireneProp";
             this.grpSireneProp.Size = new System.Drawing.Size(60, 30);
             this.grpSireneProp.Text = "Sirene prop";
@@ -6946,7 +6900,7 @@ namespace Bik3.Windows.Panels
             this.lblTastA600.Controls.Add(this.lblKeybFascia1);
             this.lblTastA600.Controls.Add(this.cmbKeyFascia1);
             this.lblTastA600.Controls.Add(this.lblKeybFascia2);
-            this.lblTastA600.Location = new System.Drawing.Point(6, 42);
+            this.lblTastA600.Location = new System.Drawing.Point(6, 6);
             this.lblTastA600.Name = "lblTastA600";
             this.lblTastA600.Size = new System.Drawing.Size(232, 276);
             this.lblTastA600.Text = "Tast a600";
@@ -6986,7 +6940,7 @@ namespace Bik3.Windows.Panels
             // groupBoxTmpSirena
             // 
             this.groupBoxTmpSirena.Controls.Add(this.qTimeTempoSirena);
-            this.groupBoxTmpSirena.Location = new System.Drawing.Point(6, 162);
+            this.groupBoxTmpSirena.Location = new System.Drawing.Point(6, 198);
             this.groupBoxTmpSirena.Name = "groupBoxTmpSirena";
             this.groupBoxTmpSirena.Size = new System.Drawing.Size(162, 51);
             this.groupBoxTmpSirena.Text = "Tmp sirena";
@@ -7395,9 +7349,9 @@ namespace Bik3.Windows.Panels
             // 
             this.tabTelTipoAccount.Controls.Add(this.tabProto1);
             this.tabTelTipoAccount.Controls.Add(this.tabProtoVoc);
-            this.tabTelTipoAccount.Location = new System.Drawing.Point(824, 230);
+            this.tabTelTipoAccount.Location = new System.Drawing.Point(1056, 6);
             this.tabTelTipoAccount.Name = "tabTelTipoAccount";
-            this.tabTelTipoAccount.Size = new System.Drawing.Size(186, 154);
+            this.tabTelTipoAccount.Size = new System.Drawing.Size(376, 570);
             // 
             // tabProto1
             // 
@@ -7408,347 +7362,394 @@ namespace Bik3.Windows.Panels
             // 
             // groupBox31
             // 
+            this.groupBox31.Controls.Add(this.txtNtelAccS8);
+            this.groupBox31.Controls.Add(this.txtNtelAccS7);
+            this.groupBox31.Controls.Add(this.txtNtelAccS6);
+            this.groupBox31.Controls.Add(this.txtNtelAccS5);
+            this.groupBox31.Controls.Add(this.txtNtelAccS4);
+            this.groupBox31.Controls.Add(this.txtNtelAccS3);
+            this.groupBox31.Controls.Add(this.txtNtelAccS2);
+            this.groupBox31.Controls.Add(this.lblTelNumSett8);
+            this.groupBox31.Controls.Add(this.txtNtelAccS1);
+            this.groupBox31.Controls.Add(this.lblTelNumSett7);
+            this.groupBox31.Controls.Add(this.lblTelNumSett6);
+            this.groupBox31.Controls.Add(this.lblTelNumSett5);
             this.groupBox31.Controls.Add(this.lblTelNumSett4);
             this.groupBox31.Controls.Add(this.lblTelNumSett3);
             this.groupBox31.Controls.Add(this.lblTelNumSett2);
             this.groupBox31.Location = new System.Drawing.Point(6, 6);
             this.groupBox31.Name = "groupBox31";
-            this.groupBox31.Size = new System.Drawing.Size(162, 87);
+            this.groupBox31.Size = new System.Drawing.Size(162, 379);
             // 
             // txtNtelAccS8
             // 
-            this.txtNtelAccS8.Location = new System.Drawing.Point(824, 390);
+            this.txtNtelAccS8.Location = new System.Drawing.Point(6, 20);
             this.txtNtelAccS8.Name = "txtNtelAccS8";
             this.txtNtelAccS8.Size = new System.Drawing.Size(150, 20);
             // 
             // txtNtelAccS7
             // 
-            this.txtNtelAccS7.Location = new System.Drawing.Point(824, 416);
+            this.txtNtelAccS7.Location = new System.Drawing.Point(6, 46);
             this.txtNtelAccS7.Name = "txtNtelAccS7";
             this.txtNtelAccS7.Size = new System.Drawing.Size(150, 20);
             // 
             // txtNtelAccS6
             // 
-            this.txtNtelAccS6.Location = new System.Drawing.Point(824, 442);
+            this.txtNtelAccS6.Location = new System.Drawing.Point(6, 72);
             this.txtNtelAccS6.Name = "txtNtelAccS6";
             this.txtNtelAccS6.Size = new System.Drawing.Size(150, 20);
             // 
             // txtNtelAccS5
             // 
-            this.txtNtelAccS5.Location = new System.Drawing.Point(824, 468);
+            this.txtNtelAccS5.Location = new System.Drawing.Point(6, 98);
             this.txtNtelAccS5.Name = "txtNtelAccS5";
             this.txtNtelAccS5.Size = new System.Drawing.Size(150, 20);
             // 
             // txtNtelAccS4
             // 
-            this.txtNtelAccS4.Location = new System.Drawing.Point(824, 494);
+            this.txtNtelAccS4.Location = new System.Drawing.Point(6, 124);
             this.txtNtelAccS4.Name = "txtNtelAccS4";
             this.txtNtelAccS4.Size = new System.Drawing.Size(150, 20);
             // 
             // txtNtelAccS3
             // 
-            this.txtNtelAccS3.Location = new System.Drawing.Point(824, 520);
+            this.txtNtelAccS3.Location = new System.Drawing.Point(6, 150);
             this.txtNtelAccS3.Name = "txtNtelAccS3";
             this.txtNtelAccS3.Size = new System.Drawing.Size(150, 20);
             // 
             // txtNtelAccS2
             // 
-            this.txtNtelAccS2.Location = new System.Drawing.Point(1056, 6);
+            this.txtNtelAccS2.Location = new System.Drawing.Point(6, 176);
             this.txtNtelAccS2.Name = "txtNtelAccS2";
             this.txtNtelAccS2.Size = new System.Drawing.Size(150, 20);
             // 
             // txtNtelAccS1
             // 
-            this.txtNtelAccS1.Location = new System.Drawing.Point(1056, 32);
+            this.txtNtelAccS1.Location = new System.Drawing.Point(6, 223);
             this.txtNtelAccS1.Name = "txtNtelAccS1";
             this.txtNtelAccS1.Size = new System.Drawing.Size(150, 20);
             // 
             // lblTelNumSett8
             // 
-            this.lblTelNumSett8.Location = new System.Drawing.Point(372, 503);
+            this.lblTelNumSett8.Location = new System.Drawing.Point(6, 202);
             this.lblTelNumSett8.AutoSize = true;
             this.lblTelNumSett8.Name = "lblTelNumSett8";
             this.lblTelNumSett8.Text = "Tel num sett8";
             // 
             // lblTelNumSett7
             // 
-            this.lblTelNumSett7.Location = new System.Drawing.Point(372, 524);
+            this.lblTelNumSett7.Location = new System.Drawing.Point(6, 249);
             this.lblTelNumSett7.AutoSize = true;
             this.lblTelNumSett7.Name = "lblTelNumSett7";
             this.lblTelNumSett7.Text = "Tel num sett7";
             // 
             // lblTelNumSett6
             // 
-            this.lblTelNumSett6.Location = new System.Drawing.Point(564, 6);
+            this.lblTelNumSett6.Location = new System.Drawing.Point(6, 270);
             this.lblTelNumSett6.AutoSize = true;
             this.lblTelNumSett6.Name = "lblTelNumSett6";
             this.lblTelNumSett6.Text = "Tel num sett6";
             // 
             // lblTelNumSett5
             // 
-            this.lblTelNumSett5.Location = new System.Drawing.Point(564, 27);
+            this.lblTelNumSett5.Location = new System.Drawing.Point(6, 291);
             this.lblTelNumSett5.AutoSize = true;
             this.lblTelNumSett5.Name = "lblTelNumSett5";
             this.lblTelNumSett5.Text = "Tel num sett5";
             // 
             // lblTelNumSett4
             // 
-            this.lblTelNumSett4.Location = new System.Drawing.Point(6, 20);
+            this.lblTelNumSett4.Location = new System.Drawing.Point(6, 312);
             this.lblTelNumSett4.AutoSize = true;
             this.lblTelNumSett4.Name = "lblTelNumSett4";
             this.lblTelNumSett4.Text = "Tel num sett4";
             // 
             // lblTelNumSett3
             // 
-            this.lblTelNumSett3.Location = new System.Drawing.Point(6, 41);
+            this.lblTelNumSett3.Location = new System.Drawing.Point(6, 333);
             this.lblTelNumSett3.AutoSize = true;
             this.lblTelNumSett3.Name = "lblTelNumSett3";
             this.lblTelNumSett3.Text = "Tel num sett3";
             // 
             // lblTelNumSett2
             // 
-            this.lblTelNumSett2.Location = new System.Drawing.Point(6, 62);
+            this.lblTelNumSett2.Location = new System.Drawing.Point(6, 354);
             this.lblTelNumSett2.AutoSize = true;
             this.lblTelNumSett2.Name = "lblTelNumSett2";
             this.lblTelNumSett2.Text = "Tel num sett2";
             // 
             // lblTelNumSett1
             // 
-            this.lblTelNumSett1.Location = new System.Drawing.Point(6, 99);
+            this.lblTelNumSett1.Location = new System.Drawing.Point(6, 391);
             this.lblTelNumSett1.AutoSize = true;
             this.lblTelNumSett1.Name = "lblTelNumSett1";
             this.lblTelNumSett1.Text = "Tel num sett1";
             // 
             // tabProtoVoc
             // 
+            this.tabProtoVoc.Controls.Add(this.chkTelVocSett1);
+            this.tabProtoVoc.Controls.Add(this.chkTelVocSett8);
+            this.tabProtoVoc.Controls.Add(this.chkTelVocSett7);
+            this.tabProtoVoc.Controls.Add(this.chkTelVocSett6);
+            this.tabProtoVoc.Controls.Add(this.chkTelVocSett5);
+            this.tabProtoVoc.Controls.Add(this.chkTelVocSett4);
+            this.tabProtoVoc.Controls.Add(this.chkTelVocSett3);
+            this.tabProtoVoc.Controls.Add(this.chkTelVocSett2);
+            this.tabProtoVoc.Controls.Add(this.chkTelVovNumS8);
+            this.tabProtoVoc.Controls.Add(this.chkTelVovNumS7);
+            this.tabProtoVoc.Controls.Add(this.chkTelVovNumS6);
+            this.tabProtoVoc.Controls.Add(this.chkTelVovNumS5);
+            this.tabProtoVoc.Controls.Add(this.chkTelVovNumS4);
+            this.tabProtoVoc.Controls.Add(this.chkTelVovNumS3);
+            this.tabProtoVoc.Controls.Add(this.chkTelVovNumS2);
+            this.tabProtoVoc.Controls.Add(this.chkTelVovNumS1);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocFS8);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocFS7);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocFS6);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocFS5);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocFS4);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocFS3);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocFS2);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocFS1);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocF8);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocF7);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocF6);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocF5);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocF4);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocF3);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocF2);
+            this.tabProtoVoc.Controls.Add(this.lblNumSettFonia);
+            this.tabProtoVoc.Controls.Add(this.cmbTelVocF1);
+            this.tabProtoVoc.Controls.Add(this.lblfoniasett);
+            this.tabProtoVoc.Controls.Add(this.lblFoniaPres);
             this.tabProtoVoc.Name = "tabProtoVoc";
             this.tabProtoVoc.Text = "Vocale";
             // 
             // chkTelVocSett1
             // 
-            this.chkTelVocSett1.Location = new System.Drawing.Point(1056, 58);
+            this.chkTelVocSett1.Location = new System.Drawing.Point(6, 6);
             this.chkTelVocSett1.AutoSize = true;
             this.chkTelVocSett1.Name = "chkTelVocSett1";
             this.chkTelVocSett1.Text = "Tel voc sett1";
             // 
             // chkTelVocSett8
             // 
-            this.chkTelVocSett8.Location = new System.Drawing.Point(1056, 81);
+            this.chkTelVocSett8.Location = new System.Drawing.Point(6, 29);
             this.chkTelVocSett8.AutoSize = true;
             this.chkTelVocSett8.Name = "chkTelVocSett8";
             this.chkTelVocSett8.Text = "Tel voc sett8";
             // 
             // chkTelVocSett7
             // 
-            this.chkTelVocSett7.Location = new System.Drawing.Point(1056, 104);
+            this.chkTelVocSett7.Location = new System.Drawing.Point(6, 52);
             this.chkTelVocSett7.AutoSize = true;
             this.chkTelVocSett7.Name = "chkTelVocSett7";
             this.chkTelVocSett7.Text = "Tel voc sett7";
             // 
             // chkTelVocSett6
             // 
-            this.chkTelVocSett6.Location = new System.Drawing.Point(1056, 127);
+            this.chkTelVocSett6.Location = new System.Drawing.Point(6, 75);
             this.chkTelVocSett6.AutoSize = true;
             this.chkTelVocSett6.Name = "chkTelVocSett6";
             this.chkTelVocSett6.Text = "Tel voc sett6";
             // 
             // chkTelVocSett5
             // 
-            this.chkTelVocSett5.Location = new System.Drawing.Point(1056, 150);
+            this.chkTelVocSett5.Location = new System.Drawing.Point(6, 98);
             this.chkTelVocSett5.AutoSize = true;
             this.chkTelVocSett5.Name = "chkTelVocSett5";
             this.chkTelVocSett5.Text = "Tel voc sett5";
             // 
             // chkTelVocSett4
             // 
-            this.chkTelVocSett4.Location = new System.Drawing.Point(1056, 173);
+            this.chkTelVocSett4.Location = new System.Drawing.Point(6, 121);
             this.chkTelVocSett4.AutoSize = true;
             this.chkTelVocSett4.Name = "chkTelVocSett4";
             this.chkTelVocSett4.Text = "Tel voc sett4";
             // 
             // chkTelVocSett3
             // 
-            this.chkTelVocSett3.Location = new System.Drawing.Point(1056, 196);
+            this.chkTelVocSett3.Location = new System.Drawing.Point(6, 144);
             this.chkTelVocSett3.AutoSize = true;
             this.chkTelVocSett3.Name = "chkTelVocSett3";
             this.chkTelVocSett3.Text = "Tel voc sett3";
             // 
             // chkTelVocSett2
             // 
-            this.chkTelVocSett2.Location = new System.Drawing.Point(1056, 219);
+            this.chkTelVocSett2.Location = new System.Drawing.Point(6, 167);
             this.chkTelVocSett2.AutoSize = true;
             this.chkTelVocSett2.Name = "chkTelVocSett2";
             this.chkTelVocSett2.Text = "Tel voc sett2";
             // 
             // chkTelVovNumS8
             // 
-            this.chkTelVovNumS8.Location = new System.Drawing.Point(1056, 242);
+            this.chkTelVovNumS8.Location = new System.Drawing.Point(6, 190);
             this.chkTelVovNumS8.AutoSize = true;
             this.chkTelVovNumS8.Name = "chkTelVovNumS8";
             this.chkTelVovNumS8.Text = "Tel vov num s8";
             // 
             // chkTelVovNumS7
             // 
-            this.chkTelVovNumS7.Location = new System.Drawing.Point(1056, 265);
+            this.chkTelVovNumS7.Location = new System.Drawing.Point(6, 213);
             this.chkTelVovNumS7.AutoSize = true;
             this.chkTelVovNumS7.Name = "chkTelVovNumS7";
             this.chkTelVovNumS7.Text = "Tel vov num s7";
             // 
             // chkTelVovNumS6
             // 
-            this.chkTelVovNumS6.Location = new System.Drawing.Point(1056, 288);
+            this.chkTelVovNumS6.Location = new System.Drawing.Point(6, 236);
             this.chkTelVovNumS6.AutoSize = true;
             this.chkTelVovNumS6.Name = "chkTelVovNumS6";
             this.chkTelVovNumS6.Text = "Tel vov num s6";
             // 
             // chkTelVovNumS5
             // 
-            this.chkTelVovNumS5.Location = new System.Drawing.Point(1056, 311);
+            this.chkTelVovNumS5.Location = new System.Drawing.Point(6, 259);
             this.chkTelVovNumS5.AutoSize = true;
             this.chkTelVovNumS5.Name = "chkTelVovNumS5";
             this.chkTelVovNumS5.Text = "Tel vov num s5";
             // 
             // chkTelVovNumS4
             // 
-            this.chkTelVovNumS4.Location = new System.Drawing.Point(1056, 334);
+            this.chkTelVovNumS4.Location = new System.Drawing.Point(6, 282);
             this.chkTelVovNumS4.AutoSize = true;
             this.chkTelVovNumS4.Name = "chkTelVovNumS4";
             this.chkTelVovNumS4.Text = "Tel vov num s4";
             // 
             // chkTelVovNumS3
             // 
-            this.chkTelVovNumS3.Location = new System.Drawing.Point(1056, 357);
+            this.chkTelVovNumS3.Location = new System.Drawing.Point(6, 305);
             this.chkTelVovNumS3.AutoSize = true;
             this.chkTelVovNumS3.Name = "chkTelVovNumS3";
             this.chkTelVovNumS3.Text = "Tel vov num s3";
             // 
             // chkTelVovNumS2
             // 
-            this.chkTelVovNumS2.Location = new System.Drawing.Point(1056, 380);
+            this.chkTelVovNumS2.Location = new System.Drawing.Point(6, 328);
             this.chkTelVovNumS2.AutoSize = true;
             this.chkTelVovNumS2.Name = "chkTelVovNumS2";
             this.chkTelVovNumS2.Text = "Tel vov num s2";
             // 
             // chkTelVovNumS1
             // 
-            this.chkTelVovNumS1.Location = new System.Drawing.Point(1056, 403);
+            this.chkTelVovNumS1.Location = new System.Drawing.Point(6, 351);
             this.chkTelVovNumS1.AutoSize = true;
             this.chkTelVovNumS1.Name = "chkTelVovNumS1";
             this.chkTelVovNumS1.Text = "Tel vov num s1";
             // 
             // cmbTelVocFS8
             // 
-            this.cmbTelVocFS8.Location = new System.Drawing.Point(1056, 426);
+            this.cmbTelVocFS8.Location = new System.Drawing.Point(6, 374);
             this.cmbTelVocFS8.Name = "cmbTelVocFS8";
             this.cmbTelVocFS8.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocFS7
             // 
-            this.cmbTelVocFS7.Location = new System.Drawing.Point(1056, 453);
+            this.cmbTelVocFS7.Location = new System.Drawing.Point(6, 401);
             this.cmbTelVocFS7.Name = "cmbTelVocFS7";
             this.cmbTelVocFS7.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocFS6
             // 
-            this.cmbTelVocFS6.Location = new System.Drawing.Point(1056, 480);
+            this.cmbTelVocFS6.Location = new System.Drawing.Point(6, 428);
             this.cmbTelVocFS6.Name = "cmbTelVocFS6";
             this.cmbTelVocFS6.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocFS5
             // 
-            this.cmbTelVocFS5.Location = new System.Drawing.Point(1056, 507);
+            this.cmbTelVocFS5.Location = new System.Drawing.Point(6, 455);
             this.cmbTelVocFS5.Name = "cmbTelVocFS5";
             this.cmbTelVocFS5.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocFS4
             // 
-            this.cmbTelVocFS4.Location = new System.Drawing.Point(1248, 6);
+            this.cmbTelVocFS4.Location = new System.Drawing.Point(6, 482);
             this.cmbTelVocFS4.Name = "cmbTelVocFS4";
             this.cmbTelVocFS4.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocFS3
             // 
-            this.cmbTelVocFS3.Location = new System.Drawing.Point(1248, 33);
+            this.cmbTelVocFS3.Location = new System.Drawing.Point(6, 509);
             this.cmbTelVocFS3.Name = "cmbTelVocFS3";
             this.cmbTelVocFS3.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocFS2
             // 
-            this.cmbTelVocFS2.Location = new System.Drawing.Point(1248, 60);
+            this.cmbTelVocFS2.Location = new System.Drawing.Point(198, 6);
             this.cmbTelVocFS2.Name = "cmbTelVocFS2";
             this.cmbTelVocFS2.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocFS1
             // 
-            this.cmbTelVocFS1.Location = new System.Drawing.Point(1248, 87);
+            this.cmbTelVocFS1.Location = new System.Drawing.Point(198, 33);
             this.cmbTelVocFS1.Name = "cmbTelVocFS1";
             this.cmbTelVocFS1.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocF8
             // 
-            this.cmbTelVocF8.Location = new System.Drawing.Point(1248, 114);
+            this.cmbTelVocF8.Location = new System.Drawing.Point(198, 60);
             this.cmbTelVocF8.Name = "cmbTelVocF8";
             this.cmbTelVocF8.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocF7
             // 
-            this.cmbTelVocF7.Location = new System.Drawing.Point(1248, 141);
+            this.cmbTelVocF7.Location = new System.Drawing.Point(198, 87);
             this.cmbTelVocF7.Name = "cmbTelVocF7";
             this.cmbTelVocF7.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocF6
             // 
-            this.cmbTelVocF6.Location = new System.Drawing.Point(1248, 168);
+            this.cmbTelVocF6.Location = new System.Drawing.Point(198, 114);
             this.cmbTelVocF6.Name = "cmbTelVocF6";
             this.cmbTelVocF6.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocF5
             // 
-            this.cmbTelVocF5.Location = new System.Drawing.Point(1248, 195);
+            this.cmbTelVocF5.Location = new System.Drawing.Point(198, 141);
             this.cmbTelVocF5.Name = "cmbTelVocF5";
             this.cmbTelVocF5.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocF4
             // 
-            this.cmbTelVocF4.Location = new System.Drawing.Point(1248, 222);
+            this.cmbTelVocF4.Location = new System.Drawing.Point(198, 168);
             this.cmbTelVocF4.Name = "cmbTelVocF4";
             this.cmbTelVocF4.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocF3
             // 
-            this.cmbTelVocF3.Location = new System.Drawing.Point(1248, 249);
+            this.cmbTelVocF3.Location = new System.Drawing.Point(198, 195);
             this.cmbTelVocF3.Name = "cmbTelVocF3";
             this.cmbTelVocF3.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocF2
             // 
-            this.cmbTelVocF2.Location = new System.Drawing.Point(1248, 276);
+            this.cmbTelVocF2.Location = new System.Drawing.Point(198, 222);
             this.cmbTelVocF2.Name = "cmbTelVocF2";
             this.cmbTelVocF2.Size = new System.Drawing.Size(160, 21);
             // 
             // cmbTelVocF1
             // 
-            this.cmbTelVocF1.Location = new System.Drawing.Point(1248, 324);
+            this.cmbTelVocF1.Location = new System.Drawing.Point(198, 270);
             this.cmbTelVocF1.Name = "cmbTelVocF1";
             this.cmbTelVocF1.Size = new System.Drawing.Size(160, 21);
             // 
             // lblNumSettFonia
             // 
-            this.lblNumSettFonia.Location = new System.Drawing.Point(1248, 303);
+            this.lblNumSettFonia.Location = new System.Drawing.Point(198, 249);
             this.lblNumSettFonia.AutoSize = true;
             this.lblNumSettFonia.Name = "lblNumSettFonia";
             this.lblNumSettFonia.Text = "Num sett fonia";
             // 
             // lblfoniasett
             // 
-            this.lblfoniasett.Location = new System.Drawing.Point(1248, 351);
+            this.lblfoniasett.Location = new System.Drawing.Point(198, 297);
             this.lblfoniasett.AutoSize = true;
             this.lblfoniasett.Name = "lblfoniasett";
             this.lblfoniasett.Text = "Lblfoniasett";
             // 
             // lblFoniaPres
             // 
-            this.lblFoniaPres.Location = new System.Drawing.Point(1248, 372);
+            this.lblFoniaPres.Location = new System.Drawing.Point(198, 318);
             this.lblFoniaPres.AutoSize = true;
             this.lblFoniaPres.Name = "lblFoniaPres";
             this.lblFoniaPres.Text = "Fonia pres";
@@ -8195,7 +8196,7 @@ namespace Bik3.Windows.Panels
             // 
             // chkOcComunicaStato
             // 
-            this.chkOcComunicaStato.Location = new System.Drawing.Point(1224, 138);
+            this.chkOcComunicaStato.Location = new System.Drawing.Point(1224, 117);
             this.chkOcComunicaStato.AutoSize = true;
             this.chkOcComunicaStato.Name = "chkOcComunicaStato";
             this.chkOcComunicaStato.Text = "Oc comunica stato";
@@ -9283,20 +9284,20 @@ namespace Bik3.Windows.Panels
             // 
             // numIntervalloLinkTestIp
             // 
-            this.numIntervalloLinkTestIp.Location = new System.Drawing.Point(564, 69);
+            this.numIntervalloLinkTestIp.Location = new System.Drawing.Point(564, 6);
             this.numIntervalloLinkTestIp.Name = "numIntervalloLinkTestIp";
             this.numIntervalloLinkTestIp.Size = new System.Drawing.Size(70, 20);
             // 
             // lblIntervalloLinkTestIp
             // 
-            this.lblIntervalloLinkTestIp.Location = new System.Drawing.Point(564, 48);
+            this.lblIntervalloLinkTestIp.Location = new System.Drawing.Point(372, 503);
             this.lblIntervalloLinkTestIp.AutoSize = true;
             this.lblIntervalloLinkTestIp.Name = "lblIntervalloLinkTestIp";
             this.lblIntervalloLinkTestIp.Text = "Intervallo link test ip";
             // 
             // lblCamWarning
             // 
-            this.lblCamWarning.Location = new System.Drawing.Point(564, 95);
+            this.lblCamWarning.Location = new System.Drawing.Point(564, 32);
             this.lblCamWarning.AutoSize = true;
             this.lblCamWarning.Name = "lblCamWarning";
             this.lblCamWarning.Text = "Cam warning";
@@ -9315,7 +9316,7 @@ namespace Bik3.Windows.Panels
             this.grpGprsWebIpSia2.Controls.Add(this.lblOpzPortA__2);
             this.grpGprsWebIpSia2.Controls.Add(this.txtOpzIPA2);
             this.grpGprsWebIpSia2.Controls.Add(this.lblOpzIPA__2);
-            this.grpGprsWebIpSia2.Location = new System.Drawing.Point(564, 116);
+            this.grpGprsWebIpSia2.Location = new System.Drawing.Point(564, 53);
             this.grpGprsWebIpSia2.Name = "grpGprsWebIpSia2";
             this.grpGprsWebIpSia2.Size = new System.Drawing.Size(162, 306);
             this.grpGprsWebIpSia2.Text = "Gprs web ip sia2";
@@ -11293,13 +11294,13 @@ namespace Bik3.Windows.Panels
             // 
             // qcmbOcIco
             // 
-            this.qcmbOcIco.Location = new System.Drawing.Point(1224, 182);
+            this.qcmbOcIco.Location = new System.Drawing.Point(1224, 161);
             this.qcmbOcIco.Name = "qcmbOcIco";
             this.qcmbOcIco.Size = new System.Drawing.Size(160, 21);
             // 
             // lblDomIco_0
             // 
-            this.lblDomIco_0.Location = new System.Drawing.Point(1224, 161);
+            this.lblDomIco_0.Location = new System.Drawing.Point(1224, 140);
             this.lblDomIco_0.AutoSize = true;
             this.lblDomIco_0.Name = "lblDomIco_0";
             this.lblDomIco_0.Text = "Dom ico 0";
@@ -11499,7 +11500,7 @@ namespace Bik3.Windows.Panels
             // 
             // pnlKeybBelgio
             // 
-            this.pnlKeybBelgio.Location = new System.Drawing.Point(238, 314);
+            this.pnlKeybBelgio.Location = new System.Drawing.Point(238, 156);
             this.pnlKeybBelgio.Name = "pnlKeybBelgio";
             this.pnlKeybBelgio.Size = new System.Drawing.Size(60, 30);
             this.pnlKeybBelgio.Visible = false;
@@ -11528,7 +11529,7 @@ namespace Bik3.Windows.Panels
             // 
             // chkTastieraAudioBelgio
             // 
-            this.chkTastieraAudioBelgio.Location = new System.Drawing.Point(238, 350);
+            this.chkTastieraAudioBelgio.Location = new System.Drawing.Point(238, 192);
             this.chkTastieraAudioBelgio.AutoSize = true;
             this.chkTastieraAudioBelgio.Name = "chkTastieraAudioBelgio";
             this.chkTastieraAudioBelgio.Text = "Tastiera audio belgio";
