@@ -8834,6 +8834,7 @@ namespace Bik3.Windows.Panels
             this.btnTestSooundSR.Name = "btnTestSooundSR";
             this.btnTestSooundSR.Size = new System.Drawing.Size(110, 23);
             this.btnTestSooundSR.Text = "Test soound sr";
+            this.btnTestSooundSR.Click += new System.EventHandler(this.btnTestSoundSirenaRadio_Click);
             // 
             // cmbPSireneWTipoSuono
             // 
