@@ -379,9 +379,10 @@ namespace Tests
                 ProtocolloA4 pa4 = new ProtocolloA4(sc);
                 Assert.Equal(1, ConnectionsTests.Connetti(pa4, 42, 162, 256, 0, 0));
                 ActiveForm af = (ActiveForm)bik3.GetActiveForm();
-                af.Show();
+                Form finestra = new Form { Size = new Size(1200, 760) };
                 ctrlProgrammaEE editor = new ctrlProgrammaEE(ee, pa4, af);
-                af.ShowPanel(editor);
+                finestra.Controls.Add(editor);
+                finestra.Show();
                 Scheda(editor, "tabPageZone");
                 Trova<ListBox>(editor, "lstZoneLogiche").SelectedIndex = 4;
                 Trova<ComboBox>(editor, "cmbZoneTipo").SelectedIndex = 1;
@@ -391,7 +392,7 @@ namespace Tests
                 Attendi(() => Trova<TabControl>(editor, "tabControlMain").Enabled);
 
                 // leaving SPOT compares the panel's CRC with the image's and, equal, saves it
-                af.Dispose();
+                finestra.Dispose();
                 Assert.Contains("Programmazione SPOT conclusa", finestre.Messaggi);
                 Bik3EEprom salvata = new Bik3EEprom(162);
                 Assert.True(salvata.LoadFromDB_Last(42, 162, 256));
