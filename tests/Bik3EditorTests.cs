@@ -31,12 +31,11 @@ namespace Tests
         /// </summary>
         private static Bik3Class Avvia(string porta = "")
         {
-            FoggyTests.NuovoDatabase();
+            MainParameters a = Bik3Tests.Ambiente(162, 256);
             string xml = Path.GetTempFileName();
             File.WriteAllText(xml, "<?xml version=\"1.0\"?><root><Connessione><Porta>" + porta + "</Porta></Connessione></root>");
-            QLog log = new QLog(Path.Combine(Path.GetTempPath(), "bik3test"), QLog.LOG_ROTATE.NESSUNO);
             Bik3Class bik3 = new Bik3Class();
-            bik3.Init(new MainParameters(42, 162, 256, log, new GestoreLingua(false), new GestoreSkin(log, "", ""), new QXml(xml), new Label(), ".\\Config\\"));
+            bik3.Init(new MainParameters(42, 162, 256, a.GestoreLog, a.GestoreLingua, a.GestoreSkin, new QXml(xml), a.LblTitleBar, ".\\Config\\"));
             return bik3;
         }
 

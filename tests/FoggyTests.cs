@@ -22,7 +22,7 @@ namespace Tests
             return ee;
         }
 
-        internal static void NuovoDatabase()
+        static void NuovoDatabase()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sqlite");
             Assert.True(GlobalQDB.ReadXML(QDBTests.InitXml("SQLite", "<driver>SQLITE3</driver><dbname>" + file + "</dbname><password></password>"), "SQLite"));
