@@ -26,8 +26,8 @@ namespace Tests
         private const string CENTRALE = "-tipo 162 -versione 256 -dimensione 16384 -cliente 42";
 
         /// <summary>
-        /// Bik3Class.Init for customer 42's panel 162 on a new database (so the default, empty
-        /// image); porta is the serial port init.xml names.
+        /// Bik3Class.Init for customer 42's panel 162 on a new database (so the default image);
+        /// porta is the serial port init.xml names.
         /// </summary>
         private static Bik3Class Avvia(string porta = "")
         {
@@ -36,6 +36,8 @@ namespace Tests
             File.WriteAllText(xml, "<?xml version=\"1.0\"?><root><Connessione><Porta>" + porta + "</Porta></Connessione></root>");
             Bik3Class bik3 = new Bik3Class();
             bik3.Init(new MainParameters(42, 162, 256, a.GestoreLog, a.GestoreLingua, a.GestoreSkin, new QXml(xml), a.LblTitleBar, ".\\Config\\"));
+            // as a panel's default image has it: the fire data count within its track bar's 5..35
+            ((Bik3EEprom)bik3.Eeprom).fire.i_sensori.FromInt(5);
             return bik3;
         }
 

@@ -1612,13 +1612,13 @@ namespace Bik3.Windows.Panels
             this.groupBox2.Controls.Add(this.qtrbarAssFumo);
             this.groupBox2.Controls.Add(this.pictureBox2);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(212, 119);
+            this.groupBox2.Size = new System.Drawing.Size(212, 134);
             // 
             // qtrbarAssFumo
             // 
             this.qtrbarAssFumo.Location = new System.Drawing.Point(6, 41);
             this.qtrbarAssFumo.Name = "qtrbarAssFumo";
-            this.qtrbarAssFumo.Size = new System.Drawing.Size(200, 30);
+            this.qtrbarAssFumo.Size = new System.Drawing.Size(200, 45);
             // 
             // label4
             // 
@@ -1629,14 +1629,14 @@ namespace Bik3.Windows.Panels
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(6, 77);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 92);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(32, 32);
             // 
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.pictureBox1);
-            this.groupBox1.Location = new System.Drawing.Point(6, 143);
+            this.groupBox1.Location = new System.Drawing.Point(6, 158);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(60, 62);
             // 
@@ -1656,15 +1656,15 @@ namespace Bik3.Windows.Panels
             this.groupBox3.Controls.Add(this.label6);
             this.groupBox3.Controls.Add(this.label7);
             this.groupBox3.Controls.Add(this.numInstallAutotesOra);
-            this.groupBox3.Location = new System.Drawing.Point(6, 211);
+            this.groupBox3.Location = new System.Drawing.Point(6, 226);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(212, 234);
+            this.groupBox3.Size = new System.Drawing.Size(212, 249);
             // 
             // qtrbaIntervalloAutoTest
             // 
             this.qtrbaIntervalloAutoTest.Location = new System.Drawing.Point(6, 41);
             this.qtrbaIntervalloAutoTest.Name = "qtrbaIntervalloAutoTest";
-            this.qtrbaIntervalloAutoTest.Size = new System.Drawing.Size(200, 30);
+            this.qtrbaIntervalloAutoTest.Size = new System.Drawing.Size(200, 45);
             // 
             // label5
             // 
@@ -1675,39 +1675,39 @@ namespace Bik3.Windows.Panels
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(6, 77);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 92);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(32, 32);
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(6, 115);
+            this.label8.Location = new System.Drawing.Point(6, 130);
             this.label8.AutoSize = true;
             this.label8.Name = "label8";
             this.label8.Text = "Install autotes min";
             // 
             // numInstallAutotesMin
             // 
-            this.numInstallAutotesMin.Location = new System.Drawing.Point(6, 136);
+            this.numInstallAutotesMin.Location = new System.Drawing.Point(6, 151);
             this.numInstallAutotesMin.Name = "numInstallAutotesMin";
             this.numInstallAutotesMin.Size = new System.Drawing.Size(70, 20);
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 183);
+            this.label7.Location = new System.Drawing.Point(6, 198);
             this.label7.AutoSize = true;
             this.label7.Name = "label7";
             this.label7.Text = "Install autotes ora";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(6, 162);
+            this.label6.Location = new System.Drawing.Point(6, 177);
             this.label6.AutoSize = true;
             this.label6.Name = "label6";
             // 
             // numInstallAutotesOra
             // 
-            this.numInstallAutotesOra.Location = new System.Drawing.Point(6, 204);
+            this.numInstallAutotesOra.Location = new System.Drawing.Point(6, 219);
             this.numInstallAutotesOra.Name = "numInstallAutotesOra";
             this.numInstallAutotesOra.Size = new System.Drawing.Size(70, 20);
             // 
@@ -3260,31 +3260,31 @@ namespace Bik3.Windows.Panels
             // 
             this.qtParUtTastiere.Location = new System.Drawing.Point(6, 425);
             this.qtParUtTastiere.Name = "qtParUtTastiere";
-            this.qtParUtTastiere.Size = new System.Drawing.Size(200, 30);
+            this.qtParUtTastiere.Size = new System.Drawing.Size(200, 45);
             // 
             // chkParUteRegolazione5
             // 
-            this.chkParUteRegolazione5.Location = new System.Drawing.Point(6, 461);
+            this.chkParUteRegolazione5.Location = new System.Drawing.Point(6, 476);
             this.chkParUteRegolazione5.AutoSize = true;
             this.chkParUteRegolazione5.Name = "chkParUteRegolazione5";
             this.chkParUteRegolazione5.Text = "Par ute regolazione5";
             // 
             // label104
             // 
-            this.label104.Location = new System.Drawing.Point(6, 484);
+            this.label104.Location = new System.Drawing.Point(6, 499);
             this.label104.AutoSize = true;
             this.label104.Name = "label104";
             this.label104.Text = "Par ut tastiere illum";
             // 
             // qtParUtTastiereIllum
             // 
-            this.qtParUtTastiereIllum.Location = new System.Drawing.Point(6, 505);
+            this.qtParUtTastiereIllum.Location = new System.Drawing.Point(218, 6);
             this.qtParUtTastiereIllum.Name = "qtParUtTastiereIllum";
-            this.qtParUtTastiereIllum.Size = new System.Drawing.Size(200, 30);
+            this.qtParUtTastiereIllum.Size = new System.Drawing.Size(200, 45);
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(218, 6);
+            this.label47.Location = new System.Drawing.Point(218, 57);
             this.label47.AutoSize = true;
             this.label47.Name = "label47";
             // 
@@ -4596,7 +4596,7 @@ namespace Bik3.Windows.Panels
             // 
             // lblDebugEEprom
             // 
-            this.lblDebugEEprom.Location = new System.Drawing.Point(218, 27);
+            this.lblDebugEEprom.Location = new System.Drawing.Point(218, 78);
             this.lblDebugEEprom.AutoSize = true;
             this.lblDebugEEprom.Name = "lblDebugEEprom";
             this.lblDebugEEprom.Text = "Debug EEPROM";
@@ -4604,7 +4604,7 @@ namespace Bik3.Windows.Panels
             // 
             // chkParUteRegolazione6
             // 
-            this.chkParUteRegolazione6.Location = new System.Drawing.Point(218, 48);
+            this.chkParUteRegolazione6.Location = new System.Drawing.Point(218, 99);
             this.chkParUteRegolazione6.AutoSize = true;
             this.chkParUteRegolazione6.Name = "chkParUteRegolazione6";
             this.chkParUteRegolazione6.Text = "Par ute regolazione6";
@@ -4621,7 +4621,7 @@ namespace Bik3.Windows.Panels
             // 
             this.panel20.Controls.Add(this.label144);
             this.panel20.Controls.Add(this.cmbParUScadSim);
-            this.panel20.Location = new System.Drawing.Point(218, 71);
+            this.panel20.Location = new System.Drawing.Point(218, 122);
             this.panel20.Name = "panel20";
             this.panel20.Size = new System.Drawing.Size(172, 58);
             // 
@@ -5381,7 +5381,7 @@ namespace Bik3.Windows.Panels
             // 
             // grpParUtentiXgsm
             // 
-            this.grpParUtentiXgsm.Location = new System.Drawing.Point(218, 135);
+            this.grpParUtentiXgsm.Location = new System.Drawing.Point(218, 186);
             this.grpParUtentiXgsm.Name = "grpParUtentiXgsm";
             this.grpParUtentiXgsm.Size = new System.Drawing.Size(60, 30);
             this.grpParUtentiXgsm.Text = "Par utenti xgsm";
@@ -5392,7 +5392,7 @@ namespace Bik3.Windows.Panels
             this.grpParUtentiXgsm485.Controls.Add(this.lblscadSimb);
             this.grpParUtentiXgsm485.Controls.Add(this.cmbParUScadSimA);
             this.grpParUtentiXgsm485.Controls.Add(this.lblscadSima);
-            this.grpParUtentiXgsm485.Location = new System.Drawing.Point(218, 171);
+            this.grpParUtentiXgsm485.Location = new System.Drawing.Point(218, 222);
             this.grpParUtentiXgsm485.Name = "grpParUtentiXgsm485";
             this.grpParUtentiXgsm485.Size = new System.Drawing.Size(172, 120);
             this.grpParUtentiXgsm485.Text = "Par utenti xgsm485";
