@@ -152,6 +152,9 @@ namespace CentraleSim
             byte[] d = p.Data;
             if (p.Cmd == FogSystemProtocol.IMPOSTA_ACCOUNT || p.Cmd == FogSystemProtocol.DISPOSITIVI)
                 return RispondiFoggy(p);
+            byte[] radio = RispondiAggiornamentoRadio(p);
+            if (radio != null)
+                return radio;
             if (p.Cmd == CmdCode.CONNESSIONE)
                 return Connessione((int)Numero(d, 0, 4), (int)Numero(d, 4, 2), (int)Numero(d, 6, 2), (int)Numero(d, 8, 4), (int)Numero(d, 12, 4));
             if (!autenticato)
