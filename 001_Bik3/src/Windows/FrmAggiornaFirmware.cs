@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 
@@ -18,22 +16,6 @@ namespace Bik3.Windows
         /// titles and messages.
         /// </summary>
         private static string _TL(string s) { return Bik3Class.mainP.GestoreLingua.GetStaticTranslation(s); }
-
-        /// <summary>
-        /// The serial ports WMI lists. Where WMI is missing (Mono) there are none, so the search
-        /// ends in the "not found" message.
-        /// </summary>
-        private static IEnumerable<ManagementObject> PorteSeriali(ManagementObjectSearcher searcher)
-        {
-            try
-            {
-                return searcher.Get().Cast<ManagementObject>().ToList();
-            }
-            catch (NotImplementedException)
-            {
-                return new ManagementObject[0];
-            }
-        }
         public FrmAggiornaFirmware()
         {
             InitializeComponent();
@@ -77,7 +59,7 @@ namespace Bik3.Windows
             // dialog opened is still found.
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_SerialPort");
             string usbStr = "";
-            foreach (ManagementObject queryObj in PorteSeriali(searcher))
+            foreach (ManagementObject queryObj in searcher.Get())
             {
                 try
                 {
@@ -216,7 +198,7 @@ namespace Bik3.Windows
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_SerialPort");
                 string usbStr = "";
-                foreach (ManagementObject queryObj in PorteSeriali(searcher))
+                foreach (ManagementObject queryObj in searcher.Get())
                 {
                     try
                     {
@@ -347,7 +329,7 @@ namespace Bik3.Windows
             string raptor = Bik3Class.mainP.MainXml.GetXmlValue("USB_DRIVER.RAPTOR");
             string ice = Bik3Class.mainP.MainXml.GetXmlValue("USB_DRIVER.ICE");
 
-            foreach (ManagementObject queryObj in PorteSeriali(searcher))
+            foreach (ManagementObject queryObj in searcher.Get())
             {
                 try
                 {
@@ -437,7 +419,7 @@ namespace Bik3.Windows
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_SerialPort");
                 string usbStr = "";
-                foreach (ManagementObject queryObj in PorteSeriali(searcher))
+                foreach (ManagementObject queryObj in searcher.Get())
                 {
                     try
                     {
@@ -555,7 +537,7 @@ namespace Bik3.Windows
             string norlenor = Bik3Class.mainP.MainXml.GetXmlValue("USB_DRIVER.NORLENOR");
  
 
-            foreach (ManagementObject queryObj in PorteSeriali(searcher))
+            foreach (ManagementObject queryObj in searcher.Get())
             {
                 try
                 {
