@@ -8,7 +8,6 @@ using QConvert = CalvaTix.QConvert;
 using CalvaTix.QDB3;
 using CoreLib.Connections;
 using static CoreLib.Class.Utils;
-using Raptor.Log;
 using CoreLib.EEProm;
 using Xtream.EEprom;
 using Xtream;
