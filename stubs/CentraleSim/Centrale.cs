@@ -100,11 +100,11 @@ namespace CentraleSim
                 PacchettoA4 p = Leggi(linea, 1000, scartati);
                 if (modem && scartati.ToString().Contains("+++"))
                     online = false;
-                if (p == null || p.Dst != indirizzo)
+                if (p == null || (p.Dst != indirizzo && Dispositivo(p) == null))
                     continue;
                 byte[] risposta = Rispondi(p);
                 if (risposta != null)
-                    linea.Send(new PacchettoA4(indirizzo, p.Src, p.Cmd, risposta).ToByteArray());
+                    linea.Send(new PacchettoA4(p.Dst, p.Src, p.Cmd, risposta).ToByteArray());
             }
         }
 
@@ -152,10 +152,15 @@ namespace CentraleSim
             byte[] d = p.Data;
             if (p.Cmd == FogSystemProtocol.IMPOSTA_ACCOUNT || p.Cmd == FogSystemProtocol.DISPOSITIVI)
                 return RispondiFoggy(p);
+            byte[] radio = RispondiAggiornamentoRadio(p);
+            if (radio != null)
+                return radio;
             if (p.Cmd == CmdCode.CONNESSIONE)
                 return Connessione((int)Numero(d, 0, 4), (int)Numero(d, 4, 2), (int)Numero(d, 6, 2), (int)Numero(d, 8, 4), (int)Numero(d, 12, 4));
             if (!autenticato)
                 return null;
+            if (p.Cmd >= CmdCode.NORLENOR_READ_DEVICE_TYPE)
+                return RispondiNorleNor(p);
             byte[] datiSensori = RispondiSensori(p);
             if (datiSensori != null)
                 return datiSensori;
