@@ -18,7 +18,8 @@ namespace Tests
     /// <summary>
     /// Starts the real Program.Main in a new working folder that holds the data files shipped
     /// beside the exe, and drives its forms through Invoke. Every start runs on one UI thread
-    /// (Mono's WinForms posts BackgroundWorker progress to the first UI thread).
+    /// (Mono's WinForms posts BackgroundWorker progress to the first UI thread); between starts it
+    /// keeps handling what is posted to it, e.g. by the other tests' forms.
     /// </summary>
     sealed class Avvio : IDisposable
     {
@@ -27,7 +28,7 @@ namespace Tests
 
         static Thread Avvia()
         {
-            Thread t = new Thread(() => { foreach (Action a in coda.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            Thread t = new Thread(() => { while (true) if (coda.TryTake(out Action a, 20)) a(); else Application.DoEvents(); }) { IsBackground = true };
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             return t;
@@ -58,6 +59,7 @@ namespace Tests
                     // Windows left open (the licence notice) go with this run.
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                     qui.Dispose();
+                    SynchronizationContext.SetSynchronizationContext(null);
                     WindowsFormsSynchronizationContext.AutoInstall = auto;
                     finito.Set();
                 }
