@@ -1,6 +1,7 @@
 using CoreLib.EEProm;
 using CalvaTix;
 using CalvaTix.QDB3;
+using QConvert = CalvaTix.QConvert;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -364,9 +365,9 @@ namespace Jalranex.Wixard
 
                     BITMAP8.SetAsciiString(eeprom.stringhe_person.zona[j_zona], GetStringSubValue(WixardMain.ValuesKey.ZoneName, nome_key));
 
-                    // Bit 0 of the hardware attributes is set for an empty connection answer and
-                    // for types 24, 9 and 25. Any other connection answer clears it.
-                    if ((GetStringValue(WixardMain.ValuesKey.ZoneCollegamento) == "") || (type == 24) || (type == 9) || (type == 25))
+                    // Bit 0 of the hardware attributes (double balancing) is set for an empty or
+                    // "2R" connection answer and for types 24, 9 and 25. "1R" clears it.
+                    if ((GetStringValue(WixardMain.ValuesKey.ZoneCollegamento) == "") || (GetStringValue(WixardMain.ValuesKey.ZoneCollegamento) == "2R") || (type == 24) || (type == 9) || (type == 25))
                         eeprom.dati_zona[j_zona].attributi_hw.SetAt(0, true);
                     else eeprom.dati_zona[j_zona].attributi_hw.SetAt(0, false);
 
@@ -660,11 +661,10 @@ namespace Jalranex.Wixard
                     string num = GetStringSubValue(WixardMain.ValuesKey.TelParam, "num" + j);
                     BITMAP8.SetCrossNibbleNoPAdNumericString(eeprom.ntel[j].numero, num);
 
-                    // PadLeft never shortens a string, so the account always has at least six
-                    // characters and the check below always passes. A shorter account gets leading
-                    // zeros, so "123" becomes "000123".
+                    // A shorter account gets leading zeros, so "123" becomes "000123". A number
+                    // with no account keeps the default ones.
                     string account = GetStringSubValue(WixardMain.ValuesKey.TelParam, "account" + j).PadLeft(6, '0');
-                    if (account != "")
+                    if (GetStringSubValue(WixardMain.ValuesKey.TelParam, "account" + j) != "")
                         foreach (Xtream.EEprom.CustomBitmaps.Settore_account sa in eeprom.ntel[j].settore_account)
                         {
                             // Every sector/account entry of the number gets the same account, and
@@ -1140,9 +1140,10 @@ namespace Jalranex.Wixard
                     eeprom.zona[j_zona].accensioni.SetAt(1, false);
                     eeprom.zona[j_zona].accensioni.SetAt(2, false);
                     eeprom.zona[j_zona].accensioni.SetAt(3, false);
-                    // Both partial switch-on answers are always read here, whatever the "all"
-                    // answer or the count.
-                    for (int j = 0; j < 2; j++)
+                    // As on Xtream, only the partial switch-ons chosen are read (a count of 0
+                    // counts as 1).
+                    int numAccensioni = GetBoolValue(WixardMain.ValuesKey.AccensioniAll) ? 0 : Math.Max(GetIntValue(WixardMain.ValuesKey.AccensioniNum), 1);
+                    for (int j = 0; j < numAccensioni; j++)
                     {
                         string accensione = "s" + j + "_z" + key;
                         bool valStato = GetBoolSubValue(WixardMain.ValuesKey.AccensioniZone, accensione);
@@ -1373,7 +1374,7 @@ namespace Jalranex.Wixard
                     BITMAP8.SetCrossNibbleNoPAdNumericString(eeprom.tel_numero[j], num);
 
                     string account = GetStringSubValue(WixardMain.ValuesKey.TelParam, "account" + j).PadLeft(6, '0');
-                    if (account != "")
+                    if (GetStringSubValue(WixardMain.ValuesKey.TelParam, "account" + j) != "")
                         foreach (Bik3.EEprom.CustomBitmaps.Settore_account sa in eeprom.ntel[j].settore_account)
                             BITMAP8.SetCrossNibbleNumericAnd_A_F_String(sa.account, account);
 
@@ -1822,7 +1823,8 @@ namespace Jalranex.Wixard
                     eeprom.zona[j_zona].accensioni.SetAt(1, false);
                     eeprom.zona[j_zona].accensioni.SetAt(2, false);
                     eeprom.zona[j_zona].accensioni.SetAt(3, false);
-                    for (int j = 0; j < 2; j++)
+                    int numAccensioni = GetBoolValue(WixardMain.ValuesKey.AccensioniAll) ? 0 : Math.Max(GetIntValue(WixardMain.ValuesKey.AccensioniNum), 1);
+                    for (int j = 0; j < numAccensioni; j++)
                     {
                         string accensione = "s" + j + "_z" + key;
                         bool valStato = GetBoolSubValue(WixardMain.ValuesKey.AccensioniZone, accensione);
@@ -2039,7 +2041,7 @@ namespace Jalranex.Wixard
                     BITMAP8.SetCrossNibbleNoPAdNumericString(eeprom.tel_numero[j], num);
 
                     string account = GetStringSubValue(WixardMain.ValuesKey.TelParam, "account" + j).PadLeft(6, '0');
-                    if (account != "")
+                    if (GetStringSubValue(WixardMain.ValuesKey.TelParam, "account" + j) != "")
                         foreach (Raptor.EEprom.CustomBitmaps.Settore_account sa in eeprom.ntel[j].settore_account)
                             BITMAP8.SetCrossNibbleNumericAnd_A_F_String(sa.account, account);
 
@@ -2194,9 +2196,7 @@ namespace Jalranex.Wixard
             byte[] datiSens = eeprom.GetDatiSensoriAsArray();
 
             int numSireneWL = GetIntValue(WixardMain.ValuesKey.NumeroSireneRadio);
-            // The loop runs from 0 up to and including the count, so entry 0 is always written,
-            // even when the count is 0.
-            for (int j = 0; j <= numSireneWL; j++)
+            for (int j = 0; j < numSireneWL; j++)
             {
                 // The sensor block stores Raptor wireless sirens at index j+128, and their answer
                 // keys use that same number, for example "param_128_".

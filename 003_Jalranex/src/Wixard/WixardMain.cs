@@ -6,6 +6,7 @@ using System.Management;
 using System.Text;
 using System.Windows.Forms;
 using CalvaTix.QDB3;
+using QConvert = CalvaTix.QConvert;
 using CalvaTix;
 
 using Jalranex.Class;
@@ -520,8 +521,6 @@ namespace Jalranex.Wixard
             // shown.
             if (GetValue(ValuesKey.CodiceCliente) != "" && GetValue(ValuesKey.CodiceCentrale) != "")
             {
-                last_hash = GetValuesHash();
-
                 using (QDB d = new QDB())
                 {
                     // The delete and the insert share one transaction, so a failed insert also
@@ -566,6 +565,8 @@ namespace Jalranex.Wixard
                         p.Add("SensoriListRaptor", CoreLib.Class.Utils.DictIntByteArrayToString(wxEep.GetEEprom(true).GetDatiSensoriRaptor()));
                     }
                     p.Add("ExtraInfo", ValuesToString());
+                    // Taken after the image is built, as building it may set versioneEepromSync.
+                    last_hash = GetValuesHash();
 
                     if (d.Insert("log_eeprom_centrali", p))
                     {
@@ -866,6 +867,10 @@ namespace Jalranex.Wixard
         {
             PageName pr = PageName.NONE;
             PageName nx = PageName.NONE;
+            // Esprit, Raptor and Capture always get the key/tag page. Other centrals get it with
+            // more than one activator or a radio satellite.
+            bool chiaviTag = isEsprit || isRaptor || isCapture ||
+                QConvert.GetIntOrZero(GetValue(ValuesKey.NumeroAttivatori)) > 1 || hasSatRadio();
             // Routing rule: when a forward branch is changed, the backward branch on the target
             // page has to be changed to match. Otherwise Prev can land on a page that was never
             // shown.
@@ -895,7 +900,7 @@ namespace Jalranex.Wixard
                     break;
                 case PageName.CLIENTI: nx = PageName.NEW_CLI; pr = PageName.ANAGRAFICA; break;
                 case PageName.ANAGRAFICA:
-                    nx = PageName.CLIENTI;
+                    nx = GetValue(ValuesKey.CreaNewCli) == "0" ? PageName.CLIENTI : PageName.NEW_CLI;
                     // isRaptorLC is also true for the Esprit EGB64 code. That central therefore
                     // goes straight to SETTORI and is treated as both Esprit and RaptorLC in every
                     // later branch.
@@ -934,7 +939,7 @@ namespace Jalranex.Wixard
                 case PageName.SETTORI:
                     // Goes back to the page each family reaches SETTORI from: RaptorLC from
                     // ANAGRAFICA, Esprit from TASTIERE.
-                    if (isCapture || isRaptor || isEsprit)
+                    if (isRaptor || isEsprit)
                     {
                         if (isRaptorLC) nx = PageName.ANAGRAFICA;
                         else if (isEsprit) nx = PageName.TASTIERE;
@@ -959,15 +964,16 @@ namespace Jalranex.Wixard
                     break;
                 case PageName.ZONE_WIRELESS_PARAM:
                     nx = PageName.ZONE_NOMI;
-                    // RaptorLC skips the zone wiring page, and ZONE_TYPE goes back to ZONE_NOMI to
-                    // match.
+                    // RaptorLC skips the zone wiring page, and ZONE_TYPE goes back here to match.
                     if (isRaptorLC) pr = PageName.ZONE_TYPE;
                     else pr = PageName.ZONE_COLLEGAMENTO;
                     break;
-                case PageName.ZONE_COLLEGAMENTO: nx = PageName.ZONE_NOMI; pr = PageName.ZONE_TYPE; break;
+                case PageName.ZONE_COLLEGAMENTO:
+                    nx = GetZoneWirelessAbilitate().Count > 0 ? PageName.ZONE_WIRELESS_PARAM : PageName.ZONE_NOMI;
+                    pr = PageName.ZONE_TYPE; break;
                 case PageName.ZONE_TYPE:
                     {
-                        if (isRaptorLC) nx = PageName.ZONE_NOMI;
+                        if (isRaptorLC && GetZoneWirelessAbilitate().Count > 0) nx = PageName.ZONE_WIRELESS_PARAM;
                         else nx = PageName.ZONE_COLLEGAMENTO;
 
                         pr = PageName.ZONE_TYPE2;
@@ -1015,7 +1021,7 @@ namespace Jalranex.Wixard
                         if (QConvert.GetIntOrZero(GetValue(ValuesKey.NumeroSettori)) > 1)
                             nx = PageName.TASTIERE_SETTORI;
                         else
-                            nx = PageName.ZONE_TYPE;
+                            nx = PageName.ZONE_TYPE2;
                     }
                     // AccensioniAll 0 leads through the arming count and sub pages. Any other
                     // value jumps to users.
@@ -1046,10 +1052,7 @@ namespace Jalranex.Wixard
                 case PageName.UTENTI_CODICI:
                     {
                         nx = PageName.UTENTI_NUM;
-                        // Esprit, Raptor and Capture always get the key/tag page. Other centrals
-                        // get it with more than one activator or a radio satellite.
-                        if (isEsprit || isRaptor || isCapture ||
-                            QConvert.GetIntOrZero(GetValue(ValuesKey.NumeroAttivatori)) > 1 || hasSatRadio())
+                        if (chiaviTag)
                             pr = PageName.CHIAVI_TAG;
                         else if (QConvert.GetIntOrZero(GetValue(ValuesKey.NumeroSettori)) > 1)
                             pr = PageName.UTENTI_SETTORI;
@@ -1069,7 +1072,7 @@ namespace Jalranex.Wixard
                     }
                     break;
                 case PageName.UTENTI_SETTORI:
-                    nx = PageName.UTENTI_CODICI;
+                    nx = chiaviTag ? PageName.CHIAVI_TAG : PageName.UTENTI_CODICI;
                     pr = PageName.OC_ABILITAZIONE;
                     break;
                 case PageName.OC_ABILITAZIONE:
@@ -1077,7 +1080,7 @@ namespace Jalranex.Wixard
                         if (QConvert.GetIntOrZero(GetValue(ValuesKey.NumeroSettori)) > 1)
                             nx = PageName.UTENTI_SETTORI;
                         else
-                            nx = PageName.UTENTI_CODICI;
+                            nx = chiaviTag ? PageName.CHIAVI_TAG : PageName.UTENTI_CODICI;
                     }
                     // Output pages are shown only when OCAbilitazione is exactly 1.
                     if (QConvert.GetIntOrZero(GetValue(ValuesKey.OCAbilitazione)) == 1)
@@ -1098,12 +1101,7 @@ namespace Jalranex.Wixard
                 case PageName.TEL_ENABLE:
                     {
                         if (QConvert.GetIntOrZero(GetValue(ValuesKey.OCAbilitazione)) == 0)
-                        {
-                            if (isRaptorLC)
-                                nx = PageName.UTENTI_CODICI;
-                            else
-                                nx = PageName.OC_ABILITAZIONE;
-                        }
+                            nx = PageName.OC_ABILITAZIONE;
                         else nx = PageName.OC_TEMPI;
                     }
                     if (QConvert.GetIntOrZero(GetValue(ValuesKey.TelefonicoEnable)) == 1)
@@ -1265,14 +1263,21 @@ namespace Jalranex.Wixard
                     break;
                 case PageName.SIRENE_RADIO_NUM:
                     {
-                        // RaptorLC and Esprit reached radio sirens from the telephone pages, so
-                        // Prev returns there.
-                        if (isRaptorLC || isEsprit)
+                        // RaptorLC reached radio sirens from the telephone pages and Esprit EG64
+                        // from the app pages, so Prev returns there.
+                        if (isRaptorLC)
                         {
                             if (QConvert.GetIntOrZero(GetValue(ValuesKey.TelefonicoEnable)) == 0)
                                 nx = PageName.TEL_ENABLE;
                             else
                                 nx = PageName.TEL_PARAM;
+                        }
+                        else if (isEsprit)
+                        {
+                            if (QConvert.GetIntOrZero(GetValue(ValuesKey.SyvolorEnable)) == 1)
+                                nx = PageName.SYVOLOR_EWEB;
+                            else
+                                nx = PageName.SYVOLOR_ENABLE;
                         }
                         else
                         {
@@ -1280,11 +1285,7 @@ namespace Jalranex.Wixard
                                 nx = PageName.SIRENE_ENABLE;
                             else if (QConvert.GetIntOrZero(GetValue(ValuesKey.SireneEnableSound)) == 1)
                                 nx = PageName.SIRENE_SOUND_PARAM;
-                            else if (QConvert.GetIntOrZero(GetValue(ValuesKey.SireneAccesoSpento)) == 1)
-                                nx = PageName.SIRENE_ACCESO_SPENTO_PARAM;
-                            else if (QConvert.GetIntOrZero(GetValue(ValuesKey.SireneEnable)) == 1)
-                                nx = PageName.SIRENE_NUM;
-                            else nx = PageName.SIRENE_ENABLE;
+                            else nx = PageName.SIRENE_ENABLE_SOUND;
                         }
                     }
                     if (QConvert.GetIntOrZero(GetValue(ValuesKey.NumeroSireneRadio)) > 0)
@@ -1314,15 +1315,21 @@ namespace Jalranex.Wixard
                     break;
                 case PageName.INSTALLATORE:
                     {
-                        if (isRaptor)
+                        // Fenice comes from the last app page shown, every other family from the
+                        // radio sirens.
+                        if (isFenice)
                         {
-                            if (QConvert.GetIntOrZero(GetValue(ValuesKey.NumeroSireneRadio)) > 0)
-                                nx = PageName.SIRENE_RADIO_PARAM;
+                            if (QConvert.GetIntOrZero(GetValue(ValuesKey.SyvolorEnable)) != 1)
+                                nx = PageName.SYVOLOR_ENABLE;
+                            else if (QConvert.GetIntOrZero(GetValue(ValuesKey.SyvolorEweb)) != 1)
+                                nx = PageName.SYVOLOR_EWEB;
                             else
-                                nx = PageName.SIRENE_RADIO_NUM;
+                                nx = PageName.SYVOLOR_WIFI;
                         }
+                        else if (QConvert.GetIntOrZero(GetValue(ValuesKey.NumeroSireneRadio)) > 0)
+                            nx = PageName.SIRENE_RADIO_PARAM;
                         else
-                            nx = PageName.SYVOLOR_ENABLE;
+                            nx = PageName.SIRENE_RADIO_NUM;
                         pr = PageName.RIEPILOGO;
                     }
                     break;

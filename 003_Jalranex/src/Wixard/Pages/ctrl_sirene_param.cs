@@ -6,7 +6,7 @@ using Xtream;
 using Bik3;
 using System.IO;
 using CoreLib.Class;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using CoreLib.EEProm;
 
 namespace Jalranex.Wixard.Pages
@@ -69,10 +69,12 @@ namespace Jalranex.Wixard.Pages
             LoadComboParams();
 
             //rilevo se č presente un sensore congruo
-            Int32 indexOfType = ns + 128;
+            // Where the image builders put the siren's model byte: ns itself (already 128+i) on
+            // Raptor and Esprit, offset 32 of its satellite's 48-byte block elsewhere.
+            Int32 indexOfType = ns;
             if (frmWix.isXtream || frmWix.isFenice || frmWix.isCapture)
             {
-                indexOfType = (ns * 48) + 32;
+                indexOfType = (CalvaTix.QConvert.GetIntOrZero(frmWix.GetSubValue(WixardMain.ValuesKey.SensType, "sat_sir_" + ns)) * 48) + 32;
             }
 
             byte[] array_wld = null;
@@ -95,12 +97,10 @@ namespace Jalranex.Wixard.Pages
             {
             }
 
-            // The recorded model byte sits at indexOfType - 1, and it is compared as a decimal
-            // string against the stored type. For example, ns = 2 reads index 129 on Raptor and
-            // index 127 (2*48 + 31) on Xtream, Fenice and Capture.
-            if (array_wld != null && array_wld.Length > (indexOfType - 1) && wltpSirena != array_wld[indexOfType - 1].ToString())
+            // The recorded model byte is compared as a decimal string against the stored type.
+            if (array_wld != null && array_wld.Length > indexOfType && wltpSirena != array_wld[indexOfType].ToString())
             {
-                Int32 value = array_wld[indexOfType - 1];
+                Int32 value = array_wld[indexOfType];
                 string name = value.ToString();
                 if (HT_SIRENEW_NAME.ContainsKey(value))
                 {

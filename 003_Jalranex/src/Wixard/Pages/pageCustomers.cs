@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using CalvaTix;
 using CalvaTix.QDB3;
+using QConvert = CalvaTix.QConvert;
 
 namespace Jalranex.Wixard.Pages
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using CalvaTix;
 
 namespace Jalranex.Wixard.Pages
@@ -320,7 +320,7 @@ namespace Jalranex.Wixard.Pages
                     if (s_esp == "13" || s_esp == "21" || s_esp == "20")
                     {
                         frmWix.SetNextButtonStatus(false);
-                        MessageBox.Show(_TL("XSat WS4 Video deve apparire prima delle periferische di altro tipo"),
+                        MessageBox.Show(_TL("Si può collegare una sola espansione tra XGSM485, PWCPT e C8"),
                             _TL("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Jalranex.Lang;
 using CalvaTix;
 using QPrintFacility;
-using NorleNor;
 
 namespace Jalranex.Wixard.Pages
 {
@@ -337,7 +335,7 @@ namespace Jalranex.Wixard.Pages
 			int n_codici = QConvert.GetIntOrZero(frmWix.GetValue(WixardMain.ValuesKey.ChiaviTagNumero));
 			AddListItems(g_id, _TL("Numero di chiavi/tag installati"), n_codici.ToString());
 			for (int i=0; i<n_codici; i++) {
-				string v_code = frmWix.GetSubValue(WixardMain.ValuesKey.ChiaviTagCodici, "code_" + i);
+				string v_code = frmWix.GetSubValue(WixardMain.ValuesKey.ChiaviTagCodici, "tag" + i);
 				AddListItems(g_id, _TL("Chiave/tag") + " " + (i+1), v_code);
 
 				int n_utenti = QConvert.GetIntOrZero(frmWix.GetValue(WixardMain.ValuesKey.UtentiNum));
@@ -493,9 +491,10 @@ namespace Jalranex.Wixard.Pages
                 }
                 for (int i=0; i<n_sir; i++) {
                     AddListItems(g_id, _TL("Sirena Radio") + " " + (i+1), "");
-                    // Radio siren types are stored in the sensor type slots starting at 128, so
-                    // siren i reads "type_" + (128 + i).
-                    int id_sire_w = CalvaTix.QDB3.QConvert.GetIntOrZero(frmWix.GetSubValue(WixardMain.ValuesKey.SensType, "type_" + (i + 128)));
+                    // Radio siren types are stored under "type_sir_" + i on Xtream, Fenice and
+                    // Capture, and in the sensor type slots from 128 ("type_" + (128 + i)) elsewhere.
+                    string key_sir = (frmWix.isXtream || frmWix.isFenice || frmWix.isCapture) ? "type_sir_" + i : "type_" + (i + 128);
+                    int id_sire_w = CalvaTix.QDB3.QConvert.GetIntOrZero(frmWix.GetSubValue(WixardMain.ValuesKey.SensType, key_sir));
                     // A model row is added only when the id is in the Raptor name table. The name
                     // shown comes from the table for the current panel family.
                     if (Sirene_nomi_raptor.ContainsKey(id_sire_w)) {
@@ -794,9 +793,11 @@ namespace Jalranex.Wixard.Pages
 						page.Orientation = PdfSharp.PageOrientation.Landscape;
 					PdfSharp.Drawing.XGraphics graph = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
 					graph.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.HighQuality;
-					graph.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-					PdfSharp.Drawing.XImage img = PdfSharp.Drawing.XImage.FromGdiPlusImage(tempBitmap);
-					graph.DrawImage(img, new System.Drawing.Rectangle(0, 0, (int)page.Width.Point, (int)page.Height.Point));
+					// PDFsharp's core build takes the frame as a PNG stream.
+					System.IO.MemoryStream png = new System.IO.MemoryStream();
+					tempBitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+					PdfSharp.Drawing.XImage img = PdfSharp.Drawing.XImage.FromStream(png);
+					graph.DrawImage(img, new PdfSharp.Drawing.XRect(0, 0, (int)page.Width.Point, (int)page.Height.Point));
 					tempBitmap.Dispose();
 				}
 				tiff_image.Dispose();

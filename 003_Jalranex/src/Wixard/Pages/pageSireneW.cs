@@ -5,11 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CalvaTix;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using CoreLib.Class;
 using Raptor;
 using Jalranex.Wixard.Pages;
-using CalvaTix.Utility;
 using Xtream;
 
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CalvaTix;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 
 namespace Jalranex.Wixard.Pages {
     /// <summary>

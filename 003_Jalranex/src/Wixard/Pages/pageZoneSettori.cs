@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CoreLib.Class.Utils;
+using static CoreLib.Class.Utils;
 using CalvaTix;
 using Jalranex.Wixard;
 
