@@ -1822,7 +1822,11 @@ namespace Jalranex.Wixard
             ManagementObjectSearcher mosPorts = new ManagementObjectSearcher(
             "select * from Win32_SerialPort");
             string comp = "";
-            foreach (ManagementObject mo in mosPorts.Get())
+            ManagementObjectCollection porte;
+            // Mono has no WMI: no port is found, and ATTESA_USB goes on to INFO_USB.
+            try { porte = mosPorts.Get(); }
+            catch (NotImplementedException) { return null; }
+            foreach (ManagementObject mo in porte)
             {
                 // A port whose properties cannot be read is skipped without stopping the scan.
                 try
