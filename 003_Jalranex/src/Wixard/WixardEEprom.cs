@@ -987,9 +987,9 @@ namespace Jalranex.Wixard
                     String ZONE_TYPE_TEMPORIZZATA = _TL("Temporizzata");
                     String ZONE_TYPE_LINE24H = _TL("Linea 24h");
 
-                    Bik3.Class.GestoreZone.PosizioniZona tipoPosizione = Bik3.Class.GestoreZone.PosizioniZona.Scheda;
-                    if (type == -1) tipoPosizione = Bik3.Class.GestoreZone.PosizioniZona.Perif;
-                    else if (type == -2) tipoPosizione = Bik3.Class.GestoreZone.PosizioniZona.Wireless;
+                    Bik3.Class.GestoreZone.PosizioniZona tipoPosizione = Bik3.Class.GestoreZone.PosizioniZona.SATELLITE;
+                    if (type == -1) tipoPosizione = Bik3.Class.GestoreZone.PosizioniZona.CENTRALE;
+                    else if (type == -2) tipoPosizione = Bik3.Class.GestoreZone.PosizioniZona.TASTIERA;
                     int zona = Bik3.Class.GestoreZone.GetIndirizzoFisico(tipoPosizione, exp, morsa, false);
 
                     eeprom.zona[j_zona].zona_fisica.IntValue = zona;
@@ -1299,9 +1299,9 @@ namespace Jalranex.Wixard
                     int oc_tcm1 = numOC + 1;
                     if (oc_tcm1 < eeprom.oc.Length)
                     {
-                        eeprom.oc[oc_tcm].oc_fisico.IntValue = Bik3.Class.GestoreOc.GetIndirizzoFisico(Bik3.Class.GestoreOc.PosizioniOc.Pannello, i + 1, 3);
+                        eeprom.oc[oc_tcm].oc_fisico.IntValue = Bik3.Class.GestoreOc.GetIndirizzoFisico(Bik3.Class.GestoreOc.PosizioniOc.SATELLITE, i + 1, 3);
 
-                        eeprom.oc[oc_tcm1].oc_fisico.IntValue = Bik3.Class.GestoreOc.GetIndirizzoFisico(Bik3.Class.GestoreOc.PosizioniOc.Pannello, i + 1, 4);
+                        eeprom.oc[oc_tcm1].oc_fisico.IntValue = Bik3.Class.GestoreOc.GetIndirizzoFisico(Bik3.Class.GestoreOc.PosizioniOc.SATELLITE, i + 1, 4);
 
                         // The first TCM output gets mode bits 0 to 3 and the second gets only bit
                         // 4, so the two outputs react to separate events.
