@@ -292,8 +292,9 @@ namespace QPrintFacility {
 			// An empty page list gives no bitmaps, and the method reports false without creating
 			// the file.
 			if (bitmap_array==null || bitmap_array.Length<=0) return false;
+			StreamWriter fs=null;
 			try {
-				StreamWriter fs=new StreamWriter(out_file);
+				fs=new StreamWriter(out_file);
 				ImageCodecInfo info=null;
 				Encoder enc=Encoder.SaveFlag;
 				foreach (ImageCodecInfo ice in ImageCodecInfo.GetImageEncoders()) 
@@ -323,12 +324,56 @@ namespace QPrintFacility {
 				save_bmap.SaveAdd(ep);
 				fs.Close();
             return true;
+			} catch(NotImplementedException) {
+				// Mono's GDI+ cannot add frames to a TIFF (SaveAdd): the pages are written here
+				// instead, uncompressed.
+				fs.Close();
+				ScriviTiffMultiPagina(out_file, bitmap_array);
+				return true;
 			} catch(Exception x) {
 				Console.WriteLine("Errore su stampa PrintToMultiPageTiff: "+x.Message);
             return false;
          }
 		}
 		
+		/// <summary>
+		/// A baseline TIFF (little-endian, 8-bit RGB, one strip) with one image per page.
+		/// </summary>
+		private static void ScriviTiffMultiPagina(string out_file, Bitmap[] pagine) {
+			using (BinaryWriter w=new BinaryWriter(File.Create(out_file))) {
+				w.Write(new byte[] { 0x49, 0x49, 42, 0 });
+				w.Write(8);
+				for (int p=0; p<pagine.Length; p++) {
+					Bitmap b=pagine[p];
+					BitmapData dati=b.LockBits(new Rectangle(0, 0, b.Width, b.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+					byte[] riga=new byte[b.Width*3];
+					long inizio=w.BaseStream.Position+2+12*10+4;
+					// The IFD: tag, type (3 SHORT, 4 LONG), count, value or offset.
+					int[,] voci={ {256,4,1,b.Width}, {257,4,1,b.Height}, {258,3,3,(int)inizio}, {259,3,1,1}, {262,3,1,2},
+						{273,4,1,(int)inizio+6}, {277,3,1,3}, {278,4,1,b.Height}, {279,4,1,riga.Length*b.Height}, {284,3,1,1} };
+					w.Write((short)10);
+					for (int i=0; i<10; i++) {
+						w.Write((short)voci[i,0]); w.Write((short)voci[i,1]); w.Write(voci[i,2]);
+						if (voci[i,1]==3 && voci[i,2]==1) { w.Write((short)voci[i,3]); w.Write((short)0); }
+						else w.Write(voci[i,3]);
+					}
+					// The next IFD starts on an even offset.
+					long successivo=inizio+6+(long)riga.Length*b.Height;
+					successivo+=successivo%2;
+					w.Write(p<pagine.Length-1 ? (int)successivo : 0);
+					w.Write((short)8); w.Write((short)8); w.Write((short)8);
+					for (int y=0; y<b.Height; y++) {
+						System.Runtime.InteropServices.Marshal.Copy(dati.Scan0+y*dati.Stride, riga, 0, riga.Length);
+						// GDI+ rows are BGR.
+						for (int x=0; x<riga.Length; x+=3) { byte t=riga[x]; riga[x]=riga[x+2]; riga[x+2]=t; }
+						w.Write(riga);
+					}
+					b.UnlockBits(dati);
+					if (w.BaseStream.Position<successivo) w.Write((byte)0);
+				}
+			}
+		}
+
       /// <summary>
       /// Each call renders one physical page. A QPage whose dynamic tables overflow stays current
       /// across several calls.
