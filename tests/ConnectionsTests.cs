@@ -23,15 +23,18 @@ namespace Tests
     {
         public readonly string Cartella = Path.Combine(Path.GetTempPath(), "centrale" + Guid.NewGuid().ToString("N"));
         private readonly Process socat, sim;
+        public readonly string Porta;
 
         /// <summary>
-        /// prepara, if any, gets the folder (where the image is centrale.bin) before the stand-in starts.
+        /// prepara, if any, gets the folder (where the image is centrale.bin) before the stand-in starts;
+        /// porta, if given, names the PC's end (else pc in the folder).
         /// </summary>
-        public CentraleSuPty(string argomenti, Action<string> prepara = null)
+        public CentraleSuPty(string argomenti, Action<string> prepara = null, string porta = null)
         {
             Directory.CreateDirectory(Cartella);
             prepara?.Invoke(Cartella);
-            socat = Avvia("socat", $"pty,raw,echo=0,link={Cartella}/pc pty,raw,echo=0,link={Cartella}/centrale");
+            Porta = porta ?? Cartella + "/pc";
+            socat = Avvia("socat", $"pty,raw,echo=0,link={Porta} pty,raw,echo=0,link={Cartella}/centrale");
             for (int i = 0; i < 50 && !File.Exists(Cartella + "/centrale"); i++)
                 Thread.Sleep(100);
             sim = Avvia("mono", $"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CentraleSim.exe")} -porta {Cartella}/centrale -immagine {Cartella}/centrale.bin {argomenti}");
@@ -46,11 +49,6 @@ namespace Tests
         {
             return Process.Start(new ProcessStartInfo(programma, argomenti)
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = Cartella });
-        }
-
-        public string Porta
-        {
-            get { return Cartella + "/pc"; }
         }
 
         public void Dispose()

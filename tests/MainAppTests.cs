@@ -123,7 +123,7 @@ namespace Tests
     {
         static string Cifra(string s) { return QSecurity.Cifra(s, "YOUR_PRODUCT_KEY"); }
 
-        static int Conta(string sql)
+        internal static int Conta(string sql)
         {
             using (QDB q = new QDB())
             {
@@ -132,7 +132,7 @@ namespace Tests
             }
         }
 
-        static void Operatore(string cartella, string codice, string password)
+        internal static void Operatore(string cartella, string codice, string password)
         {
             QXml xml = new QXml(Path.Combine(cartella, "Config", "init.xml"));
             xml.SetXmlValue("Operatore.codice", codice);

@@ -8,7 +8,6 @@ using QConvert = CalvaTix.QConvert;
 using CalvaTix.QDB3;
 using CoreLib.Connections;
 using static CoreLib.Class.Utils;
-using Raptor.Log;
 using CoreLib.EEProm;
 using Xtream.EEprom;
 using Xtream;
@@ -98,7 +97,9 @@ namespace Jalranex.Forms
             if (!chkAllModem.Checked)
             {
 
-                
+                // Where WMI is missing (Mono) the list stays empty: "Mostra tutte le porte" lists them.
+                try
+                {
                 ManagementObjectSearcher Searcher = new ManagementObjectSearcher("select * from Win32_SerialPort");
                 foreach (ManagementObject Managmentby in Searcher.Get())
                 {
@@ -113,7 +114,10 @@ namespace Jalranex.Forms
                     {
                     }
                 }
-                
+                }
+                catch (NotImplementedException)
+                {
+                }
             }
             else
             {
@@ -556,7 +560,7 @@ namespace Jalranex.Forms
                     to_write.Add(start_address, end_address - start_address);
                 }
             }
-            last_dg_index = AddRowToDataGrid(_TL("Lettura EEProm centrale") + " [" + to_write.Count + "] " + _TL("segmenti") + "]");
+            last_dg_index = AddRowToDataGrid(_TL("Lettura EEProm centrale") + " [" + to_write.Count + " " + _TL("segmenti") + "]");
             new ProtocolloA4.ReciveData(pa4,
                                       pa4.GetConnection().ReceiveTimeout,
                                       false,
