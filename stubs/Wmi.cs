@@ -1,9 +1,9 @@
 // Stands in for WMI (System.Management), a Windows host API whose searchers Mono does not
 // implement. It answers the query the program makes of it, "select * from Win32_SerialPort",
 // from this machine's serial ports (/sys/class/tty: ttyS* with a UART, ttyUSB*, ttyACM*):
-// DeviceID is the device (/dev/ttyUSB0) and PNPDeviceID the port's identity as Windows writes
-// it, USB\VID_xxxx&PID_yyyy\<serial> for a USB port, ACPI\PNP0501\<name> for a UART. Any other
-// class is refused, as WMI refuses a class it does not know.
+// DeviceID is the device (/dev/ttyUSB0), Caption its description, PNPDeviceID the port's identity
+// as Windows writes it, USB\VID_xxxx&PID_yyyy\<serial> for a USB port, ACPI\PNP0501\<name> for a
+// UART. Any other class is refused, as WMI refuses a class it does not know.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -78,6 +78,7 @@ namespace System.Management
                 porte.Add(new ManagementObject(new Dictionary<string, object>
                 {
                     { "DeviceID", "/dev/" + nome },
+                    { "Caption", (uart ? "Communications Port (" : "USB Serial Device (") + nome + ")" },
                     { "PNPDeviceID", uart ? "ACPI\\PNP0501\\" + nome : UsbId(voce + "/device", nome) },
                 }));
             }

@@ -155,6 +155,8 @@ namespace Tests
                 Assert.Equal(4, File.ReadAllLines(csv).Length);
                 Avvio.Fai(frmEventi, () => frmEventi.Close());
                 Avvio.Fai(storico, () => storico.Close());
+                // Closed dialogs are not disposed by their callers: Mono's finalizers would run without a display.
+                Avvio.Fai(storico, () => { frmEventi.Dispose(); storico.Dispose(); });
             }
         }
 

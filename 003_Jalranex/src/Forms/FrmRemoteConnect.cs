@@ -97,9 +97,7 @@ namespace Jalranex.Forms
             if (!chkAllModem.Checked)
             {
 
-                // Where WMI is missing (Mono) the list stays empty: "Mostra tutte le porte" lists them.
-                try
-                {
+                
                 ManagementObjectSearcher Searcher = new ManagementObjectSearcher("select * from Win32_SerialPort");
                 foreach (ManagementObject Managmentby in Searcher.Get())
                 {
@@ -114,10 +112,7 @@ namespace Jalranex.Forms
                     {
                     }
                 }
-                }
-                catch (NotImplementedException)
-                {
-                }
+                
             }
             else
             {
