@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using CalvaTix.QDB3;
 using CoreLib.EEProm;
 using Jalranex.Class;
 using Jalranex.Forms;
