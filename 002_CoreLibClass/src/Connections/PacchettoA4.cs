@@ -30,6 +30,15 @@ namespace CoreLib.Connections
                 AREA_UTENTE = 0x07,
                 EVENTI = 0x08,
                 CHIAMATA = 0x09,
+                // NorleNor devices (ProtocolloA4.NorleNorProtocol; FogSystemProtocol has 0x40 and 0x41)
+                NORLENOR_READ_DEVICE_TYPE = 0x50,
+                NORLENOR_READ_PWSP = 0x51,
+                NORLENOR_READ_TP = 0x52,
+                NORLENOR_READ_TEMPERATURE = 0x53,
+                NORLENOR_READ_FULL_STATUS = 0x54,
+                NORLENOR_READ_CURRENT = 0x55,
+                NORLENOR_GET_DEVICES = 0x56,
+                NORLENOR_READ_SIGNAL = 0x57,
             }
 
             public byte Src;

@@ -5,12 +5,15 @@ using CoreLib.CentraleLIB;
 using NorleNor;
 using CalvaTix.QDB3;
 using CalvaTix;
+using QConvert = CalvaTix.QConvert;
 using Xtream;
 using Bik3;
 using Raptor;
 using Foggy;
 using Xgsm;
+#if WIXARD
 using Jalranex.Wixard;
+#endif
 using Jalranex.Forms;
 
 namespace Jalranex.Class
@@ -277,9 +280,11 @@ namespace Jalranex.Class
                     break;
                 case STATI.WIXARD:
                     FrmMain.SetTitleBarText("WiXard");
+#if WIXARD
                     WixardMain ctrlwixard = new WixardMain();
                     ctrlwixard.Name = "ctrlwixard";
                     frmMain.OpenActiveForm(ctrlwixard);
+#endif
                     break;
                 case STATI.FORCE_NORLENOR:
                     // Opens the NorleNor module with no customer (code 0), type 999 and version 0,

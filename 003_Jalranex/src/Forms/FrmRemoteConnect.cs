@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using CalvaTix;
+using QConvert = CalvaTix.QConvert;
 using CalvaTix.QDB3;
 using CoreLib.Connections;
-using CoreLib.Class.Utils;
-using Raptor.Log;
+using static CoreLib.Class.Utils;
 using CoreLib.EEProm;
 using Xtream.EEprom;
 using Xtream;
@@ -348,7 +348,7 @@ namespace Jalranex.Forms
             {
                 current_eeprom = Xtream.XtreamClass.GetEEpromXtream(current_codice_centrale,current_versione_eeprom);
             }
-            if (current_eeprom.LoadFromDB_Last(current_codice_cliente, current_codice_centrale, current_codice_centrale))
+            if (current_eeprom.LoadFromDB_Last(current_codice_cliente, current_codice_centrale, current_versione_eeprom))
             {
 
                 SetStatusString(last_dg_index, true);
@@ -555,7 +555,7 @@ namespace Jalranex.Forms
                     to_write.Add(start_address, end_address - start_address);
                 }
             }
-            last_dg_index = AddRowToDataGrid(_TL("Lettura EEProm centrale") + " [" + to_write.Count + "] " + _TL("segmenti") + "]");
+            last_dg_index = AddRowToDataGrid(_TL("Lettura EEProm centrale") + " [" + to_write.Count + " " + _TL("segmenti") + "]");
             new ProtocolloA4.ReciveData(pa4,
                                       pa4.GetConnection().ReceiveTimeout,
                                       false,
