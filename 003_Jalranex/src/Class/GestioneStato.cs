@@ -11,9 +11,7 @@ using Bik3;
 using Raptor;
 using Foggy;
 using Xgsm;
-#if WIXARD
 using Jalranex.Wixard;
-#endif
 using Jalranex.Forms;
 
 namespace Jalranex.Class
@@ -280,11 +278,9 @@ namespace Jalranex.Class
                     break;
                 case STATI.WIXARD:
                     FrmMain.SetTitleBarText("WiXard");
-#if WIXARD
                     WixardMain ctrlwixard = new WixardMain();
                     ctrlwixard.Name = "ctrlwixard";
                     frmMain.OpenActiveForm(ctrlwixard);
-#endif
                     break;
                 case STATI.FORCE_NORLENOR:
                     // Opens the NorleNor module with no customer (code 0), type 999 and version 0,

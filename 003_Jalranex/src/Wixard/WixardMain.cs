@@ -1822,11 +1822,7 @@ namespace Jalranex.Wixard
             ManagementObjectSearcher mosPorts = new ManagementObjectSearcher(
             "select * from Win32_SerialPort");
             string comp = "";
-            ManagementObjectCollection porte;
-            // Mono has no WMI: no port is found, and ATTESA_USB goes on to INFO_USB.
-            try { porte = mosPorts.Get(); }
-            catch (NotImplementedException) { return null; }
-            foreach (ManagementObject mo in porte)
+            foreach (ManagementObject mo in mosPorts.Get())
             {
                 // A port whose properties cannot be read is skipped without stopping the scan.
                 try
