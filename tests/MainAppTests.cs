@@ -27,7 +27,9 @@ namespace Tests
 
         static Thread Avvia()
         {
-            Thread t = new Thread(() => { foreach (Action a in coda.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            // Between starts it keeps pumping: Mono's context may have made this the thread other
+            // tests' callbacks are posted to.
+            Thread t = new Thread(() => { for (Action a; ; ) if (coda.TryTake(out a, 20)) a(); else Application.DoEvents(); }) { IsBackground = true };
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             return t;
