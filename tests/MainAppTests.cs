@@ -18,8 +18,7 @@ namespace Tests
     /// <summary>
     /// Starts the real Program.Main in a new working folder that holds the data files shipped
     /// beside the exe, and drives its forms through Invoke. Every start runs on one UI thread
-    /// (Mono's WinForms posts BackgroundWorker progress to the first UI thread); between starts it
-    /// keeps handling what is posted to it, e.g. by the other tests' forms.
+    /// (Mono's WinForms posts BackgroundWorker progress to the first UI thread).
     /// </summary>
     sealed class Avvio : IDisposable
     {
@@ -28,7 +27,9 @@ namespace Tests
 
         static Thread Avvia()
         {
-            Thread t = new Thread(() => { while (true) if (coda.TryTake(out Action a, 20)) a(); else Application.DoEvents(); }) { IsBackground = true };
+            // Between starts it keeps pumping: Mono's context may have made this the thread other
+            // tests' callbacks are posted to.
+            Thread t = new Thread(() => { for (Action a; ; ) if (coda.TryTake(out a, 20)) a(); else Application.DoEvents(); }) { IsBackground = true };
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             return t;
@@ -59,6 +60,7 @@ namespace Tests
                     // Windows left open (the licence notice) go with this run.
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                     qui.Dispose();
+                    // What is posted to this thread between starts runs with no finished run's context.
                     SynchronizationContext.SetSynchronizationContext(null);
                     WindowsFormsSynchronizationContext.AutoInstall = auto;
                     finito.Set();
@@ -142,7 +144,7 @@ namespace Tests
     {
         static string Cifra(string s) { return QSecurity.Cifra(s, "YOUR_PRODUCT_KEY"); }
 
-        static int Conta(string sql)
+        internal static int Conta(string sql)
         {
             using (QDB q = new QDB())
             {
@@ -151,7 +153,7 @@ namespace Tests
             }
         }
 
-        static void Operatore(string cartella, string codice, string password)
+        internal static void Operatore(string cartella, string codice, string password)
         {
             QXml xml = new QXml(Path.Combine(cartella, "Config", "init.xml"));
             xml.SetXmlValue("Operatore.codice", codice);

@@ -555,7 +555,7 @@ namespace Jalranex.Forms
                     to_write.Add(start_address, end_address - start_address);
                 }
             }
-            last_dg_index = AddRowToDataGrid(_TL("Lettura EEProm centrale") + " [" + to_write.Count + "] " + _TL("segmenti") + "]");
+            last_dg_index = AddRowToDataGrid(_TL("Lettura EEProm centrale") + " [" + to_write.Count + " " + _TL("segmenti") + "]");
             new ProtocolloA4.ReciveData(pa4,
                                       pa4.GetConnection().ReceiveTimeout,
                                       false,
