@@ -37,9 +37,8 @@ namespace Tests
 
         static void Prepara(string cartella, string codice, string password = "jalranex")
         {
+            MainAppTests.Operatore(cartella, codice, "NOPASSWORD");
             QXml xml = new QXml(Path.Combine(cartella, "Config", "init.xml"));
-            xml.SetXmlValue("Operatore.codice", codice);
-            xml.SetXmlValue("Operatore.password", Cifra("NOPASSWORD"));
             foreach (string server in new[] { "DRAMEVAN", "Customer" })
             {
                 xml.SetXmlValue("Ftp." + server + ".Host", "127.0.0.1");
@@ -98,19 +97,10 @@ namespace Tests
             using (ZipOutputStream z = new ZipOutputStream(m))
             {
                 z.PutNextEntry(new ZipEntry(nome));
-                byte[] b = System.Text.Encoding.UTF8.GetBytes(testo);
+                byte[] b = Encoding.UTF8.GetBytes(testo);
                 z.Write(b, 0, b.Length);
             }
             return m.ToArray();
-        }
-
-        static int Conta(string sql)
-        {
-            using (QDB q = new QDB())
-            {
-                q.SetQuery(sql);
-                return q.GetRecordInteger(0, 0);
-            }
         }
 
         [Fact]
@@ -133,7 +123,7 @@ namespace Tests
                 using (Avvio b = Riavvia(a))
                 {
                     b.Stato(GestioneStato.STATI.READY);
-                    Assert.Equal(1, Conta("select count(*) from clienti where codice=8 and nome='Bianchi'"));
+                    Assert.Equal(1, MainAppTests.Conta("select count(*) from clienti where codice=8 and nome='Bianchi'"));
                 }
             }
             FtpListItem inviato = server.GetListing("/ADMIN/download").Single();
@@ -225,7 +215,7 @@ namespace Tests
             using (Avvio a = new Avvio(c => Prepara(c, "OP1", "sbagliata")))
             {
                 Func<string> righe = Avvia(a, GestioneStato.STATI.SYNC_PC_SERVER);
-                a.ChiudiMessaggio("Sincronizzazione");
+                a.ChiudiMessaggio("Sincronizzazione eseguita");
                 Assert.Contains("Connessione al server ftp 127.0.0.1 in corso... NON OK\nImpossibile stabilire la connessione con il server ftp NON OK", righe());
             }
         }
