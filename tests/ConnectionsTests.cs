@@ -59,6 +59,7 @@ namespace Tests
                     p.Kill();
                     p.WaitForExit();
                 }
+            File.Delete(Porta);
             Directory.Delete(Cartella, true);
         }
     }
