@@ -20,7 +20,8 @@ namespace Tests
     /// </summary>
     public class RemoteConnectTests
     {
-        const string PORTA = "/dev/ttyS87";
+        // One name per test run: runs of other checkouts may share this machine's /dev.
+        static readonly string PORTA = "/dev/ttyS" + (1000 + Process.GetCurrentProcess().Id);
         const string CENTRALE = "-tipo 117 -versione 256 -cliente 123 -accesso 123456 -programmazione 654321 -modem 5551234";
 
         /// <summary>The programming stored for customer 123: its codes are the panel's.</summary>
@@ -56,11 +57,11 @@ namespace Tests
                 porte.SelectedItem = porte.Items.Cast<object>().Single(p => p.ToString() == PORTA);
             });
             Avvio.Clic(frm, "btnStart");
-            DataGridView dg = (DataGridView)Avvio.Trova(frm, "dgSync");
             Stopwatch sw = Stopwatch.StartNew();
-            while (Testo(dg).Count(r => r.StartsWith("Attendo chiamata in ingresso...")) < 2 && sw.Elapsed.TotalSeconds < 60)
+            // The row is logged after the grid is drawn: the form is idle again once the log has it twice.
+            while (MainAppTests.Conta("select count(*) from log_remote_r where Descrizione='Attendo chiamata in ingresso...'") < 2 && sw.Elapsed.TotalSeconds < 60)
                 Thread.Sleep(200);
-            return Testo(dg);
+            return Testo((DataGridView)Avvio.Trova(frm, "dgSync"));
         }
 
         [Fact]
@@ -121,7 +122,8 @@ namespace Tests
                 string dump = Directory.GetFiles(Path.Combine(a.cartella, "RemoteConnection"), "*.memdump", SearchOption.AllDirectories).Single();
                 Assert.Equal(eventi, File.ReadAllLines(dump));
 
-                Avvio.Clic(a.Attendi<FrmRemoteConnect>(), "btnStorico");
+                Form frm = a.Attendi<FrmRemoteConnect>();
+                Avvio.Clic(frm, "btnStorico");
                 Form storico = a.Attendi<FrmRemoteConnectStorico>();
                 Avvio.Clic(storico, "btnSearch");
                 ListView lista = (ListView)Avvio.Trova(storico, "lstData");
@@ -155,7 +157,7 @@ namespace Tests
                 Avvio.Fai(frmEventi, () => frmEventi.Close());
                 Avvio.Fai(storico, () => storico.Close());
                 // Closed dialogs are not disposed by their callers: Mono's finalizers would run without a display.
-                Avvio.Fai(storico, () => { frmEventi.Dispose(); storico.Dispose(); });
+                Avvio.Fai(frm, () => { frmEventi.Dispose(); storico.Dispose(); });
             }
         }
 
