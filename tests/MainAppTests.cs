@@ -198,7 +198,7 @@ namespace Tests
                 new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(Path.Combine(sync, "dati.zip"), zipDir, false, "");
                 File.WriteAllLines(Path.Combine(sync, "clienti.del.txt"), new[] { Cliente(3, "Ignota", 12, 1) });
                 File.WriteAllLines(Path.Combine(sync, "log_remote_r.rep.txt"), new[] { Riga("20240101120000000", 17, 1, 6, 998, 4, "chiamata", 200) });
-                File.WriteAllBytes(Path.Combine(sync, "Update.160.256.default.bin"), new byte[] { 1, 2, 3 });
+                File.WriteAllBytes(Path.Combine(sync, "Update.118.512.default.bin"), new byte[] { 1, 2, 3 });
             }))
             {
                 a.Stato(GestioneStato.STATI.READY);
@@ -207,7 +207,7 @@ namespace Tests
                 Assert.Equal(0, Conta("select count(*) from clienti where codice=3"));
                 Assert.Equal(1, Conta("select count(*) from log_remote_r where CodiceCentrale=998 and Descrizione='chiamata'"));
                 Assert.Equal(1, Conta("select count(*) from log_eeprom_centrali where CodiceCliente=2 and DataOra='20240101120000'"));
-                Assert.Equal(1, Conta("select count(*) from centrali where codice=160 and versione=256 and EEPromDefault='AQID'"));
+                Assert.Equal(1, Conta("select count(*) from centrali where codice=118 and versione=512 and EEPromDefault='AQID'"));
                 Assert.Empty(Directory.GetFiles(Path.Combine(a.cartella, "Sync", "IN")));
             }
         }
@@ -272,6 +272,33 @@ namespace Tests
                     Avvio.Fai(scelta, () => scelta.Close());
                 });
                 Assert.Equal(GestioneStato.STATI.MOSTRA_CLIENTI, FrmMain.gestoreStato.StatoCorrente);
+            }
+        }
+
+        [Fact]
+        public void Al_primo_avvio_si_importano_le_programmazioni_di_default_e_l_editor_Bik3_si_apre_su_quella()
+        {
+            using (Avvio a = new Avvio(c =>
+            {
+                Operatore(c, "ADMIN", "NOPASSWORD");
+                File.WriteAllLines(Path.Combine(c, "Sync", "IN", "clienti.txt"), new[] { Cliente(5, "Nuovo", 160, 256) });
+            }))
+            {
+                a.Stato(GestioneStato.STATI.READY);
+                // no programming stored yet: both EEPROM versions are offered
+                CaricaCentrale(a, 5, () =>
+                {
+                    FrmSceltaCentrale scelta = a.Attendi<FrmSceltaCentrale>();
+                    Avvio.Fai(scelta, () => { scelta.key_pressed = "160~256"; scelta.premuto_ok = true; scelta.Close(); });
+                });
+                Bik3.Windows.ActiveForm af = (Bik3.Windows.ActiveForm)a.Attendi(f => f is Bik3.Windows.ActiveForm);
+                Assert.Contains("Tipo centrale: Bik3 160", FrmMain.frmActionBar.lbl_Title.Text);
+                Avvio.Fai(af, () =>
+                {
+                    af.btnManageEE_Click(null, EventArgs.Empty);
+                    Assert.Equal(5, ((TrackBar)Avvio.Trova(af, "qtrbarAssFumo")).Value);
+                    Assert.NotEqual("", Avvio.Trova(af, "cmbNazione").Text);
+                });
             }
         }
 

@@ -289,6 +289,8 @@ namespace Foggy.Windows.Panels {
                         eeprom.__DESCRIZIONE = _TL("PROGRAMMAZIONE DI DEFAULT");
                         eeprom.__DATA_ULTIMA_PROGRAMMAZIONE = "";
                         eeprom.__VERSIONE_EEPROM = FoggyClass.mainP.VesrsioneEEprom;                        
+                        eeprom.__DESCRIZIONE_CENTRALE = db.GetRecordString(0, "descrizione");
+                        LoadLabelEEprom();
                     }
 
                 }
