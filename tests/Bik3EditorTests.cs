@@ -131,7 +131,8 @@ namespace Tests
             Assert.Equal("-", GestoreOc.GetDescrizioneMorsetto(PosizioniOc.SATELLITE, 3, 13));
             Assert.NotEqual("-", GestoreOc.GetDescrizioneMorsetto(PosizioniOc.SATELLITE, 2, 13));
 
-            // a wired satellite offers its inputs and their doubles, reading the same sensor
+            // a wired satellite offers its inputs and their doubles, reading the same sensor (of the open panel's family)
+            Avvia();
             Satellite c8 = Satellite.GetSatellite(20);
             Assert.Equal(Enumerable.Range(1, 8).Concat(Enumerable.Range(17, 8)), c8.GetMorsettiAbilitati());
             Assert.Equal(3, c8.GetNumeroSensore(19));

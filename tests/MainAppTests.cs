@@ -35,6 +35,23 @@ namespace Tests
             return t;
         }
 
+        static bool avviato;
+
+        /// <summary>
+        /// A start after another in this process (the program's restart) begins with Program's and
+        /// FrmMain's statics (the login, the state machine) as a new process has them.
+        /// </summary>
+        static void Azzera()
+        {
+            if (!avviato) { avviato = true; return; }
+            foreach (Type t in new[] { typeof(FrmMain), typeof(FrmMain).Assembly.GetType("Jalranex.Program") })
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral))
+                    f.SetValue(null, null);
+                t.TypeInitializer?.Invoke(null, null);
+            }
+        }
+
         public readonly string cartella = Path.Combine(Path.GetTempPath(), "jalranex_" + Guid.NewGuid().ToString("N"));
         readonly ManualResetEvent finito = new ManualResetEvent(false);
 
@@ -54,6 +71,7 @@ namespace Tests
                 WindowsFormsSynchronizationContext.AutoInstall = false;
                 Control qui = new Control();
                 SynchronizationContext.SetSynchronizationContext(new Contesto(qui));
+                Azzera();
                 try { main.Invoke(null, new object[] { new string[0] }); }
                 finally
                 {
