@@ -44,10 +44,10 @@ namespace Tests
         /// FrmRemoteConnect from the home screen, lists every port, takes the pty and waits for the
         /// call until the form waits again; returns the grid's lines.
         /// </summary>
-        static string[] Chiamata(Avvio a, XtreamEEprom memorizzata)
+        static string[] Chiamata(Avvio a, EEProm memorizzata, int centrale = 117)
         {
             a.Stato(GestioneStato.STATI.READY);
-            memorizzata?.SaveToDB(123, 117, 256, "prova");
+            memorizzata?.SaveToDB(123, centrale, 256, "prova");
             Avvio.Clic(a.Attendi<FrmReady>(), "btnRemoteRecall");
             Form frm = a.Attendi<FrmRemoteConnect>();
             Avvio.Fai(frm, () =>
@@ -90,6 +90,20 @@ namespace Tests
             using (Avvio a = new Avvio(d => MainAppTests.Operatore(d, "ADMIN", "NOPASSWORD")))
             {
                 Assert.Contains("Verifica dati scritti sulla centrale...   OK", Chiamata(a, memorizzata));
+                Assert.Equal(memorizzata.ToByteArray(), File.ReadAllBytes(c.Cartella + "/centrale.bin"));
+            }
+        }
+
+        [Fact]
+        public void Una_centrale_Bik3_chiede_l_upload_ed_e_accettata_col_codice_di_accesso_della_sua_eeprom()
+        {
+            Bik3.EEprom.Bik3EEprom memorizzata = Bik3.Bik3Class.GetEEpromCapture(160, 256);
+            memorizzata.FromByteArray(Enumerable.Repeat((byte)5, memorizzata.ByteCount).ToArray());
+            BITMAP8.SetCrossNibbleNumericAnd_A_F_String(memorizzata.codici_servizio.accesso.cifre, "123456");
+            using (CentraleSuPty c = new CentraleSuPty("-tipo 160 -versione 256 -cliente 123 -accesso 123456 -modem 5551234 -chiama 1", null, PORTA))
+            using (Avvio a = new Avvio(d => MainAppTests.Operatore(d, "ADMIN", "NOPASSWORD")))
+            {
+                Assert.Contains("Verifica dati scritti sulla centrale...   OK", Chiamata(a, memorizzata, 160));
                 Assert.Equal(memorizzata.ToByteArray(), File.ReadAllBytes(c.Cartella + "/centrale.bin"));
             }
         }

@@ -262,6 +262,19 @@ namespace Jalranex.Forms
                     qbbb.GetRecordString(0, "DataOra");
                     string eepromString = qbbb.GetRecordString(0, "EEprom");
                     int versioneEEprom = qbbb.GetRecordInteger(0, "Versione");
+                    // Panel codes 160 to 163 use the Bik3 memory layout, as in RemoteConnection_STEP1.
+                    // Its image holds no programming code: 0 is sent, as Bik3's own session does.
+                    if (codiceCentrale == 160 || codiceCentrale == 161 ||
+                        codiceCentrale == 162 || codiceCentrale == 163)
+                    {
+                        Bik3.EEprom.Bik3EEprom beep = Bik3.Bik3Class.GetEEpromCapture(codiceCentrale, versioneEEprom);
+                        if (beep.FromBase64String(eepromString))
+                        {
+                            codiceAccesso = QConvert.GetIntOrZero(BITMAP8.GetCrossNibbleNumericAnd_A_F_String(beep.codici_servizio.accesso.cifre));
+                            return true;
+                        }
+                        return false;
+                    }
                     XtreamEEprom xeep = XtreamClass.GetEEpromXtream(codiceCentrale, versioneEEprom);
                     if(xeep.FromBase64String(eepromString))
                     {
