@@ -192,6 +192,34 @@ namespace Tests
         }
 
         [Fact]
+        public void Lo_storico_eventi_di_un_dispositivo_su_un_satellite_si_scarica()
+        {
+            string[] eventi = { "1;0;0;5;0;0;3;14;12;24;10;30", "2;0;0;0;1;0;1;15;12;24;11;45" };
+            using (CentraleSuPty centrale = new CentraleSuPty(NORLENOR + " -eventi eventi.txt", d =>
+            {
+                File.WriteAllLines(d + "/dispositivi.txt", DISPOSITIVI.Concat(new[] { "3;4;1;Barriera IR;13.8 V;5.0 V;24 C;0;35" }));
+                File.WriteAllLines(d + "/eventi.txt", eventi);
+            }))
+            using (ActiveForm form = Apri())
+            {
+                ComboBox satelliti = Trova<ComboBox>(form, "cmbSatellite");
+                satelliti.SelectedItem = satelliti.Items.Cast<object>().Single(i => i.ToString() == "Satellite 3");
+                Assert.True(Connetti(centrale));
+                form.Show();
+                Trova<Button>(form, "btnStorico").PerformClick();
+                Control pannello = Trova<Control>(form, "pnlStoricoEventi");
+                Assert.Equal(new[] { "Dispositivo 5" }, Trova<ComboBox>(pannello, "").Items.Cast<object>().Select(i => i.ToString()));
+                string messaggio = null;
+                ConDialoghi(f => { messaggio = f.Text; f.Close(); }, Trova<Button>(pannello, "Scarica eventi").PerformClick);
+                Assert.Null(messaggio);
+                DataGridView dg = pannello.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "14/12/24  10 : 30", "15/12/24  11 : 45" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                form.ClosePanel();
+                NorlenorClass.ForceDisconnect();
+            }
+        }
+
+        [Fact]
         public void L_aggiornamento_firmware_non_trova_la_porta_usb_e_lo_dice()
         {
             using (ActiveForm form = Apri("<config><USB_DRIVER><NCU07>VID_0403_PID_6001</NCU07><NORLENOR>VID_0403_PID_6010</NORLENOR>" +

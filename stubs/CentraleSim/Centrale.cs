@@ -193,7 +193,9 @@ namespace CentraleSim
                 case CmdCode.AREA_UTENTE:
                     return areaUtente.SelectMany(r => Campi((r[0], 4), (r[1], 2))).ToArray();
                 case CmdCode.EVENTI:
-                    return eventi.Skip((int)Numero(d, 0, 2)).Take(d[2]).SelectMany(e => e.ToByteArray()).ToArray();
+                    // a NorleNor device's request starts with its satellite
+                    int inizio = p.Dst == indirizzo ? 0 : 1;
+                    return eventi.Skip((int)Numero(d, inizio, 2)).Take(d[inizio + 2]).SelectMany(e => e.ToByteArray()).ToArray();
             }
             return null;
         }

@@ -6,7 +6,8 @@
 // (status bits: 0 alarm, 1 tamper, 2 disqualification, 3 aux input, 4 antimask, 5 low battery,
 // 6 lens fault, 7 microwave alarm). The panel answers the device list and the bus's current draw
 // (the devices' sum); a device answers at 0xC0 + its number with its readings, its signal (a
-// sine of amplitude 1000 over 32 samples, and its current) and the panel's event memory.
+// sine of amplitude 1000 over 32 samples, and its current) and the panel's event memory. Every
+// request carries the satellite as its first data byte.
 using System;
 using System.Collections.Generic;
 using System.IO;

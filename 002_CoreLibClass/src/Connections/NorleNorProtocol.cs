@@ -108,11 +108,12 @@ namespace CoreLib.Connections
             }
 
             /// <summary>
-            /// The device's event memory, as ProtocolloA4.GetEventiMemoria reads a panel's.
+            /// The device's event memory, as ProtocolloA4.GetEventiMemoria reads a panel's, each
+            /// request carrying the satellite first.
             /// </summary>
             public EventoMemoria[] GetEventiMemoria(int max, out bool errore)
             {
-                return dispositivo.GetEventiMemoria(max, out errore);
+                return dispositivo.GetEventiMemoria(max, out errore, satellite);
             }
 
             /// <summary>

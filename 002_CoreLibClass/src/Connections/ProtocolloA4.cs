@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using static CoreLib.Connections.ProtocolloA4.PacchettoA4;
 
@@ -208,15 +209,16 @@ namespace CoreLib.Connections
 
         /// <summary>
         /// Reads up to max events of the panel's memory, in its order; errore is true when the
-        /// panel stopped answering before the end.
+        /// panel stopped answering before the end. Each request starts with prima, if given (a
+        /// NorleNor device's satellite).
         /// </summary>
-        public EventoMemoria[] GetEventiMemoria(int max, out bool errore)
+        public EventoMemoria[] GetEventiMemoria(int max, out bool errore, byte[] prima = null)
         {
             List<EventoMemoria> eventi = new List<EventoMemoria>();
             errore = false;
             while (eventi.Count < max)
             {
-                PacchettoA4 r = Richiesta(CmdCode.EVENTI, Campi((eventi.Count, 2), (Math.Min(EventoMemoria.PER_PACCHETTO, max - eventi.Count), 1)), connessione.ReceiveTimeout);
+                PacchettoA4 r = Richiesta(CmdCode.EVENTI, (prima ?? new byte[0]).Concat(Campi((eventi.Count, 2), (Math.Min(EventoMemoria.PER_PACCHETTO, max - eventi.Count), 1))).ToArray(), connessione.ReceiveTimeout);
                 if (r == null)
                 {
                     errore = true;
