@@ -3,10 +3,14 @@
 // from this machine's serial ports (/sys/class/tty: ttyS* with a UART, ttyUSB*, ttyACM*):
 // DeviceID is the device (/dev/ttyUSB0), Caption its description, PNPDeviceID the port's identity
 // as Windows writes it, USB\VID_xxxx&PID_yyyy\<serial> for a USB port, ACPI\PNP0501\<name> for a
-// UART. Any other class is refused, as WMI refuses a class it does not know.
+// UART. The variable WMI_PORTE adds ports that are not devices (a socat pty standing for the USB
+// programmer): "path=PNPDeviceID" entries parted by ';', each listed while its path exists.
+// "select * from Win32_Processor" answers this machine's ProcessorId (x86, from /proc/cpuinfo),
+// as the licence code reads it. Any other class is refused, as WMI refuses a class it does not know.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace System.Management
@@ -64,6 +68,8 @@ namespace System.Management
 
         public ManagementObjectCollection Get()
         {
+            if (classe.Equals("Win32_Processor", StringComparison.OrdinalIgnoreCase))
+                return new ManagementObjectCollection(new List<ManagementObject> { new ManagementObject(new Dictionary<string, object> { { "ProcessorId", ProcessorId() } }) });
             if (!classe.Equals("Win32_SerialPort", StringComparison.OrdinalIgnoreCase))
                 throw new ManagementException("Invalid class");
             List<ManagementObject> porte = new List<ManagementObject>();
@@ -82,7 +88,48 @@ namespace System.Management
                     { "PNPDeviceID", uart ? "ACPI\\PNP0501\\" + nome : UsbId(voce + "/device", nome) },
                 }));
             }
+            foreach (string voce in (Environment.GetEnvironmentVariable("WMI_PORTE") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parti = voce.Split(new[] { '=' }, 2);
+                if (File.Exists(parti[0]))
+                    porte.Add(new ManagementObject(new Dictionary<string, object>
+                    {
+                        { "DeviceID", parti[0] },
+                        { "Caption", "USB Serial Device (" + Path.GetFileName(parti[0]) + ")" },
+                        { "PNPDeviceID", parti[1] },
+                    }));
+            }
             return new ManagementObjectCollection(porte);
+        }
+
+        /// <summary>
+        /// The EDX flags of CPUID leaf 1, bit by bit, as /proc/cpuinfo names them ("" reserved).
+        /// </summary>
+        static readonly string[] EDX = { "fpu", "vme", "de", "pse", "tsc", "msr", "pae", "mce", "cx8", "apic", "", "sep", "mtrr", "pge", "mca", "cmov",
+            "pat", "pse36", "pn", "clflush", "", "dts", "acpi", "mmx", "fxsr", "sse", "sse2", "ss", "ht", "tm", "ia64", "pbe" };
+
+        /// <summary>
+        /// ProcessorId as Windows gives it: CPUID leaf 1's EDX (the flags) then EAX (the
+        /// signature: stepping, model, family and their extended parts), 8 hex digits each, of
+        /// the first processor in /proc/cpuinfo.
+        /// </summary>
+        private static string ProcessorId()
+        {
+            Dictionary<string, string> cpu = new Dictionary<string, string>();
+            foreach (string riga in File.ReadAllLines("/proc/cpuinfo").TakeWhile(r => r.Trim() != ""))
+            {
+                int i = riga.IndexOf(':');
+                if (i > 0)
+                    cpu[riga.Substring(0, i).Trim()] = riga.Substring(i + 1).Trim();
+            }
+            int famiglia = int.Parse(cpu["cpu family"]), modello = int.Parse(cpu["model"]);
+            uint eax = (uint)(int.Parse(cpu["stepping"]) | (modello & 0xF) << 4 | Math.Min(famiglia, 15) << 8 | (modello >> 4) << 16 | Math.Max(famiglia - 15, 0) << 20);
+            string[] flags = cpu["flags"].Split(' ');
+            uint edx = 0;
+            for (int bit = 0; bit < EDX.Length; bit++)
+                if (EDX[bit] != "" && flags.Contains(EDX[bit]))
+                    edx |= 1u << bit;
+            return edx.ToString("X8") + eax.ToString("X8");
         }
 
         /// <summary>
