@@ -187,6 +187,46 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// "SALVA e Trasferisci" with the panel stand-in on a pty that WMI's stand-in lists
+        /// (WMI_PORTE) with the programmer's USB id of init.xml: the wizard finds it, writes the
+        /// image into the panel, which held its default, and saves what it wrote.
+        /// </summary>
+        [Fact]
+        public void SALVA_e_Trasferisci_scrive_l_immagine_nella_centrale_sulla_porta_USB()
+        {
+            Xtream.EEprom.XtreamEEprom predefinita = Xtream.XtreamClass.GetEEpromXtream(109, 256);
+            string porta = Path.Combine(Path.GetTempPath(), "usb" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WMI_PORTE", porta + "=USB\\VID_1209&PID_0001\\PROG01");
+            try
+            {
+                using (Avvio a = Avvia(109, predefinita))
+                {
+                    WixardMain wix = ApriWixard(a);
+                    Percorso(wix, 109, Risposte);
+                    // The wizard opens the session with EEPROM version 512 (its unset sync version).
+                    string centrale = "-tipo 109 -versione 512 -cliente " + int.Parse(wix.GetValue(K.CodiceCliente));
+                    using (CentraleSuPty c = new CentraleSuPty(centrale, d => File.WriteAllBytes(d + "/centrale.bin", predefinita.ToByteArray()), porta))
+                    {
+                        Avvio.Clic(wix, "btnTransfer");
+                        a.ChiudiMessaggio("Programmazione salvata");
+                        Xtream.EEprom.XtreamEEprom e = Xtream.XtreamClass.GetEEpromXtream(109, 256);
+                        using (QDB q = new QDB())
+                        {
+                            q.SetQuery("select EEprom from log_eeprom_centrali where Type=2 and TimestampSincronizzazione<>''");
+                            Assert.True(e.FromBase64String(q.GetRecordString(0, 0)));
+                        }
+                        Assert.NotEqual(predefinita.ToByteArray(), e.ToByteArray());
+                        Assert.Equal(e.ToByteArray(), File.ReadAllBytes(c.Cartella + "/centrale.bin"));
+                    }
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WMI_PORTE", null);
+            }
+        }
+
         [Fact]
         public void Una_bozza_salvata_torna_con_le_sue_risposte_scegliendo_il_cliente()
         {
