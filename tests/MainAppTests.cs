@@ -38,7 +38,7 @@ namespace Tests
         public readonly string cartella = Path.Combine(Path.GetTempPath(), "jalranex_" + Guid.NewGuid().ToString("N"));
         readonly ManualResetEvent finito = new ManualResetEvent(false);
 
-        public Avvio(Action<string> prepara = null)
+        public Avvio(Action<string> prepara = null, params string[] argv)
         {
             string origine = Path.GetDirectoryName(typeof(FrmMain).Assembly.Location);
             foreach (string cartellaDati in new[] { "Config", "Defs", "FilesTemplate", "Languages", "Skins", "Sync" })
@@ -54,7 +54,7 @@ namespace Tests
                 WindowsFormsSynchronizationContext.AutoInstall = false;
                 Control qui = new Control();
                 SynchronizationContext.SetSynchronizationContext(new Contesto(qui));
-                try { main.Invoke(null, new object[] { new string[0] }); }
+                try { main.Invoke(null, new object[] { argv }); }
                 finally
                 {
                     // Windows left open (the licence notice) go with this run.
@@ -291,6 +291,16 @@ namespace Tests
                 Assert.Equal("ADMIN", xml.GetXmlValue("Operatore.codice"));
                 Assert.Equal(Cifra("segreta"), xml.GetXmlValue("Operatore.password"));
                 a.Attendi<FrmNotRegistered>();
+            }
+        }
+
+        [Fact]
+        public void reset_user_porta_alla_configurazione_dell_amministratore()
+        {
+            using (Avvio a = new Avvio(c => Operatore(c, "OP1", "giusta"), "reset_user"))
+            {
+                Avvio.Clic(a.Attendi<FrmCfgAdmin>(), "btnOk");
+                a.Stato(GestioneStato.STATI.READY);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -215,8 +216,58 @@ namespace Tests
             using (Avvio a = new Avvio(c => Prepara(c, "OP1", "sbagliata")))
             {
                 Func<string> righe = Avvia(a, GestioneStato.STATI.SYNC_PC_SERVER);
-                a.ChiudiMessaggio("Sincronizzazione eseguita");
+                a.ChiudiMessaggio("Si sono verificati errori nella connessione ftp");
                 Assert.Contains("Connessione al server ftp 127.0.0.1 in corso... NON OK\nImpossibile stabilire la connessione con il server ftp NON OK", righe());
+            }
+        }
+
+        /// <summary>
+        /// Waits up to 30 s for a shown window of the program whose name matches (Mono gives each
+        /// control an X window named by its text), and clicks it.
+        /// </summary>
+        static void Clic(string nome)
+        {
+            Process x = Process.Start(new ProcessStartInfo("sh", "-c \"w=$(timeout 30 xdotool search --sync --onlyvisible --name '" + nome +
+                "' | head -1); [ $w ] && xdotool mousemove --window $w 5 5 click 1\"") { UseShellExecute = false });
+            x.WaitForExit();
+            Assert.True(x.ExitCode == 0, nome + " not shown");
+        }
+
+        /// <summary>
+        /// The restart of a real process (in the tests' AppDomain it throws, see ChiudiRiavvio): the
+        /// program from a copy of the build output under the tests' display, driven with xdotool.
+        /// </summary>
+        [Fact]
+        public void Dopo_il_riavvio_resta_solo_il_nuovo_processo()
+        {
+            Server().UploadBytes(Encoding.UTF8.GetBytes("<root><codice>OP1</codice><password>" + Cifra("NOPASSWORD") + "</password></root>"),
+                "/OP1/user.xml", FtpRemoteExists.Overwrite, true);
+            string cartella = Path.Combine(Path.GetTempPath(), "jalranex_" + Guid.NewGuid().ToString("N"));
+            string origine = Path.GetDirectoryName(typeof(FrmMain).Assembly.Location);
+            foreach (string f in Directory.GetFiles(origine, "*", SearchOption.AllDirectories))
+            {
+                string g = cartella + f.Substring(origine.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(g));
+                File.Copy(f, g);
+            }
+            Prepara(cartella, "OP1");
+            ProcessStartInfo avvio = new ProcessStartInfo("sh", "-c \"exec mono Jalranex.exe >/dev/null 2>&1\"") { UseShellExecute = false, WorkingDirectory = cartella };
+            avvio.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process vecchio = Process.Start(avvio);
+            // The restarted one is started by the exe's full path.
+            Func<Process[]> nuovi = () => Process.GetProcesses().Where(p => { try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(cartella); } catch { return false; } }).ToArray();
+            try
+            {
+                // The licence notice, the title once READY, the action bar, the screen, "riavviare".
+                foreach (string nome in new[] { "^OK$", "^Benvenuto OP1$", "^Sincronizza.*Dati$", "^START$", "^OK$" })
+                    Clic(nome);
+                Assert.True(vecchio.WaitForExit(30000), "the old process is still running");
+                Assert.Single(nuovi());
+            }
+            finally
+            {
+                if (!vecchio.HasExited) vecchio.Kill();
+                foreach (Process p in nuovi()) p.Kill();
             }
         }
     }

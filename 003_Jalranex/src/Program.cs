@@ -110,7 +110,7 @@ namespace Jalranex
                 // Runs before user.xml is read, so an operator delivered by sync still wins over
                 // the reset.
                 mainXML.SetXmlValue( "Operatore.codice", "" );
-                mainXML.SetXmlValue( "Operatore.password", "" );
+                mainXML.SetXmlValue( "Operatore.password", QSecurity.Cifra( "NOPASSWORD", PRODUCT_KEY ) );
                 mainXML.SetXmlValue( "Operatore.nome", "" );
             }
 

@@ -543,6 +543,7 @@ namespace Jalranex.Forms
                     int numero_riga_dg2 = this.AddRowToDataGrid(_TL("Impossibile stabilire la connessione con il server ftp"));
                     SetStatusString(numero_riga_dg2, false);
                     ftp_connected = false;
+                    flg_errore = true;
                 }
                 if (ftp_connected)
                 {
@@ -808,6 +809,7 @@ namespace Jalranex.Forms
             {
                 MessageBox.Show(_TL("Sono presenti aggiornamenti sui dati.\nSi prega di riavviare l'applicativo"), _TL("Download aggiornamenti"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 FrmMain.gestoreStato.CambiaStato(Jalranex.Class.GestioneStato.STATI.RESTART);
+                return;
             }
             if (flg_errore)
             {
