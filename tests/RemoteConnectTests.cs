@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -154,10 +156,31 @@ namespace Tests
                 a.ChiudiMessaggio("File salvato con successo");
                 Assert.Equal("14/12/24  10 : 30;Allarme zona 6 Ingresso", File.ReadAllLines(csv)[0]);
                 Assert.Equal(4, File.ReadAllLines(csv).Length);
+
+                // Printing all: the printer's dialog, then the preview, whose document (Mono prints it
+                // as the preview opens) is rendered here on a page of 96 dpi: the event lines start
+                // 30 mm down, below the header.
+                frmEventi.BeginInvoke((Action)(() => Campo<ToolStripMenuItem>(frmEventi, "stampaTuttiGliEventiToolStripMenuItem").PerformClick()));
+                Form stampante = a.Attendi(f => f.GetType().Name == "DialogForm" && f.Text == "Print");
+                Avvio.Fai(stampante, () => stampante.AcceptButton.PerformClick());
+                PrintPreviewDialog anteprima = (PrintPreviewDialog)a.Attendi(f => f is PrintPreviewDialog);
+                Bitmap pagina = (Bitmap)anteprima.Invoke((Func<Bitmap>)(() =>
+                {
+                    PreviewPrintController pagine = new PreviewPrintController();
+                    anteprima.Document.PrintController = pagine;
+                    anteprima.Document.Print();
+                    anteprima.Close();
+                    return (Bitmap)pagine.GetPreviewPageInfo()[0].Image;
+                }));
+                int scuri = 0;
+                for (int y = 110; y < 180; y++)
+                    for (int x = 0; x < pagina.Width; x++)
+                        if (pagina.GetPixel(x, y).GetBrightness() < 0.5f) scuri++;
+                Assert.True(scuri > 300, "pixel scuri: " + scuri);
                 Avvio.Fai(frmEventi, () => frmEventi.Close());
                 Avvio.Fai(storico, () => storico.Close());
                 // Closed dialogs are not disposed by their callers: Mono's finalizers would run without a display.
-                Avvio.Fai(frm, () => { frmEventi.Dispose(); storico.Dispose(); });
+                Avvio.Fai(frm, () => { anteprima.Dispose(); frmEventi.Dispose(); storico.Dispose(); });
             }
         }
 

@@ -213,6 +213,12 @@ namespace Tests
             }
         }
 
+        static byte[] Immagine(PdfSharp.Pdf.PdfPage pagina)
+        {
+            PdfSharp.Pdf.PdfDictionary xobj = pagina.Resources.Elements.GetDictionary("/XObject");
+            return ((PdfSharp.Pdf.PdfDictionary)((PdfSharp.Pdf.Advanced.PdfReference)xobj.Elements.Values.Single()).Value).Stream.UnfilteredValue;
+        }
+
         [Fact]
         public void Il_riepilogo_stampa_un_pdf_con_le_sue_pagine_e_i_manuali()
         {
@@ -224,8 +230,18 @@ namespace Tests
 
                 string pdf = Directory.GetFiles(Path.Combine(a.cartella, "Pdf"), "*.pdf").Single();
                 using (PdfSharp.Pdf.PdfDocument doc = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+                {
                     // Three pages of summary, then a manual per device: keypad A500, zone wiring, PSTN, GSM.
                     Assert.Equal(7, doc.PageCount);
+                    // Each summary page is one 96 dpi RGB image, each its own; the first holds the
+                    // customer's data and the answers below the header (from 120 px to the footer).
+                    byte[][] pagine = Enumerable.Range(0, 3).Select(p => Immagine(doc.Pages[p])).ToArray();
+                    int scuri = 0;
+                    for (int i = 120 * 790 * 3; i < 1000 * 790 * 3; i += 3)
+                        if (pagine[0][i] < 128) scuri++;
+                    Assert.True(scuri > 500, "pixel scuri: " + scuri);
+                    Assert.Equal(3, pagine.Select(Convert.ToBase64String).Distinct().Count());
+                }
             }
         }
 

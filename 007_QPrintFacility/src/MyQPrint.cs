@@ -862,9 +862,9 @@ namespace QPrintFacility {
                tmp_string = tmp_string.Replace("$RELATIVE_PAGE$", QPrint.pagina_corrente_relativa_label.ToString());
 
                if (!qc.center_vertical)
-                  g.DrawString(tmp_string, qc.font, qc.brush, new Rectangle(cx, cy, colspan, qr.mm_altezza_riga), qc.string_format);
+                  DisegnaTesto(g, tmp_string, qc.font, qc.brush, new Rectangle(cx, cy, colspan, qr.mm_altezza_riga), qc.string_format);
                else
-                  g.DrawString(tmp_string, qc.font, qc.brush, new Rectangle(cx, cy + qr.mm_altezza_riga / 4, colspan, qr.mm_altezza_riga * 3 / 4), qc.string_format);
+                  DisegnaTesto(g, tmp_string, qc.font, qc.brush, new Rectangle(cx, cy + qr.mm_altezza_riga / 4, colspan, qr.mm_altezza_riga * 3 / 4), qc.string_format);
             }
             else if (qc.img != null)
             { // immagine
@@ -911,6 +911,27 @@ namespace QPrintFacility {
          if (current_row < qRighe.Count && cy + qr.mm_altezza_riga > altezza_massima_tabella)
             return true;
          return false;
+      }
+
+      /// <summary>
+      /// Mono's GDI+ places text in the surface's own units whatever the PageUnit (pixels on a
+      /// bitmap, points on the PostScript page Mono prints on), but clips it to the rectangle in
+      /// millimetres, so a cell's text fell outside its own cell and was lost. The cell (mm, through
+      /// the world transform) is turned into those units and drawn in them, as GDI+ draws it too.
+      /// </summary>
+      private static void DisegnaTesto(Graphics g, string testo, Font font, Brush brush, Rectangle mm, StringFormat sf)
+      {
+         PointF[] p = { new PointF(mm.Left, mm.Top), new PointF(mm.Right, mm.Bottom) };
+         g.Transform.TransformPoints(p);
+         // Mono's PostScript page is the surface without clip bounds; its DpiX is the printer's.
+         bool ps = g.VisibleClipBounds.IsEmpty;
+         float kx = g.PageScale * (ps ? 72 : g.DpiX) / 25.4f, ky = g.PageScale * (ps ? 72 : g.DpiY) / 25.4f;
+         System.Drawing.Drawing2D.GraphicsState stato = g.Save();
+         g.ResetTransform();
+         g.PageUnit = ps ? GraphicsUnit.Point : GraphicsUnit.Pixel;
+         g.PageScale = 1;
+         g.DrawString(testo, font, brush, RectangleF.FromLTRB(p[0].X * kx, p[0].Y * ky, p[1].X * kx, p[1].Y * ky), sf);
+         g.Restore(stato);
       }
 	}
 }

@@ -783,9 +783,9 @@ namespace Jalranex.Wixard.Pages
 				int numberOfPages = tiff_image.GetFrameCount(System.Drawing.Imaging.FrameDimension.Page);
 				for (int i = 0; i < numberOfPages; i++) {
 					tiff_image.SelectActiveFrame(System.Drawing.Imaging.FrameDimension.Page, i);
-					// The active frame is cloned so the page image is independent of later
-					// SelectActiveFrame calls.
-					System.Drawing.Bitmap tempBitmap = (System.Drawing.Bitmap)tiff_image.Clone();
+					// The active frame is copied so the page image is independent of later
+					// SelectActiveFrame calls (Mono's Clone copies the first frame only).
+					System.Drawing.Bitmap tempBitmap = new System.Drawing.Bitmap(tiff_image);
 					string s_img = "img" + i.ToString();
 
 					PdfSharp.Pdf.PdfPage page = pdf_document.AddPage();
