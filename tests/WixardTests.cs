@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CalvaTix;
 using CalvaTix.QDB3;
@@ -35,6 +36,7 @@ namespace Tests
                 File.Copy(Path.Combine(origine, "line.png"), Path.Combine(c, "line.png"));
                 Directory.CreateDirectory(Path.Combine(c, "Help"));
                 File.Copy(Path.Combine(origine, "Help", "wixardpdfdoc.zarc"), Path.Combine(c, "Help", "wixardpdfdoc.zarc"));
+                File.Copy(Path.Combine(origine, "Help", "soundsirene.zarc"), Path.Combine(c, "Help", "soundsirene.zarc"));
             });
         }
 
@@ -226,6 +228,39 @@ namespace Tests
                 using (PdfSharp.Pdf.PdfDocument doc = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
                     // Three pages of summary, then a manual per device: keypad A500, zone wiring, PSTN, GSM.
                     Assert.Equal(7, doc.PageCount);
+            }
+        }
+
+        /// <summary>
+        /// "Riproduci suono" on a wired siren's tab takes the chosen sound out of
+        /// Help\soundsirene.zarc and plays it: ALSA's default output is a file that records it.
+        /// </summary>
+        [Fact]
+        public void Il_suono_scelto_per_una_sirena_cablata_si_ascolta()
+        {
+            using (Avvio a = Avvia(109, Xtream.XtreamClass.GetEEpromXtream(109, 256)))
+            {
+                string suonato = Path.Combine(a.cartella, "suonato.raw");
+                File.WriteAllText(Path.Combine(a.cartella, "asound.conf"), "pcm.!default { type file slave.pcm { type null } file \"" + suonato + "\" format \"raw\" }");
+                Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(a.cartella, "asound.conf"));
+                try
+                {
+                    WixardMain wix = ApriWixard(a);
+                    Percorso(wix, 109, w =>
+                    {
+                        Risposte(w);
+                        w.SetValue(K.SireneEnable, "1");
+                        w.SetValue(K.SireneNum, "1");
+                        w.SetValue(K.SireneEnableSound, "1");
+                    }, "SIRENE_SOUND_PARAM");
+                    Avvio.Fai(wix, () => ((TabControl)Avvio.Trova(wix, "tabSireneInfo")).TabPages[0].Controls.OfType<Button>().Single().PerformClick());
+                    for (int i = 0; i < 100 && !(File.Exists(suonato) && new FileInfo(suonato).Length > 0); i++) Thread.Sleep(100);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", null);
+                }
+                Assert.True(File.Exists(suonato) && new FileInfo(suonato).Length > 0);
             }
         }
 

@@ -49,7 +49,8 @@ namespace CoreLib.Class
         {
             string valore;
             if (!valori.TryGetValue(key, out valore)) return null;
-            string file = Path.Combine(cartella, valore);
+            // GDI+ opens the file itself, so under Mono the path needs the system's separators.
+            string file = Path.Combine(cartella, valore).Replace('\\', Path.DirectorySeparatorChar);
             if (File.Exists(file)) return Image.FromFile(file);
             log?.WriteLine("Immagine della skin non trovata: " + file);
             return null;
