@@ -35,10 +35,27 @@ namespace Tests
             return t;
         }
 
+        static bool avviato;
+
+        /// <summary>
+        /// A start after another in this process (the program's restart) begins with Program's and
+        /// FrmMain's statics (the login, the state machine) as a new process has them.
+        /// </summary>
+        static void Azzera()
+        {
+            if (!avviato) { avviato = true; return; }
+            foreach (Type t in new[] { typeof(FrmMain), typeof(FrmMain).Assembly.GetType("Jalranex.Program") })
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral))
+                    f.SetValue(null, null);
+                t.TypeInitializer?.Invoke(null, null);
+            }
+        }
+
         public readonly string cartella = Path.Combine(Path.GetTempPath(), "jalranex_" + Guid.NewGuid().ToString("N"));
         readonly ManualResetEvent finito = new ManualResetEvent(false);
 
-        public Avvio(Action<string> prepara = null)
+        public Avvio(Action<string> prepara = null, params string[] argv)
         {
             string origine = Path.GetDirectoryName(typeof(FrmMain).Assembly.Location);
             foreach (string cartellaDati in new[] { "Config", "Defs", "FilesTemplate", "Languages", "Skins", "Sync" })
@@ -54,7 +71,8 @@ namespace Tests
                 WindowsFormsSynchronizationContext.AutoInstall = false;
                 Control qui = new Control();
                 SynchronizationContext.SetSynchronizationContext(new Contesto(qui));
-                try { main.Invoke(null, new object[] { new string[0] }); }
+                Azzera();
+                try { main.Invoke(null, new object[] { argv }); }
                 finally
                 {
                     // Windows left open (the licence notice) go with this run.
@@ -318,6 +336,16 @@ namespace Tests
                 Assert.Equal("ADMIN", xml.GetXmlValue("Operatore.codice"));
                 Assert.Equal(Cifra("segreta"), xml.GetXmlValue("Operatore.password"));
                 a.Attendi<FrmNotRegistered>();
+            }
+        }
+
+        [Fact]
+        public void reset_user_porta_alla_configurazione_dell_amministratore()
+        {
+            using (Avvio a = new Avvio(c => Operatore(c, "OP1", "giusta"), "reset_user"))
+            {
+                Avvio.Clic(a.Attendi<FrmCfgAdmin>(), "btnOk");
+                a.Stato(GestioneStato.STATI.READY);
             }
         }
 

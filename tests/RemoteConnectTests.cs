@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,10 +46,10 @@ namespace Tests
         /// FrmRemoteConnect from the home screen, lists every port, takes the pty and waits for the
         /// call until the form waits again; returns the grid's lines.
         /// </summary>
-        static string[] Chiamata(Avvio a, XtreamEEprom memorizzata)
+        static string[] Chiamata(Avvio a, EEProm memorizzata, int centrale = 117)
         {
             a.Stato(GestioneStato.STATI.READY);
-            memorizzata?.SaveToDB(123, 117, 256, "prova");
+            memorizzata?.SaveToDB(123, centrale, 256, "prova");
             Avvio.Clic(a.Attendi<FrmReady>(), "btnRemoteRecall");
             Form frm = a.Attendi<FrmRemoteConnect>();
             Avvio.Fai(frm, () =>
@@ -90,6 +92,20 @@ namespace Tests
             using (Avvio a = new Avvio(d => MainAppTests.Operatore(d, "ADMIN", "NOPASSWORD")))
             {
                 Assert.Contains("Verifica dati scritti sulla centrale...   OK", Chiamata(a, memorizzata));
+                Assert.Equal(memorizzata.ToByteArray(), File.ReadAllBytes(c.Cartella + "/centrale.bin"));
+            }
+        }
+
+        [Fact]
+        public void Una_centrale_Bik3_chiede_l_upload_ed_e_accettata_col_codice_di_accesso_della_sua_eeprom()
+        {
+            Bik3.EEprom.Bik3EEprom memorizzata = Bik3.Bik3Class.GetEEpromCapture(160, 256);
+            memorizzata.FromByteArray(Enumerable.Repeat((byte)5, memorizzata.ByteCount).ToArray());
+            BITMAP8.SetCrossNibbleNumericAnd_A_F_String(memorizzata.codici_servizio.accesso.cifre, "123456");
+            using (CentraleSuPty c = new CentraleSuPty("-tipo 160 -versione 256 -cliente 123 -accesso 123456 -modem 5551234 -chiama 1", null, PORTA))
+            using (Avvio a = new Avvio(d => MainAppTests.Operatore(d, "ADMIN", "NOPASSWORD")))
+            {
+                Assert.Contains("Verifica dati scritti sulla centrale...   OK", Chiamata(a, memorizzata, 160));
                 Assert.Equal(memorizzata.ToByteArray(), File.ReadAllBytes(c.Cartella + "/centrale.bin"));
             }
         }
@@ -154,10 +170,31 @@ namespace Tests
                 a.ChiudiMessaggio("File salvato con successo");
                 Assert.Equal("14/12/24  10 : 30;Allarme zona 6 Ingresso", File.ReadAllLines(csv)[0]);
                 Assert.Equal(4, File.ReadAllLines(csv).Length);
+
+                // Printing all: the printer's dialog, then the preview, whose document (Mono prints it
+                // as the preview opens) is rendered here on a page of 96 dpi: the event lines start
+                // 30 mm down, below the header.
+                frmEventi.BeginInvoke((Action)(() => Campo<ToolStripMenuItem>(frmEventi, "stampaTuttiGliEventiToolStripMenuItem").PerformClick()));
+                Form stampante = a.Attendi(f => f.GetType().Name == "DialogForm" && f.Text == "Print");
+                Avvio.Fai(stampante, () => stampante.AcceptButton.PerformClick());
+                PrintPreviewDialog anteprima = (PrintPreviewDialog)a.Attendi(f => f is PrintPreviewDialog);
+                Bitmap pagina = (Bitmap)anteprima.Invoke((Func<Bitmap>)(() =>
+                {
+                    PreviewPrintController pagine = new PreviewPrintController();
+                    anteprima.Document.PrintController = pagine;
+                    anteprima.Document.Print();
+                    anteprima.Close();
+                    return (Bitmap)pagine.GetPreviewPageInfo()[0].Image;
+                }));
+                int scuri = 0;
+                for (int y = 110; y < 180; y++)
+                    for (int x = 0; x < pagina.Width; x++)
+                        if (pagina.GetPixel(x, y).GetBrightness() < 0.5f) scuri++;
+                Assert.True(scuri > 300, "pixel scuri: " + scuri);
                 Avvio.Fai(frmEventi, () => frmEventi.Close());
                 Avvio.Fai(storico, () => storico.Close());
                 // Closed dialogs are not disposed by their callers: Mono's finalizers would run without a display.
-                Avvio.Fai(frm, () => { frmEventi.Dispose(); storico.Dispose(); });
+                Avvio.Fai(frm, () => { anteprima.Dispose(); frmEventi.Dispose(); storico.Dispose(); });
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CalvaTix;
 using CalvaTix.QDB3;
@@ -35,6 +36,7 @@ namespace Tests
                 File.Copy(Path.Combine(origine, "line.png"), Path.Combine(c, "line.png"));
                 Directory.CreateDirectory(Path.Combine(c, "Help"));
                 File.Copy(Path.Combine(origine, "Help", "wixardpdfdoc.zarc"), Path.Combine(c, "Help", "wixardpdfdoc.zarc"));
+                File.Copy(Path.Combine(origine, "Help", "soundsirene.zarc"), Path.Combine(c, "Help", "soundsirene.zarc"));
             });
         }
 
@@ -187,6 +189,46 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// "SALVA e Trasferisci" with the panel stand-in on a pty that WMI's stand-in lists
+        /// (WMI_PORTE) with the programmer's USB id of init.xml: the wizard finds it, writes the
+        /// image into the panel, which held its default, and saves what it wrote.
+        /// </summary>
+        [Fact]
+        public void SALVA_e_Trasferisci_scrive_l_immagine_nella_centrale_sulla_porta_USB()
+        {
+            Xtream.EEprom.XtreamEEprom predefinita = Xtream.XtreamClass.GetEEpromXtream(109, 256);
+            string porta = Path.Combine(Path.GetTempPath(), "usb" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WMI_PORTE", porta + "=USB\\VID_1209&PID_0001\\PROG01");
+            try
+            {
+                using (Avvio a = Avvia(109, predefinita))
+                {
+                    WixardMain wix = ApriWixard(a);
+                    Percorso(wix, 109, Risposte);
+                    // The wizard opens the session with EEPROM version 512 (its unset sync version).
+                    string centrale = "-tipo 109 -versione 512 -cliente " + int.Parse(wix.GetValue(K.CodiceCliente));
+                    using (CentraleSuPty c = new CentraleSuPty(centrale, d => File.WriteAllBytes(d + "/centrale.bin", predefinita.ToByteArray()), porta))
+                    {
+                        Avvio.Clic(wix, "btnTransfer");
+                        a.ChiudiMessaggio("Programmazione salvata");
+                        Xtream.EEprom.XtreamEEprom e = Xtream.XtreamClass.GetEEpromXtream(109, 256);
+                        using (QDB q = new QDB())
+                        {
+                            q.SetQuery("select EEprom from log_eeprom_centrali where Type=2 and TimestampSincronizzazione<>''");
+                            Assert.True(e.FromBase64String(q.GetRecordString(0, 0)));
+                        }
+                        Assert.NotEqual(predefinita.ToByteArray(), e.ToByteArray());
+                        Assert.Equal(e.ToByteArray(), File.ReadAllBytes(c.Cartella + "/centrale.bin"));
+                    }
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WMI_PORTE", null);
+            }
+        }
+
         [Fact]
         public void Una_bozza_salvata_torna_con_le_sue_risposte_scegliendo_il_cliente()
         {
@@ -213,6 +255,12 @@ namespace Tests
             }
         }
 
+        static byte[] Immagine(PdfSharp.Pdf.PdfPage pagina)
+        {
+            PdfSharp.Pdf.PdfDictionary xobj = pagina.Resources.Elements.GetDictionary("/XObject");
+            return ((PdfSharp.Pdf.PdfDictionary)((PdfSharp.Pdf.Advanced.PdfReference)xobj.Elements.Values.Single()).Value).Stream.UnfilteredValue;
+        }
+
         [Fact]
         public void Il_riepilogo_stampa_un_pdf_con_le_sue_pagine_e_i_manuali()
         {
@@ -224,8 +272,51 @@ namespace Tests
 
                 string pdf = Directory.GetFiles(Path.Combine(a.cartella, "Pdf"), "*.pdf").Single();
                 using (PdfSharp.Pdf.PdfDocument doc = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+                {
                     // Three pages of summary, then a manual per device: keypad A500, zone wiring, PSTN, GSM.
                     Assert.Equal(7, doc.PageCount);
+                    // Each summary page is one 96 dpi RGB image, each its own; the first holds the
+                    // customer's data and the answers below the header (from 120 px to the footer).
+                    byte[][] pagine = Enumerable.Range(0, 3).Select(p => Immagine(doc.Pages[p])).ToArray();
+                    int scuri = 0;
+                    for (int i = 120 * 790 * 3; i < 1000 * 790 * 3; i += 3)
+                        if (pagine[0][i] < 128) scuri++;
+                    Assert.True(scuri > 500, "pixel scuri: " + scuri);
+                    Assert.Equal(3, pagine.Select(Convert.ToBase64String).Distinct().Count());
+                }
+            }
+        }
+
+        /// <summary>
+        /// "Riproduci suono" on a wired siren's tab takes the chosen sound out of
+        /// Help\soundsirene.zarc and plays it: ALSA's default output is a file that records it.
+        /// </summary>
+        [Fact]
+        public void Il_suono_scelto_per_una_sirena_cablata_si_ascolta()
+        {
+            using (Avvio a = Avvia(109, Xtream.XtreamClass.GetEEpromXtream(109, 256)))
+            {
+                string suonato = Path.Combine(a.cartella, "suonato.raw");
+                File.WriteAllText(Path.Combine(a.cartella, "asound.conf"), "pcm.!default { type file slave.pcm { type null } file \"" + suonato + "\" format \"raw\" }");
+                Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(a.cartella, "asound.conf"));
+                try
+                {
+                    WixardMain wix = ApriWixard(a);
+                    Percorso(wix, 109, w =>
+                    {
+                        Risposte(w);
+                        w.SetValue(K.SireneEnable, "1");
+                        w.SetValue(K.SireneNum, "1");
+                        w.SetValue(K.SireneEnableSound, "1");
+                    }, "SIRENE_SOUND_PARAM");
+                    Avvio.Fai(wix, () => ((TabControl)Avvio.Trova(wix, "tabSireneInfo")).TabPages[0].Controls.OfType<Button>().Single().PerformClick());
+                    for (int i = 0; i < 100 && !(File.Exists(suonato) && new FileInfo(suonato).Length > 0); i++) Thread.Sleep(100);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", null);
+                }
+                Assert.True(File.Exists(suonato) && new FileInfo(suonato).Length > 0);
             }
         }
 
