@@ -24,6 +24,9 @@ namespace Tests
     {
         static readonly BlockingCollection<Action> coda = new BlockingCollection<Action>();
         static readonly Thread ui = Avvia();
+        /// <summary>A control of the UI thread, made at the first start: what the tests read goes through it.</summary>
+        static Control ponte;
+        static readonly ManualResetEvent pronto = new ManualResetEvent(false);
 
         static Thread Avvia()
         {
@@ -33,6 +36,19 @@ namespace Tests
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             return t;
+        }
+
+        /// <summary>
+        /// What leggi reads of the program's forms and controls, read on the UI thread: the
+        /// program opens and closes forms there meanwhile (Application.OpenForms is a plain list).
+        /// </summary>
+        public static T Leggi<T>(Func<T> leggi)
+        {
+            pronto.WaitOne();
+            if (!ponte.InvokeRequired) return leggi();
+            IAsyncResult r = ponte.BeginInvoke(leggi);
+            if (!r.AsyncWaitHandle.WaitOne(30000)) throw new TimeoutException("the UI thread does not answer");
+            return (T)ponte.EndInvoke(r);
         }
 
         static bool avviato;
@@ -70,6 +86,12 @@ namespace Tests
                 bool auto = WindowsFormsSynchronizationContext.AutoInstall;
                 WindowsFormsSynchronizationContext.AutoInstall = false;
                 Control qui = new Control();
+                if (ponte == null)
+                {
+                    ponte = new Control();
+                    IntPtr h = ponte.Handle;
+                    pronto.Set();
+                }
                 SynchronizationContext.SetSynchronizationContext(new Contesto(qui));
                 Azzera();
                 try { main.Invoke(null, new object[] { argv }); }
@@ -109,11 +131,11 @@ namespace Tests
             Stopwatch sw = Stopwatch.StartNew();
             while (sw.Elapsed.TotalSeconds < 30)
             {
-                Form f = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(x => x.IsHandleCreated && x.Visible && test(x));
+                Form f = Leggi(() => Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.IsHandleCreated && x.Visible && test(x)));
                 if (f != null) return f;
                 Thread.Sleep(100);
             }
-            throw new TimeoutException("form not shown; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().FullName + (f.Visible ? "" : " (hidden)"))));
+            throw new TimeoutException("form not shown; open: " + Leggi(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().FullName + (f.Visible ? "" : " (hidden)")))));
         }
 
         public T Attendi<T>() where T : Form { return (T)Attendi(f => f is T); }
@@ -151,7 +173,7 @@ namespace Tests
 
         public void Dispose()
         {
-            Form main = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmMain);
+            Form main = Leggi(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmMain));
             if (main != null)
                 Fai(main, () => FrmMain.gestoreStato.CambiaStato(GestioneStato.STATI.CLOSE));
             finito.WaitOne(30000);
@@ -246,8 +268,7 @@ namespace Tests
                 });
                 Avvio.Clic(nuovo, "btnSalva");
                 Form lista = a.Attendi<FrmListaClienti>();
-                DataGridView dg = (DataGridView)Avvio.Trova(lista, "dg");
-                Assert.Contains("Rossi", (string)lista.Invoke((Func<string>)(() => string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nome"].Value)))));
+                Assert.Contains("Rossi", Avvio.Leggi(() => string.Join(",", ((DataGridView)Avvio.Trova(lista, "dg")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nome"].Value))));
                 Assert.Equal(1, Conta("select count(*) from clienti where nome='Rossi' and codice_centrale=998 and versione=0 and clienti_exported_=0"));
             }
         }
@@ -310,7 +331,7 @@ namespace Tests
                     Avvio.Fai(scelta, () => { scelta.key_pressed = "160~256"; scelta.premuto_ok = true; scelta.Close(); });
                 });
                 Bik3.Windows.ActiveForm af = (Bik3.Windows.ActiveForm)a.Attendi(f => f is Bik3.Windows.ActiveForm);
-                Assert.Contains("Tipo centrale: Bik3 160", FrmMain.frmActionBar.lbl_Title.Text);
+                Assert.Contains("Tipo centrale: Bik3 160", Avvio.Leggi(() => FrmMain.frmActionBar.lbl_Title.Text));
                 Avvio.Fai(af, () =>
                 {
                     af.btnManageEE_Click(null, EventArgs.Empty);
@@ -364,7 +385,7 @@ namespace Tests
                 Avvio.Scrivi(login, "txtPw", "giusta");
                 Avvio.Clic(login, "btnOk");
                 a.Stato(GestioneStato.STATI.READY);
-                Assert.Equal("Benvenuto OP1", FrmMain.frmActionBar.lbl_Title.Text);
+                Assert.Equal("Benvenuto OP1", Avvio.Leggi(() => FrmMain.frmActionBar.lbl_Title.Text));
             }
         }
     }

@@ -36,9 +36,9 @@ namespace Tests
             return eep;
         }
 
-        static string[] Testo(DataGridView dg, int colonna = 0)
+        static string[] Testo(Control form, string griglia, int colonna = 0)
         {
-            return (string[])dg.Invoke((Func<string[]>)(() => dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[colonna].Value.ToString()).ToArray()));
+            return Avvio.Leggi(() => ((DataGridView)Avvio.Trova(form, griglia)).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[colonna].Value.ToString()).ToArray());
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Tests
             // The row is logged after the grid is drawn: the form is idle again once the log has it twice.
             while (MainAppTests.Conta("select count(*) from log_remote_r where Descrizione='Attendo chiamata in ingresso...'") < 2 && sw.Elapsed.TotalSeconds < 60)
                 Thread.Sleep(200);
-            return Testo((DataGridView)Avvio.Trova(frm, "dgSync"));
+            return Testo(frm, "dgSync");
         }
 
         [Fact]
@@ -142,28 +142,26 @@ namespace Tests
                 Avvio.Clic(frm, "btnStorico");
                 Form storico = a.Attendi<FrmRemoteConnectStorico>();
                 Avvio.Clic(storico, "btnSearch");
-                ListView lista = (ListView)Avvio.Trova(storico, "lstData");
                 ListViewItem riga = null;
                 Stopwatch sw = Stopwatch.StartNew();
                 while (riga == null && sw.Elapsed.TotalSeconds < 10)
-                    riga = (ListViewItem)storico.Invoke((Func<ListViewItem>)(() => lista.Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[2].Text.StartsWith("@@"))));
-                Assert.Equal("123", riga.Text);
+                    riga = Avvio.Leggi(() => ((ListView)Avvio.Trova(storico, "lstData")).Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[2].Text.StartsWith("@@")));
+                Assert.Equal("123", Avvio.Leggi(() => riga.Text));
                 storico.BeginInvoke((Action)(() =>
                 {
                     riga.Selected = true;
-                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lista, new object[] { EventArgs.Empty });
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(riga.ListView, new object[] { EventArgs.Empty });
                 }));
                 Form frmEventi = a.Attendi<FrmRemoteConnectStoricoEventi>();
-                DataGridView dg = (DataGridView)Avvio.Trova(frmEventi, "dgEventi");
                 Assert.Equal(new[] { "Allarme zona 6 Ingresso", "Inserimento settore 2 Garage, utente 1 ", "Programmazione modificata",
-                    "Evt1=9 ; Evt2=4 ; Zpu_H=0 ; Zpu_L=0 ; Aux= 0" }, Testo(dg, 1));
+                    "Evt1=9 ; Evt2=4 ; Zpu_H=0 ; Zpu_L=0 ; Aux= 0" }, Testo(frmEventi, "dgEventi", 1));
 
                 string csv = Path.Combine(a.cartella, "eventi.csv");
                 frmEventi.BeginInvoke((Action)(() => Campo<ToolStripMenuItem>(frmEventi, "esportaToolStripMenuItem").PerformClick()));
                 Form salva = a.Attendi(f => f.GetType().Name == "DialogForm");
-                SaveFileDialog dialogo = Campo<SaveFileDialog>(frmEventi, "saveFileDialog");
                 salva.BeginInvoke((Action)(() =>
                 {
+                    SaveFileDialog dialogo = Campo<SaveFileDialog>(frmEventi, "saveFileDialog");
                     Campo<ComboBox>(dialogo, "fileNameComboBox").Text = csv;
                     Campo<Button>(dialogo, "openSaveButton").PerformClick();
                 }));

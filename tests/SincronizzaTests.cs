@@ -59,9 +59,8 @@ namespace Tests
             Form main = a.Attendi<FrmMain>();
             Avvio.Fai(main, () => FrmMain.gestoreStato.CambiaStato(stato));
             FrmSincronizza sinc = a.Attendi<FrmSincronizza>();
-            DataGridView dg = (DataGridView)Avvio.Trova(sinc, "dg");
             Avvio.Clic(sinc, "btnInviaRicevi");
-            return () => (string)main.Invoke((Func<string>)(() => string.Join("\n", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value))));
+            return () => Avvio.Leggi(() => string.Join("\n", ((DataGridView)Avvio.Trova(sinc, "dg")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)));
         }
 
         /// <summary>
@@ -73,7 +72,7 @@ namespace Tests
         {
             Assert.Null(System.Reflection.Assembly.GetEntryAssembly());
             a.ChiudiMessaggio("riavviare");
-            Assert.True(SpinWait.SpinUntil(() => !Application.OpenForms.OfType<FrmSincronizza>().Any(), 30000));
+            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(100); return !Avvio.Leggi(() => Application.OpenForms.OfType<FrmSincronizza>().Any()); }, 30000));
         }
 
         /// <summary>The restarted program: a new run in a copy of this run's folder.</summary>

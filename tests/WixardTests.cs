@@ -46,7 +46,7 @@ namespace Tests
             return a.Attendi<WixardMain>();
         }
 
-        static string Pagina(WixardMain wix) { return wix.GetValue(K.PageName); }
+        static string Pagina(WixardMain wix) { return Avvio.Leggi(() => wix.GetValue(K.PageName)); }
 
         static void Avanti(WixardMain wix) { ((Button)Avvio.Trova(wix, "btnNext")).PerformClick(); }
 
@@ -120,7 +120,7 @@ namespace Tests
             return eeprom;
         }
 
-        static int Mors(WixardMain wix, int zona) { return QConvert.GetIntOrZero(wix.GetSubValue(K.ZoneInfo, "mors_" + zona)); }
+        static int Mors(WixardMain wix, int zona) { return Avvio.Leggi(() => QConvert.GetIntOrZero(wix.GetSubValue(K.ZoneInfo, "mors_" + zona))); }
 
         [Fact]
         public void Xtream_il_percorso_finisce_in_un_immagine_con_zone_nomi_utenti_e_numeri()
@@ -207,7 +207,7 @@ namespace Tests
                     WixardMain wix = ApriWixard(a);
                     Percorso(wix, 109, Risposte);
                     // The wizard opens the session with EEPROM version 512 (its unset sync version).
-                    string centrale = "-tipo 109 -versione 512 -cliente " + int.Parse(wix.GetValue(K.CodiceCliente));
+                    string centrale = "-tipo 109 -versione 512 -cliente " + int.Parse(Avvio.Leggi(() => wix.GetValue(K.CodiceCliente)));
                     using (CentraleSuPty c = new CentraleSuPty(centrale, d => File.WriteAllBytes(d + "/centrale.bin", predefinita.ToByteArray()), porta))
                     {
                         Avvio.Clic(wix, "btnTransfer");
@@ -250,8 +250,8 @@ namespace Tests
                     Avanti(wix);
                 });
                 Assert.Equal("TASTIERE", Pagina(wix));
-                Assert.Equal("654321", wix.GetSubValue(K.UtentiCodici, "code_1"));
-                Assert.Equal("0612345678", wix.GetSubValue(K.TelParam, "num0"));
+                Assert.Equal("654321", Avvio.Leggi(() => wix.GetSubValue(K.UtentiCodici, "code_1")));
+                Assert.Equal("0612345678", Avvio.Leggi(() => wix.GetSubValue(K.TelParam, "num0")));
             }
         }
 
