@@ -403,6 +403,17 @@ namespace Tests
         }
 
         [Fact]
+        public void La_prima_riga_delle_liste_di_utenti_profili_e_festivita_non_e_coperta()
+        {
+            ctrlProgrammaEE editor = ApriEditor(Avvia(), out ActiveForm af);
+            using (af)
+                foreach (ListBox lista in new[] { "lstNumCodiceCliente", "lstProfiloUtente", "chkLstFestivita" }.Select(n => Trova<ListBox>(editor, n)))
+                    // a click on the first row, at its top and at its middle, reaches the list itself on its page
+                    foreach (int y in new[] { 3, lista.ItemHeight / 2 })
+                        Assert.Same(lista, lista.Parent.GetChildAtPoint(new Point(lista.Left + 20, lista.Top + y)));
+        }
+
+        [Fact]
         public void La_scheda_delle_zone_sotto_Xvfb_mostra_i_suoi_controlli()
         {
             ctrlProgrammaEE editor = ApriEditor(Avvia(), out ActiveForm af);

@@ -1978,6 +1978,7 @@ namespace Bik3.Windows.Panels
             this.tblLayoutUsciteRele.Controls.Add(this.panel2);
             this.tblLayoutUsciteRele.Location = new System.Drawing.Point(6, 6);
             this.tblLayoutUsciteRele.AutoSize = true;
+            this.tblLayoutUsciteRele.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tblLayoutUsciteRele.ColumnCount = 1;
             this.tblLayoutUsciteRele.Name = "tblLayoutUsciteRele";
             // 
@@ -2090,7 +2091,6 @@ namespace Bik3.Windows.Panels
             // 
             // tabPageEX5
             // 
-            this.tabPageEX5.Controls.Add(this.tabProgOrario);
             this.tabPageEX5.Controls.Add(this.tabLayFestivita);
             this.tabPageEX5.Controls.Add(this.grpFestivita);
             this.tabPageEX5.Controls.Add(this.tableLayoutPanel1);
@@ -2178,6 +2178,7 @@ namespace Bik3.Windows.Panels
             this.tabLayFestivita.Controls.Add(this.label40);
             this.tabLayFestivita.Location = new System.Drawing.Point(6, 32);
             this.tabLayFestivita.AutoSize = true;
+            this.tabLayFestivita.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tabLayFestivita.ColumnCount = 2;
             this.tabLayFestivita.Name = "tabLayFestivita";
             // 
@@ -2203,6 +2204,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanel1.Controls.Add(this.groupBox25);
             this.tableLayoutPanel1.Location = new System.Drawing.Point(6, 95);
             this.tableLayoutPanel1.AutoSize = true;
+            this.tableLayoutPanel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
@@ -2238,7 +2240,6 @@ namespace Bik3.Windows.Panels
             // 
             // tabPageEX6
             // 
-            this.tabPageEX6.Controls.Add(this.tableLayoutPanel2);
             this.tabPageEX6.Controls.Add(this.lstNumCodiceCliente);
             this.tabPageEX6.Controls.Add(this.numProfiloCodiceUtente);
             this.tabPageEX6.Controls.Add(this.txtStringaCodiceUtente);
@@ -2274,7 +2275,6 @@ namespace Bik3.Windows.Panels
             // 
             // tabPageEX11
             // 
-            this.tabPageEX11.Controls.Add(this.tableLayoutPanel3);
             this.tabPageEX11.Controls.Add(this.lstProfiloUtente);
             this.tabPageEX11.Controls.Add(this.tableLayoutPanel4);
             this.tabPageEX11.Controls.Add(this.groupBox24);
@@ -2373,6 +2373,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanel4.Controls.Add(this.tableLayoutPanel5);
             this.tableLayoutPanel4.Location = new System.Drawing.Point(6, 338);
             this.tableLayoutPanel4.AutoSize = true;
+            this.tableLayoutPanel4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel4.ColumnCount = 1;
             this.tableLayoutPanel4.Name = "tableLayoutPanel4";
             // 
@@ -3302,6 +3303,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanel15.Controls.Add(this.label105);
             this.tableLayoutPanel15.Location = new System.Drawing.Point(6, 6);
             this.tableLayoutPanel15.AutoSize = true;
+            this.tableLayoutPanel15.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel15.ColumnCount = 1;
             this.tableLayoutPanel15.Name = "tableLayoutPanel15";
             // 
@@ -4493,6 +4495,7 @@ namespace Bik3.Windows.Panels
             this.tblSettori.Controls.Add(this.label18);
             this.tblSettori.Location = new System.Drawing.Point(6, 165);
             this.tblSettori.AutoSize = true;
+            this.tblSettori.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tblSettori.ColumnCount = 1;
             this.tblSettori.Name = "tblSettori";
             // 
@@ -4711,7 +4714,6 @@ namespace Bik3.Windows.Panels
             // 
             // tabPageEX33
             // 
-            this.tabPageEX33.Controls.Add(this.tableLayoutPaneltASTIERA);
             this.tabPageEX33.Controls.Add(this.tableLayoutPanelSatellite);
             this.tabPageEX33.Controls.Add(this.panel17);
             this.tabPageEX33.Controls.Add(this.grpAssTelecomando);
@@ -4730,6 +4732,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanelSatellite.Controls.Add(this.label23);
             this.tableLayoutPanelSatellite.Location = new System.Drawing.Point(6, 32);
             this.tableLayoutPanelSatellite.AutoSize = true;
+            this.tableLayoutPanelSatellite.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanelSatellite.ColumnCount = 2;
             this.tableLayoutPanelSatellite.Name = "tableLayoutPanelSatellite";
             // 
@@ -5428,6 +5431,7 @@ namespace Bik3.Windows.Panels
             this.flowPanelTelefonicoGprsIp.Controls.Add(this.grpIpApnXgsmSimA);
             this.flowPanelTelefonicoGprsIp.Location = new System.Drawing.Point(372, 76);
             this.flowPanelTelefonicoGprsIp.AutoSize = true;
+            this.flowPanelTelefonicoGprsIp.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.flowPanelTelefonicoGprsIp.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flowPanelTelefonicoGprsIp.Name = "flowPanelTelefonicoGprsIp";
             // 
@@ -6223,6 +6227,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanel17.Controls.Add(this.listBox1);
             this.tableLayoutPanel17.Location = new System.Drawing.Point(6, 6);
             this.tableLayoutPanel17.AutoSize = true;
+            this.tableLayoutPanel17.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel17.ColumnCount = 1;
             this.tableLayoutPanel17.Name = "tableLayoutPanel17";
             // 
@@ -8232,6 +8237,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanel7.Controls.Add(this.label82);
             this.tableLayoutPanel7.Location = new System.Drawing.Point(6, 6);
             this.tableLayoutPanel7.AutoSize = true;
+            this.tableLayoutPanel7.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel7.ColumnCount = 2;
             this.tableLayoutPanel7.Name = "tableLayoutPanel7";
             // 
@@ -8390,6 +8396,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPZW.Controls.Add(this.lstZoneLogicheW);
             this.tableLayoutPZW.Location = new System.Drawing.Point(6, 6);
             this.tableLayoutPZW.AutoSize = true;
+            this.tableLayoutPZW.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPZW.ColumnCount = 1;
             this.tableLayoutPZW.Name = "tableLayoutPZW";
             // 
@@ -8673,6 +8680,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanel6.Controls.Add(this.lstSireneRadio);
             this.tableLayoutPanel6.Location = new System.Drawing.Point(6, 6);
             this.tableLayoutPanel6.AutoSize = true;
+            this.tableLayoutPanel6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel6.ColumnCount = 1;
             this.tableLayoutPanel6.Name = "tableLayoutPanel6";
             // 
@@ -9794,6 +9802,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanel9.Controls.Add(this.lstUsciteDom);
             this.tableLayoutPanel9.Location = new System.Drawing.Point(6, 6);
             this.tableLayoutPanel9.AutoSize = true;
+            this.tableLayoutPanel9.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel9.ColumnCount = 1;
             this.tableLayoutPanel9.Name = "tableLayoutPanel9";
             // 
@@ -10649,6 +10658,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanel21.Controls.Add(this.lstDomNumScenario);
             this.tableLayoutPanel21.Location = new System.Drawing.Point(6, 6);
             this.tableLayoutPanel21.AutoSize = true;
+            this.tableLayoutPanel21.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel21.ColumnCount = 1;
             this.tableLayoutPanel21.Name = "tableLayoutPanel21";
             // 
@@ -10955,6 +10965,7 @@ namespace Bik3.Windows.Panels
             this.tableLayoutPanel24.Controls.Add(this.lstDomTermoZona);
             this.tableLayoutPanel24.Location = new System.Drawing.Point(6, 6);
             this.tableLayoutPanel24.AutoSize = true;
+            this.tableLayoutPanel24.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel24.ColumnCount = 1;
             this.tableLayoutPanel24.Name = "tableLayoutPanel24";
             // 
