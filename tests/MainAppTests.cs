@@ -316,6 +316,10 @@ namespace Tests
                     af.btnManageEE_Click(null, EventArgs.Empty);
                     Assert.Equal(5, ((TrackBar)Avvio.Trova(af, "qtrbarAssFumo")).Value);
                     Assert.NotEqual("", Avvio.Trova(af, "cmbNazione").Text);
+                    // tab Telefonico: the first phone number is empty, not sixteen zeros
+                    TabControl schede = (TabControl)Avvio.Trova(af, "tabControlMain");
+                    schede.SelectedTab = schede.TabPages["tabPageTelefonico"];
+                    Assert.Equal("", Avvio.Trova(af, "txtNumTelNTel").Text);
                 });
             }
         }
