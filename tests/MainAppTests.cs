@@ -346,6 +346,34 @@ namespace Tests
         }
 
         [Fact]
+        public void Al_primo_avvio_su_MariaDB_le_tabelle_del_programma_tengono_intera_la_programmazione_di_default_Xtream()
+        {
+            const string mariaDB = "Database=jalranex;User ID=jalranex;Password=jalranex;Server=127.0.0.1";
+            using (Avvio a = new Avvio(c =>
+            {
+                Operatore(c, "ADMIN", "NOPASSWORD");
+                QXml xml = new QXml(Path.Combine(c, "Config", "init.xml"));
+                xml.SetXmlValue("QDB3.SQLite.driver", "MYSQL5");
+                xml.SetXmlValue("QDB3.SQLite.c_string", mariaDB);
+                // a new database: the program makes every table
+                using (QDB q = new QDB(QDB.DRIVERS.MYSQL5, mariaDB))
+                    foreach (string def in Directory.GetFiles(Path.Combine(c, "Defs", "IN"), "*.def"))
+                        q.ExecuteQuery("DROP TABLE IF EXISTS " + Path.GetFileNameWithoutExtension(def));
+            }))
+            {
+                a.Stato(GestioneStato.STATI.READY);
+                var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(Path.Combine(Path.GetDirectoryName(typeof(FrmMain).Assembly.Location), "Sync", "IN", "centrali.default.zip"));
+                MemoryStream immagine = new MemoryStream();
+                zip.GetInputStream(zip.GetEntry("Update.117.512.default.bin")).CopyTo(immagine);
+                using (QDB q = new QDB())
+                {
+                    Assert.True(q.SetQuery("select EEPromDefault from centrali where codice=117 and versione=512"), q.GetLastErrorString());
+                    Assert.Equal(Convert.ToBase64String(immagine.ToArray()), q.GetRecordString(0, "EEPromDefault"));
+                }
+            }
+        }
+
+        [Fact]
         public void Il_primo_avvio_chiede_l_amministratore_e_arriva_a_READY()
         {
             using (Avvio a = new Avvio())
