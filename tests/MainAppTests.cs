@@ -362,9 +362,9 @@ namespace Tests
             }))
             {
                 a.Stato(GestioneStato.STATI.READY);
-                var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(Path.Combine(Path.GetDirectoryName(typeof(FrmMain).Assembly.Location), "Sync", "IN", "centrali.default.zip"));
                 MemoryStream immagine = new MemoryStream();
-                zip.GetInputStream(zip.GetEntry("Update.117.512.default.bin")).CopyTo(immagine);
+                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(Path.Combine(Path.GetDirectoryName(typeof(FrmMain).Assembly.Location), "Sync", "IN", "centrali.default.zip")))
+                    zip.GetInputStream(zip.GetEntry("Update.117.512.default.bin")).CopyTo(immagine);
                 using (QDB q = new QDB())
                 {
                     Assert.True(q.SetQuery("select EEPromDefault from centrali where codice=117 and versione=512"), q.GetLastErrorString());
