@@ -1816,7 +1816,7 @@ namespace Bik3.EEprom
                 ddns_username = BITMAP8.GetBitmap8Array("Xethernet.ddns_username", 32);
                 ddns_password = BITMAP8.GetBitmap8Array("Xethernet.ddns_password", 16);
                 hostname = BITMAP8.GetBitmap8Array("Xethernet.hostname", 16);
-                ddns_website = BITMAP8.GetBitmap8Array("Xethernet.ddns_password", 64);
+                ddns_website = BITMAP8.GetBitmap8Array("Xethernet.ddns_website", 64);
                 wifi_ssid = BITMAP8.GetBitmap8Array("Xethernet.wifi_ssid", 16);
                 wifi_key = BITMAP8.GetBitmap8Array("Xethernet.wifi_key", 32);
                 wifi_opzioni = new BITMAP8("Xethernet.wifi_opzioni");
@@ -1983,7 +1983,7 @@ namespace Bik3.EEprom
                 mittente = BITMAP8.GetBitmap8Array("Email.mittente", 32);
                 mitt_nv = BITMAP8.GetBitmap8Array("Email.mitt_nv", 16);
                 user = BITMAP8.GetBitmap8Array("Email.user", 32);
-                pass = BITMAP8.GetBitmap8Array("Email.user", 16);
+                pass = BITMAP8.GetBitmap8Array("Email.pass", 16);
                 //
                 Add(port);
                 Add(opzioni1);
