@@ -94,8 +94,8 @@ namespace Bik3.Windows.Panels
                                                                                            		WithBit(new BITMAP8("", _TL("Interruttore")), 5)
                                                                                            	},true,0x20);
                     }
-                    // Type 0x43 always shows input 2, even when bit 2 of its field map is clear.
-                    bool mostraIN2 = lstParamDom.GetAt(2) || tipoModulo==0x43;
+                    // Type 0x43 always shows input 2, even when bit 3 of its field map is clear.
+                    bool mostraIN2 = lstParamDom.GetAt(3) || tipoModulo==0x43;
                     bool mostraIN3 = lstParamDom.GetAt(10);
                     
                     lblDomIN2.Visible = mostraIN2;
