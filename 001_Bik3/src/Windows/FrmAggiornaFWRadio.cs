@@ -429,7 +429,7 @@ namespace Bik3.Windows
                                 String testoCmb = nomeSensore + " - " + _TL("Sensore" ) +" "+ modPartenza;
                                 // The entry is added only when the record yields a valid
                                 // three-byte code.
-                                CodeInfo chiaveCmb = GetInfoDispositivo(i, nSelSatellite);
+                                CodeInfo chiaveCmb = GetInfoDispositivo(i, nMod);
                                 if (chiaveCmb != null && chiaveCmb.IsValidCode())
                                 {
                                     cmbDispo.Items.Add(new CmbItem(chiaveCmb, testoCmb + " - " + eeprom.GetNomeZona(i)));
