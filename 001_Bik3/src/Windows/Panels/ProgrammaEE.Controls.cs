@@ -545,10 +545,10 @@ namespace Bik3.Windows.Panels
 
         void FillDataGridChekBox(DataGridView dgv, Int32 numeroColonna, CoreLib.EEProm.BITMAP_N bitmap)
         {
-            // One single-bit flag is built per byte, so row i maps to bit i. A two-byte bitmap
-            // gives two rows, for bits 0 and 1.
-            CoreLib.EEProm.BITMAP_N[] flag = new CoreLib.EEProm.BITMAP_N[bitmap.ByteCount];
-            for (int i = 0; i < bitmap.ByteCount; i++)
+            // One single-bit flag is built per bit, so row i maps to bit i. A two-byte bitmap
+            // gives sixteen rows, for bits 0 to 15.
+            CoreLib.EEProm.BITMAP_N[] flag = new CoreLib.EEProm.BITMAP_N[bitmap.ByteCount * 8];
+            for (int i = 0; i < bitmap.ByteCount * 8; i++)
             {
                 flag[i] = new CoreLib.EEProm.BITMAP_N(bitmap.ByteCount * 8);
                 flag[i].SetAt(i, true);
