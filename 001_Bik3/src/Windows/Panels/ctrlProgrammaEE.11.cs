@@ -34,6 +34,10 @@ namespace Bik3.Windows.Panels
 
             // Only the low 4 bits of the key are the protocol; anything above them is account
             // selection and must not reach the EEPROM byte. A key of 0x23 gives protocol 3.
+            if (cmbNetlProto.SelectedItem == null)
+            {
+                return;
+            }
             int proto_ntel = (int)((CmbItem)cmbNetlProto.SelectedItem).chiave & 15;   // --- serve per eliminare eventuale selezione account
             BITMAP8 ch_load = (BITMAP8)new BITMAP8().FromInt(proto_ntel);
             if (cmbNetlProto.SelectedItem != null && (int)((CmbItem)cmbNetlProto.SelectedItem).chiave == (int)Ntel.NTEL_VIP)
@@ -850,7 +854,7 @@ namespace Bik3.Windows.Panels
 
         private void chkLstTouch_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (chkLstTouch.SelectedItems == null)
+            if (chkLstTouch.SelectedItem == null)
             {
                 return;
             }
@@ -870,7 +874,7 @@ namespace Bik3.Windows.Panels
 
         private void chkLstTouch_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (chkLstTouch.SelectedItems == null)
+            if (chkLstTouch.SelectedItem == null)
             {
                 return;
             }
