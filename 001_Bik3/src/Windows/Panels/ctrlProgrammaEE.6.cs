@@ -109,6 +109,7 @@ namespace Bik3.Windows.Panels {
                 }
             }
             FillDataGridLabel(dgOpzioniZona, 0, opzioniList.ToArray());
+            gestEventi.AddParametro(dgOpzioniZona, "OPZIONI", opzioniList);
             FillDataGridChekBox(dgOpzioniZona, 1, zona.attributi, opzioniList.ToArray());
 
 
@@ -632,16 +633,20 @@ namespace Bik3.Windows.Panels {
             if (e.Button == MouseButtons.Right) {
                 int r = e.RowIndex;
                 int c = e.ColumnIndex;
-                if (c == 0) return;
+                if (c == 0 || r < 0) return;
+                // The rows are the options LoadCurrentZona put in the grid.
+                List<BITMAP_N> opzioniList = (List<BITMAP_N>)gestEventi.GetParametro(dgOpzioniZona, "OPZIONI", new List<BITMAP_N>());
+                if (r >= opzioniList.Count) return;
+                BITMAP_N opzione = opzioniList[r];
 
                 bool[] lista = new bool[Bik3EEprom.MAX_ZONE];
                 if (c == 1) {
                     for (int iz = 0; iz < lista.Length; iz++) {
-                        lista[iz] = ((BITMAP_N)eeprom.zona[iz].attributi).GetAt(((BITMAP_N)eeprom.zona[0].FLAG_OPZIONI[r]).GetLSBLocation());
+                        lista[iz] = ((BITMAP_N)eeprom.zona[iz].attributi).GetAt(opzione.GetLSBLocation());
                     }
                 }
                 string titoloGui = _TL("Proprietà ZONE"); ;
-                string descri = ((BITMAP_N)eeprom.zona[0].FLAG_OPZIONI[r]).Descrizione;
+                string descri = opzione.Descrizione;
                 if (c == 1) {
                     descri += " - P1";
                 } else if (c == 2) {
@@ -654,7 +659,7 @@ namespace Bik3.Windows.Panels {
                     // cleared.
                     for (int iz = 0; iz < lista.Length; iz++) {
                         if (c == 1) {
-                            ((BITMAP_N)eeprom.zona[iz].attributi).SetAt(((BITMAP_N)eeprom.zona[0].FLAG_OPZIONI[r]).GetLSBLocation(), lista[iz]);
+                            ((BITMAP_N)eeprom.zona[iz].attributi).SetAt(opzione.GetLSBLocation(), lista[iz]);
                         }
                     }
                     InitZone();
