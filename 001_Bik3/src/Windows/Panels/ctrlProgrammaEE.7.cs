@@ -553,7 +553,7 @@ namespace Bik3.Windows.Panels
 			gestEventi.AddParametro(dgvProgOrario, "COLUMN_LOADED_4", 0);
 			FillDataGridComboBox(dgvProgOrario, 4, array9, array4);
 			gestEventi.AddParametro(dgvProgOrario, "C_GIORNO", giorno);
-			// Rows whose type is below 80 keep only area numbers in their parameter list.
+			// Rows whose type is 1 to 112 keep only area numbers in their parameter list.
 			RiduciASettore(array8);
 			gestEventi.AddParametro(dgvProgOrario, "STOP_EVENT", false);
 		}
@@ -643,7 +643,7 @@ namespace Bik3.Windows.Panels
 		{
 			for (int i = 0; i < dgvProgOrario.Rows.Count; i++)
 			{
-				if (_PROG_ORARIO_OPERAZIONE_TIPO[i].IntValue > 0 && _PROG_ORARIO_OPERAZIONE_TIPO[i].IntValue < 80)
+				if (_PROG_ORARIO_OPERAZIONE_TIPO[i].IntValue > 0 && _PROG_ORARIO_OPERAZIONE_TIPO[i].IntValue <= 112)
 				{
 					DataGridViewComboBoxCell dataGridViewComboBoxCell = (DataGridViewComboBoxCell)dgvProgOrario[4, i];
 					for (int num = dataGridViewComboBoxCell.Items.Count - 1; num >= Bik3EEprom.MAX_SETTORI; num--)
