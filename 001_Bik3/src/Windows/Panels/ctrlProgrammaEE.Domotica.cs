@@ -254,7 +254,7 @@ namespace Bik3.Windows.Panels
 
             Bik3EEpromV2 _eeprom = (Bik3EEpromV2)eeprom;
 
-            if (lstDomStanze.SelectedIndex < 0)
+            if (chkLstDomAssStanze.SelectedIndex < 0)
                 return;
             // Each row's tag is "room_byte_bit" and names the DOM_stanze bit that the row
             // controls. e.NewValue is used because ItemCheck fires before the item's check state
