@@ -419,13 +419,14 @@ namespace Bik3.Windows.Panels
                     if (f)
                     {
                         int index = ((CoreLib.Class.Utils.FlagContainer)cmbDomModuloLetturaTemp.SelectedItem).bitmap.IntValue;
-                        FillComboBox(cmbDomTempOffsetT, eeprom.sensoriR[index][1], chTemp, true, 63);
+                        GetTipoSatFromIdLogico(index - 1, out int satIndex, out GestoreZone.PosizioniZona satFlags);
+                        FillComboBox(cmbDomTempOffsetT, eeprom.sensoriR[satIndex - 1][1], chTemp, true, 63);
                     }
                     return;
                 }
 
-                // Position 0 is NO-OP.
-                int idx = cmbDomModuloLetturaTemp.SelectedIndex - 1;
+                // Value 0 is NO-OP; the others are the output index plus one.
+                int idx = cmbDomModuloLetturaTemp.SelectedItem == null ? -1 : ee.getDomOcIndex(((CoreLib.Class.Utils.FlagContainer)cmbDomModuloLetturaTemp.SelectedItem).bitmap.IntValue - 1);
                 cmbDomTempOffsetT.Enabled = idx >= 0;
                 if (idx >= 0)
                 {
