@@ -130,11 +130,14 @@ namespace CoreLib.Class
 
         /// <summary>
         /// Quotes are escaped and brackets and braces are removed, so keys and values cannot break
-        /// the hand-built JSON. Backslashes are not escaped. A null string throws.
+        /// the hand-built JSON. Backslashes and line breaks are escaped too. A null string throws.
         /// </summary>
         public static string SafeJSonString(string str)
         {
-            return str.Replace("\"", "\\\"")
+            return str.Replace("\\", "\\\\")
+                      .Replace("\"", "\\\"")
+                      .Replace("\r", "\\r")
+                      .Replace("\n", "\\n")
                       .Replace("[", "")
                       .Replace("]", "")
                       .Replace("{", "")
