@@ -66,6 +66,10 @@ namespace Jalranex.Bar
 
             ApplyMySkin();
 
+            pnl_button_size = pnlButton.Size;
+            pnl_button_top = pnlButton.Top;
+            lbl_title_height = lbl_Title.Height;
+
             if (readOnly)
             {
                 DisableAll();
