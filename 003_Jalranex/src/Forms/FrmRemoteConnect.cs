@@ -641,6 +641,7 @@ namespace Jalranex.Forms
         {
             AppendStringToGrid(last_dg_index, descrizione_errore);
             SetStatusString(last_dg_index, false);
+            CloseConnectionAndWaitAgain();
         }
         /// <summary>
         /// The received segments are merged into the stored image, and the CRCs are recomputed and
@@ -706,8 +707,8 @@ namespace Jalranex.Forms
             {
                 // The save is marked as automatic after a read from the panel.
                 current_eeprom.SaveToDB(current_codice_cliente, current_codice_centrale, current_versione_eeprom, _TL("Salvataggio automatico a seguito di lettura eeprom centrale"), true);
-                CloseConnectionAndWaitAgain();
             }
+            CloseConnectionAndWaitAgain();
         }
         private void OnSendData_Progess(int percentuale_invio)
         {
@@ -750,6 +751,7 @@ namespace Jalranex.Forms
         {
             AppendStringToGrid(last_dg_index, descrizione_errore);
             SetStatusString(last_dg_index, false);
+            CloseConnectionAndWaitAgain();
 
         }
         private void btnStart_Click(object sender, EventArgs e)
