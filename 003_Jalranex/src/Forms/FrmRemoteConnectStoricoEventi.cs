@@ -354,11 +354,15 @@ namespace Jalranex.Forms
                             }
 
 
-                            // Once this line is seen, every later line is taken as an event entry;
-                            // nothing in this loop turns the flag off.
+                            // Once this line is seen, every later line is taken as an event entry
+                            // until the section is closed by "#endif".
                             if (line.StartsWith("#ifdef JALRANEX"))
                             {
                                 inside_jalranex = true;
+                            }
+                            else if (line.StartsWith("#endif"))
+                            {
+                                inside_jalranex = false;
                             }
 
                             if (!inside_jalranex) continue;
