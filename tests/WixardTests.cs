@@ -128,10 +128,21 @@ namespace Tests
             using (Avvio a = Avvia(109, Xtream.XtreamClass.GetEEpromXtream(109, 256)))
             {
                 WixardMain wix = ApriWixard(a);
-                List<string> pagine = Percorso(wix, 109, Risposte);
+                List<string> pagine = Percorso(wix, 109, w =>
+                {
+                    Risposte(w);
+                    // One pulse output of 1:30; its page keeps the seconds it opens with.
+                    w.SetValue(K.OCAbilitazione, "1");
+                    w.SetValue(K.OCNum, "1");
+                    w.SetSubValue(K.OCTempi, "type_0", "1");
+                    w.SetSubValue(K.OCTempi, "mm_0", "1");
+                    w.SetSubValue(K.OCTempi, "ss_0", "30");
+                });
                 Assert.Contains("ANAGRAFICA", pagine);
                 Assert.Contains("ZONE_TYPE2", pagine);
                 Assert.Contains("INSTALLATORE", pagine);
+                Assert.Contains("OC_TEMPI", pagine);
+                Assert.Equal("30", Avvio.Leggi(() => wix.GetSubValue(K.OCTempi, "ss_0")));
 
                 Xtream.EEprom.XtreamEEprom e = Salva(a, wix, Xtream.XtreamClass.GetEEpromXtream(109, 256));
                 Xtream.Class.GestoreZone.PosizioniZona perif = Xtream.Class.GestoreZone.PosizioniZona.Perif;

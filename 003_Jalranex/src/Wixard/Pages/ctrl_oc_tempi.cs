@@ -76,8 +76,9 @@ namespace Jalranex.Wixard.Pages
             // catch keeps the defaults, and a failed minutes value also skips loading seconds.
             try
             {
+                var ss = CalvaTix.QConvert.GetIntOrZero(frmWix.GetSubValue(WixardMain.ValuesKey.OCTempi, "ss_" + noc));
                 num_mm.Value = CalvaTix.QConvert.GetIntOrZero(frmWix.GetSubValue(WixardMain.ValuesKey.OCTempi, "mm_" + noc));
-                num_ss.Value = CalvaTix.QConvert.GetIntOrZero(frmWix.GetSubValue(WixardMain.ValuesKey.OCTempi, "ss_" + noc));
+                num_ss.Value = ss;
             }
             catch { }
         }
