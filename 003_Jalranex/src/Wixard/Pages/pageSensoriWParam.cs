@@ -41,13 +41,13 @@ namespace Jalranex.Wixard.Pages
                     {
                         if (frmWix.isXtream || frmWix.isCapture) descr += " " + _TL("Satellite") + " " + ns;
                     }
-                    // Tags must be unique, because the lookup just below returns the first page
-                    // with that key. Xtream and Capture key by zone number, others by terminal.
+                    // The new page is taken by position just below, because tags can repeat
+                    // across peripherals. Xtream and Capture key by zone number, others by terminal.
                     string tag = "sensw" + morsetto;
                     if (frmWix.isXtream || frmWix.isCapture) tag = "sensw" + z;
                     string lbl_tab = descr;
                     tabSens.TabPages.Add(tag, lbl_tab);
-                    TabPage tp = tabSens.TabPages[tag];
+                    TabPage tp = tabSens.TabPages[tabSens.TabPages.Count - 1];
                     // Pass the same number the tag was built from, so the tab and its control
                     // refer to the same sensor.
                     if (frmWix.isXtream || frmWix.isCapture)
