@@ -296,6 +296,11 @@ namespace Jalranex.Wixard.Pages
                     ReciveStatus statusRet;
                     Dictionary<int, byte[]> addr_and_bytes = null;
                     reciveD.GetSyncResult(out addr_and_bytes, out statusRet);
+                    if (statusRet != ReciveStatus.OK)
+                    {
+                        SetStatusString(_TL("Si è verificato un errore durante la lettura delle informazioni utente"), false);
+                        return;
+                    }
                     current_eeprom.InitDatiSensori();
                     // initialBuffer is read before SetDatiSensoriRaptor applies the panel's bytes.
                     // It is what gets compared and later uploaded.
