@@ -115,6 +115,8 @@ namespace Jalranex.Wixard.Pages
         {
             if (frmWix != null) {
                 int num_utenti = QConvert.GetIntOrZero (frmWix.GetValue (WixardMain.ValuesKey.UtentiNum));
+                if (num_utenti == 0)
+                    num_utenti = 1;
                 // With a single user, only emptiness is checked because there is no pair to
                 // compare.
                 if (num_utenti == 1) {
