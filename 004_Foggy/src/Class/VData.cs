@@ -420,7 +420,7 @@ namespace Foggy.Class
                 if (delta_campioni >= 0 && disegna > nCampioni)
                 {
                     start_graph = lst_item.Count - 1;
-                    disegna = 1;
+                    disegna = (lst_item.Count - start_graph - start_index);
                 }
 
                 for (int k = 0; k < disegna; k++)
