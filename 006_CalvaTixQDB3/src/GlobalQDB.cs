@@ -67,9 +67,8 @@ namespace CalvaTix.QDB3 {
 				xd.XmlResolver = null;
 				xd.Load(filename);
 
-				// Index 1 assumes the file starts with an XML declaration followed by the root
-				// element; without the declaration this picks the wrong node.
-				XmlNode xn = xd.ChildNodes[1];
+				// The root element is used, whatever declaration or comments precede it.
+				XmlNode xn = xd.DocumentElement;
 
 				// A missing QDB3 element throws here and is reported by the catch below; a missing
 				// section gives null, and every value then reads as empty or false.
