@@ -110,8 +110,8 @@ namespace CalvaTix.QDB3 {
 		}
 
 		/// <summary>
-		/// A second begin fails while transaction is non-null; it is never reset here after commit
-		/// or rollback.
+		/// A second begin fails while transaction is non-null; it is reset to null after a successful
+		/// commit or rollback.
 		/// </summary>
 		public bool InitTransazione() {
 			if (connection == null) {
@@ -144,9 +144,10 @@ namespace CalvaTix.QDB3 {
 				return false;
 			}
 			try {
-				// transaction keeps the completed object afterwards, so a later InitTransazione on
-				// this driver sees a transaction still in progress.
+				// transaction is cleared afterwards, so a later InitTransazione on
+				// this driver can begin a new one.
 				transaction.Commit();
+				transaction = null;
 				return true;
 			} catch (Exception e) {
 				last_error = e;
@@ -166,6 +167,7 @@ namespace CalvaTix.QDB3 {
 			}
 			try {
 				transaction.Rollback();
+				transaction = null;
 				return true;
 			} catch (Exception e) {
 				last_error = e;
