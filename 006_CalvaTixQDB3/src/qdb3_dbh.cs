@@ -77,10 +77,8 @@ namespace CalvaTix.QDB3
                 xml_doc = new XmlDocument();
                 xml_doc.Load(filename);
 
-                // Index 1 expects the second top-level node to be the root element, for example
-                // when an XML declaration comes first. A file without a declaration has no node at
-                // that position, and the code throws.
-                XmlNode x = xml_doc.ChildNodes[1];
+                // Takes the root element, whatever declaration or comments come before it.
+                XmlNode x = xml_doc.DocumentElement;
 
                 // If the section or QDB3 element is missing, the indexer returns null, or throws,
                 // and the readers below turn a null node into "" and false. The method still
