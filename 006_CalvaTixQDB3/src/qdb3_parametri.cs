@@ -85,7 +85,7 @@ namespace CalvaTix.QDB3
             {
                 if (obj == null || obj == DBNull.Value || obj.ToString() == "") return 0.0f;
                 if (obj is String)
-                    return (float) Convert.ToSingle(obj.ToString().Replace(".", ","));
+                    return (float) Convert.ToSingle(obj.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 else
                     return (float)Convert.ToSingle(obj);
             }
