@@ -80,7 +80,7 @@ namespace QPrintFacility {
 			// margins are measured from the margin origin.
 			if (page_settings!=null) {
 				printDocument.OriginAtMargins=true;
-				printDocument.DefaultPageSettings=page_settings;
+				printDocument.DefaultPageSettings=(PageSettings)page_settings.Clone();
 			}
 			if (mostra_scelta_stampanta) {
 				PrintDialog pd=new PrintDialog();
@@ -282,6 +282,8 @@ namespace QPrintFacility {
 					has_more_pages=pagina.RenderNextPage(ppea);
                } while (ppea != null && has_more_pages != false);
 			}
+			foreach (QPage pagina in lista_pagine)
+				pagina.ResetPrint();
 			pagina_corrente_label=0;
 			pagina_corrente_relativa_label=0;
 			return (Bitmap[])bitmal_list.ToArray(typeof(Bitmap));
@@ -748,7 +750,7 @@ namespace QPrintFacility {
 				tWidth+=dim;
 			int cur_startY;
          // Se la tabella che sto stampando non è "presa da un altra"
-         if (current_row == 0)
+         if (current_row == 0 || static_table)
          {
             cur_startY = startY;
             if (linked_table != null)
@@ -807,11 +809,12 @@ namespace QPrintFacility {
          int tWidth = 0;
          foreach (int dim in dimensione_colonna)
             tWidth += dim;
+         int x0 = startX + (linked_table != null ? linked_table.startX : 0);
          if (qr.tipo_bordo > 0)
-            g.DrawLine(current_pen, startX, cy, startX + tWidth, cy);
+            g.DrawLine(current_pen, x0, cy, x0 + tWidth, cy);
          // Disegno il bordo di sinistra
          if (qr.tipo_bordo > 0)
-            g.DrawLine(current_pen, startX, cy, startX, cy + qr.mm_altezza_riga);
+            g.DrawLine(current_pen, x0, cy, x0, cy + qr.mm_altezza_riga);
          int cx = startX;
          if (linked_table != null)
             cx += linked_table.startX;
@@ -904,7 +907,7 @@ namespace QPrintFacility {
          cy = cy + qr.mm_altezza_riga;
          // Ridisegno il bordo di sotto
          if (qr.tipo_bordo > 0)
-            g.DrawLine(current_pen, startX, cy, startX + tWidth, cy);
+            g.DrawLine(current_pen, x0, cy, x0 + tWidth, cy);
 
          // se sono in altezza massima stampabile interrompo la stampa quì
          // e ritorno true per segnalare che c'è ancora roba da stampare
