@@ -36,7 +36,7 @@ namespace CalvaTix {
                
                 
                 if (obj is string)
-                    return (float)Convert.ToSingle(obj.ToString().Replace(".", ","));
+                    return (float)Convert.ToSingle(obj.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                 return (float)Convert.ToSingle(obj);
             }
