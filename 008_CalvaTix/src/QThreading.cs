@@ -74,13 +74,13 @@ namespace CalvaTix
                     if(coda.Count >= MAX_MESSAGES && !bloccante)
                         return false;
                     //attendo fino a che nn si libera spazio
-                    if (coda.Count >= MAX_MESSAGES)
+                    while (coda.Count >= MAX_MESSAGES)
                     {
                         if (bloccante)
                             System.Threading.Monitor.Wait(this);
                     }
                     coda.Add(obj);
-                    System.Threading.Monitor.Pulse(this);
+                    System.Threading.Monitor.PulseAll(this);
                     return true;
                 }
             }
@@ -97,14 +97,14 @@ namespace CalvaTix
                         return false;
                     
                     //attendo fino a che nn esiste un pacchetto
-                    if (coda.Count <= 0)
+                    while (coda.Count <= 0)
                     {
                         if (bloccante)
                             System.Threading.Monitor.Wait(this);
                     }
                     obj = coda[0];
                     coda.RemoveAt(0);
-                    System.Threading.Monitor.Pulse(this);
+                    System.Threading.Monitor.PulseAll(this);
                     return true;
                 }
             }
