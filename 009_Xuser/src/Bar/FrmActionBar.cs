@@ -41,6 +41,9 @@ namespace Xuser.Bar
             InitializeComponent();
             ApplyMySkin();
 
+            pnl_button_top = pnlButton.Top;
+            lbl_title_height = lbl_Title.Height;
+
             if (readOnly)
             {
                 DisableAll();
