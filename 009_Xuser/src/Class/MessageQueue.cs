@@ -18,7 +18,7 @@ namespace Xuser.Class
             lock (messaggio)
             {
                 // Se la coda è non vuota attendi  
-                if (!empty)
+                while (!empty)
                 {
                     Monitor.Wait(messaggio);
                 }
