@@ -40,7 +40,7 @@ namespace Jalranex.Class
          DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
 
-            int currentValue = (int)value;
+            int currentValue = (value == null || value is DBNull) ? 0 : (int)value;
             float percent = (float)currentValue / 100.0f;
             Brush backgroundBrush = new SolidBrush(cellStyle.BackColor);
             Brush foreBrush = new SolidBrush(cellStyle.ForeColor);
@@ -58,7 +58,7 @@ namespace Jalranex.Class
             }
             else
             {
-                if (this.DataGridView.CurrentRow.Index == rowIndex)
+                if (this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex)
                     g.DrawString(currentValue.ToString() + "%", cellStyle.Font,
                         new SolidBrush(cellStyle.SelectionForeColor), cellBounds.X + 6, cellBounds.Y + 2);
                 else
