@@ -226,6 +226,18 @@ namespace Xuser.Forms
             }
         }
 
+        private static Version ParseVersion(string s)
+        {
+            try
+            {
+                return new Version(s);
+            }
+            catch
+            {
+                return new Version(0, 0);
+            }
+        }
+
         bool SafeDownloadFile(FTPClient ftp, string tmp_path, string local_path, string remote_path, bool only_zip, string descrizione, out bool aggiornamenti_presenti)
         {
             aggiornamenti_presenti = false;
@@ -461,9 +473,18 @@ namespace Xuser.Forms
             
                 int nr = AddRowToDataGrid(_TL("Verifica aggiornamenti applicazione..."));
 	         
-                ftp.ChDir(directories_update_dir);                
-
-                string[] elencoFile = ftp.Dir();
+                string[] elencoFile;
+                try
+                {
+                    ftp.ChDir(directories_update_dir);
+                    elencoFile = ftp.Dir();
+                }
+                catch (Exception ex)
+                {
+                    Program.gestoreLog.WriteLine("ERRORE verifica aggiornamenti applicazione: " + ex.Message);
+                    errore_sincronizzazione = true;
+                    elencoFile = new string[0];
+                }
                 SetProgress(nr, 50);
                 /* ordino i file per nome in modo da trovare subito quella più recente */
                 ArrayList ss = new ArrayList();
@@ -481,10 +502,17 @@ namespace Xuser.Forms
                 if (ss.Count > 0)
                 {
                     string serverVersionFile = (string)ss[ss.Count - 1];
+                    foreach (string s in ss)
+                    {
+                        if (ParseVersion(Path.GetFileNameWithoutExtension(s)).CompareTo(ParseVersion(Path.GetFileNameWithoutExtension(serverVersionFile))) > 0)
+                        {
+                            serverVersionFile = s;
+                        }
+                    }
                     string serverVersion = Path.GetFileNameWithoutExtension(serverVersionFile);
                     string localVersion = v;
 
-                    if (serverVersion.CompareTo(localVersion) > 0)
+                    if (ParseVersion(serverVersion).CompareTo(ParseVersion(localVersion)) > 0)
                     {
                         int nr_1 = AddRowToDataGrid(string.Format(_TL("Download della versione {0} dell'applicativo"), serverVersion));
                         try
@@ -584,6 +612,7 @@ namespace Xuser.Forms
                     int nr1 = AddRowToDataGrid(_TL("Impossibile stabilire la connessione con il server ftp"));
                     SetStatusString(nr1, false);
                     connesso_ftp_ok = false;
+                    errore_sincronizzazione = true;
                 }
 
                 if (connesso_ftp_ok)
@@ -612,6 +641,10 @@ namespace Xuser.Forms
                                     else
                                     {
                                         user_file = GetUserFile(row["codice"].ToString(), QSecurity.Cifra("<DISABLED_USER_PASSWORD>", Program.PRODUCT_KEY));
+                                    }
+                                    if (user_file == "")
+                                    {
+                                        throw new IOException("Template file utente non disponibile");
                                     }
 
                                     try
@@ -753,7 +786,7 @@ namespace Xuser.Forms
                         using (QDB qdb = new QDB())
                         {
                             qdb.ExecuteQuery("update clienti set clienti_exported_=1");
-                            qdb.ExecuteQuery("update log_eeprom_centrali set log_eeprom_centrali_exported_=1");
+                            qdb.ExecuteQuery("update log_eeprom_centrali set log_eeprom_centrali_exported_=1 where TimeStampSincronizzazione<>''");
                         }
                     }
 
