@@ -652,6 +652,10 @@ namespace Jalranex
         {
             Hashtable ht_translator = new Hashtable();
             Hashtable pars = this.ReadIni(file_ini, ht_translator);
+            if (pars == null)
+            {
+                return;
+            }
             foreach (string key in pars.Keys)
             {
                 Program.mainXML.SetXmlValue(key, pars[key].ToString(), true);
