@@ -191,10 +191,13 @@ namespace Tests
             FtpClient server = Server();
             string versione = (string)typeof(FrmMain).Assembly.GetType("Jalranex.Program").GetField("VERSION").GetValue(null);
             int major = int.Parse(versione.Split('.')[0]);
-            server.UploadBytes(new byte[] { 1 }, "/update/" + versione + ".zip", FtpRemoteExists.Overwrite, true);
             using (Avvio a = new Avvio(c => Prepara(c, "ADMIN")))
             {
+                // A server without the update folder is an error, and the screen can start again.
                 Avvia(a, GestioneStato.STATI.UPDATE_APP);
+                a.ChiudiMessaggio("Si sono verificati errori nella connessione ftp");
+                server.UploadBytes(new byte[] { 1 }, "/update/" + versione + ".zip", FtpRemoteExists.Overwrite, true);
+                Avvio.Clic(a.Attendi<FrmSincronizza>(), "btnInviaRicevi");
                 a.ChiudiMessaggio("Sincronizzazione eseguita con successo");
                 string sync = Path.Combine(a.cartella, "Sync", "IN");
                 Assert.Empty(Directory.GetFiles(sync));

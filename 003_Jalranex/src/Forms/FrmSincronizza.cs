@@ -421,8 +421,18 @@ namespace Jalranex.Forms
                 //aggiornamenti applicazione
                 string version = Application.ProductVersion.ToString();
                 numero_riga_dg = this.AddRowToDataGrid(_TL("Verifica aggiornamenti applicazione..."));
-                ftp.ChDir(ftp_dramevan_dir);
-                string[] dirList = ftp.Dir();
+                string[] dirList;
+                try
+                {
+                    ftp.ChDir(ftp_dramevan_dir);
+                    dirList = ftp.Dir();
+                }
+                catch (Exception ex)
+                {
+                    Program.gestoreLog.WriteLine("ERRORE verifica aggiornamenti applicazione: " + ex.Message);
+                    flg_errore = true;
+                    dirList = new string[0];
+                }
 
                 SetProgress(numero_riga_dg, 50);
 
@@ -570,6 +580,10 @@ namespace Jalranex.Forms
                                         else
                                         {
                                             xml = GetUserFile(dr["codice"].ToString(), QSecurity.Cifra("DISABLED_USER_PASSWORD_PLACEHOLDER",Program.PRODUCT_KEY));
+                                        }
+                                        if (xml == "")
+                                        {
+                                            throw new IOException("Template file utente non disponibile");
                                         }
                                         try
                                         {
