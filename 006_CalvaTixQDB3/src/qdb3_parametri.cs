@@ -85,9 +85,9 @@ namespace CalvaTix.QDB3
             {
                 if (obj == null || obj == DBNull.Value || obj.ToString() == "") return 0.0f;
                 if (obj is String)
-                    return (float) Convert.ToSingle(obj.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                    return Convert.ToSingle(obj.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 else
-                    return (float)Convert.ToSingle(obj);
+                    return Convert.ToSingle(obj);
             }
             catch { }
             return 0.0f;

@@ -36,9 +36,9 @@ namespace CalvaTix {
                
                 
                 if (obj is string)
-                    return (float)Convert.ToSingle(obj.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                    return Convert.ToSingle(obj.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
-                return (float)Convert.ToSingle(obj);
+                return Convert.ToSingle(obj);
             }
             catch
             {

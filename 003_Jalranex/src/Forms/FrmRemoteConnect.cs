@@ -740,7 +740,7 @@ namespace Jalranex.Forms
                 }
                 if (result_global)
                 {
-                    esito_globale = (current_eeprom.GetGCRC() == CRC16) ? true : false;
+                    esito_globale = current_eeprom.GetGCRC() == CRC16;
                 }
 
             }

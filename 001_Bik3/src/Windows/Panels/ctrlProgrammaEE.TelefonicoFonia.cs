@@ -39,7 +39,7 @@ namespace Bik3.Windows.Panels
                 return;
             }
             int proto_ntel = (int)((CmbItem)cmbNetlProto.SelectedItem).chiave & 15;   // --- serve per eliminare eventuale selezione account
-            BITMAP8 ch_load = (BITMAP8)new BITMAP8().FromInt(proto_ntel);
+            BITMAP8 ch_load = new BITMAP8().FromInt(proto_ntel);
             if (cmbNetlProto.SelectedItem != null && (int)((CmbItem)cmbNetlProto.SelectedItem).chiave == (int)Ntel.NTEL_VIP)
             {
                 // With VIP the interface choice is kept only if it is CDPlus, Extended204 or
@@ -153,7 +153,7 @@ namespace Bik3.Windows.Panels
 
             // integro gli ultimi 4 bit perche servono per la selezione della modalita di login (se uso account ho la selezione fissata a centocchiW
             // e non voglio perderla
-            ch_t.CopyFrom(ch_t.GetAND((BITMAP8)new BITMAP8().FromInt(240)));
+            ch_t.CopyFrom(ch_t.GetAND(new BITMAP8().FromInt(240)));
             // The AND with 240 (0xF0) just above keeps the high nibble that holds the login mode,
             // and this OR puts in the new protocol. The mask has to come first, or the old
             // protocol bits would mix with the new ones. A stored 0xA5 with protocol 3 becomes
