@@ -135,12 +135,12 @@ namespace Bik3.Windows.Panels
                 for (int k = 0; k < Bik3EEprom.MAX_ZONE; k++)
                 {
                     GestoreZone.PosizioniZona flags;
-                    int t = GetTipoSatFromIdLogico(k, out int satIndex, out flags);
+                    int t = GetTipoSatFromIdLogico(k, out int nSensore, out flags);
                     if (t == 8 || t == 9)
                     {
-                        // satIndex comes back 1-based. Values outside sensoriR or dat are skipped.
-                        satIndex--;
-                        if (satIndex >= 0 && satIndex < eeprom.sensoriR.Length && dat.Length > satIndex && dat[satIndex] == 30)
+                        // The sensor number comes back 1-based. Values outside sensoriR or dat are skipped.
+                        nSensore--;
+                        if (nSensore >= 0 && nSensore < eeprom.sensoriR.Length && dat.Length > nSensore && dat[nSensore] == 30)
                         {
                             nssb = new BITMAP8("", ee.GetNomeZona(k));
                             // Values are k + 1, so 0 stays free for NO-OP.
@@ -419,8 +419,8 @@ namespace Bik3.Windows.Panels
                     if (f)
                     {
                         int index = ((CoreLib.Class.Utils.FlagContainer)cmbDomModuloLetturaTemp.SelectedItem).bitmap.IntValue;
-                        GetTipoSatFromIdLogico(index - 1, out int satIndex, out GestoreZone.PosizioniZona satFlags);
-                        FillComboBox(cmbDomTempOffsetT, eeprom.sensoriR[satIndex - 1][1], chTemp, true, 63);
+                        GetTipoSatFromIdLogico(index - 1, out int nSensore, out GestoreZone.PosizioniZona posizione);
+                        FillComboBox(cmbDomTempOffsetT, eeprom.sensoriR[nSensore - 1][1], chTemp, true, 63);
                     }
                     return;
                 }
