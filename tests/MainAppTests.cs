@@ -359,9 +359,17 @@ namespace Tests
                 using (QDB q = new QDB(QDB.DRIVERS.MYSQL5, mariaDB))
                     foreach (string def in Directory.GetFiles(Path.Combine(c, "Defs", "IN"), "*.def"))
                         q.ExecuteQuery("DROP TABLE IF EXISTS " + Path.GetFileNameWithoutExtension(def));
+                // a table whose numeric column DESCRIBE gives with no width (as MySQL 8 does every
+                // int), and a def that adds a text column sized by DESTLEN alone
+                using (QDB q = new QDB(QDB.DRIVERS.MYSQL5, mariaDB))
+                    q.ExecuteQuery("CREATE TABLE log_remote_r (Timestamp varchar(17), CodiceCliente int, CodiceCentrale int unsigned, Descrizione varchar(200))");
+                File.AppendAllText(Path.Combine(c, "Defs", "IN", "log_remote_r.def"), "T;0;Nota;DESTLEN=40\n");
+                File.WriteAllLines(Path.Combine(c, "Sync", "IN", "log_remote_r.rep.txt"), new[] { Riga("20240101120000000", 17, 1, 6, 998, 4, "chiamata", 200) });
             }))
             {
                 a.Stato(GestioneStato.STATI.READY);
+                Assert.Equal(1, Conta("select count(*) from log_remote_r where CodiceCentrale=998 and Descrizione='chiamata'"));
+                Assert.Equal(40, Conta("select character_maximum_length from information_schema.columns where table_schema='jalranex' and table_name='log_remote_r' and column_name='Nota'"));
                 MemoryStream immagine = new MemoryStream();
                 using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(Path.Combine(Path.GetDirectoryName(typeof(FrmMain).Assembly.Location), "Sync", "IN", "centrali.default.zip")))
                     zip.GetInputStream(zip.GetEntry("Update.117.512.default.bin")).CopyTo(immagine);

@@ -419,17 +419,18 @@ namespace Jalranex.Class
                             //alter table nometabella add column nomecampo varchar(3)
                             String qry = "";
                             String tipo = "varchar ";
+                            // DESTLEN, when set, gives the varchar size, as at table creation.
+                            int len = defRow.destlen > 0 ? defRow.destlen : defRow.length;
                             if (defRow.tipo == TIPO_COLONNA.N)
                             {
                                 tipo = "int ";
-                                // This assignment changes the DefRow stored in the loaded layout,
-                                // so later exports pad this numeric field to 11 digits.
-                                defRow.length = 11;
+                                // Numeric columns are int(11); the loaded layout keeps its own width.
+                                len = 11;
                             }
                             String after = "";
                             if (campoPrecedente != "")
                                 after = "after " + campoPrecedente + " ";
-                            qry = String.Format("alter table {0} add column {1} {2} ({3})  {4}", nomeTabella, defRow.name, tipo, defRow.length.ToString(), after);
+                            qry = String.Format("alter table {0} add column {1} {2} ({3})  {4}", nomeTabella, defRow.name, tipo, len.ToString(), after);
                             if (q == null)
                                 q = new QDB();
                             if (!q.ExecuteQuery(qry))
