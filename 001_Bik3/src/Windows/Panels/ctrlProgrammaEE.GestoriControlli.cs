@@ -625,7 +625,7 @@ namespace Bik3.Windows.Panels
                                 string oldVal = BITMAP8.GetCrossNibbleNumericString((BITMAP8[])bitmap[e.RowIndex]);
                                 // Each row maps to its own array of bytes. If the decoded string
                                 // changed, every byte of that row is queued.
-                                BITMAP8.SetCrossNibbleNumericString((BITMAP8[])bitmap[e.RowIndex], cell.Value.ToString());
+                                BITMAP8.SetCrossNibbleNumericString((BITMAP8[])bitmap[e.RowIndex], cell.Value == null ? "" : cell.Value.ToString());
 
                                 string nuovoVal = BITMAP8.GetCrossNibbleNumericString((BITMAP8[])bitmap[e.RowIndex]);
                                 if ((monitor_mode)&&(nuovoVal != oldVal))

@@ -1118,7 +1118,7 @@ namespace Foggy.Windows.Panels {
                             DataGridViewTextBoxCell cel = (DataGridViewTextBoxCell)dgv[e.ColumnIndex, e.RowIndex];
                             if (bitmap.Length > e.RowIndex) {
                                 BITMAP8.GetCrossNibbleNumericString((BITMAP8[])bitmap[e.RowIndex]);
-                                BITMAP8.SetCrossNibbleNumericString((BITMAP8[])bitmap[e.RowIndex], cel.Value.ToString());
+                                BITMAP8.SetCrossNibbleNumericString((BITMAP8[])bitmap[e.RowIndex], cel.Value == null ? "" : cel.Value.ToString());
                                 BITMAP8.GetCrossNibbleNumericString((BITMAP8[])bitmap[e.RowIndex]);
                             }
 
