@@ -364,7 +364,7 @@ namespace Tests
                 using (QDB q = new QDB(QDB.DRIVERS.MYSQL5, mariaDB))
                     q.ExecuteQuery("CREATE TABLE log_remote_r (Timestamp varchar(17), CodiceCliente int, CodiceCentrale int unsigned, Descrizione varchar(200))");
                 File.AppendAllText(Path.Combine(c, "Defs", "IN", "log_remote_r.def"), "T;0;Nota;DESTLEN=40\n");
-                File.WriteAllLines(Path.Combine(c, "Sync", "IN", "log_remote_r.rep.txt"), new[] { Riga("20240101120000000", 17, 1, 6, 998, 4, "chiamata", 200) });
+                File.WriteAllLines(Path.Combine(c, "Sync", "IN", "log_remote_r.iup.txt"), new[] { Riga("20240101120000000", 17, 1, 6, 998, 4, "chiamata", 200) });
             }))
             {
                 a.Stato(GestioneStato.STATI.READY);
